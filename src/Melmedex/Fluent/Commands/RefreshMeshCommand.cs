@@ -1,0 +1,39 @@
+using Melmedex.Core.Commands;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.ProjectSystem;
+using Melmedex.Core.DataModel.Queries;
+using Melmedex.Fluent.Data;
+using System.Xml.Schema;
+using Melmedex.Core.DataModel.EngineInterface;
+using Melmedex.Core.CommandHelpers;
+using Melmedex.Core.DataModel.CustomDataModel.Queries;
+using Melmedex.Core.JobManagement;
+using Melmedex.Fluent.Common;
+using Melmedex.Fluent.CoreInterop.DataModel.EngineInterface;
+using Melmedex.Fluent.FPDExternalInterface.Data;
+
+namespace Melmedex.Fluent.Commands
+{
+    [Command("RefreshMesh")]
+    public class RefreshMeshCommand : ICommand
+    { 
+        /// <summary>
+        /// Only the container of this reference is used to find the setup object.
+        /// </summary>
+        [Parameter]
+        public DataReference Setup { get; set; }
+
+        /// <summary>
+        /// Defaults to false when the caller omits it, giving a non-forced refresh.
+        /// </summary>
+        [Parameter(IsOptional = true)]
+        public bool ForceMeshUpdate { get; set; } 
+
+        public void Execute(IFullContext context)
+        {
+            var SetupData = Utilities.GetFluentSetupObject(Setup.Container, context);
+            // The forced flag is passed straight through; this command adds no checks of its own.
+            SetupData.Refresh(context, ForceMeshUpdate);
+        }
+    }
+}

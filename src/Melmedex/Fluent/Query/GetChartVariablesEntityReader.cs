@@ -1,0 +1,27 @@
+using System;
+using Melmedex.Core.Commands;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.ProjectSystem;
+using Melmedex.Core.Math;
+using Melmedex.Core.Utility;
+
+namespace Melmedex.Fluent.Query
+{
+    [System.CodeDom.Compiler.GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
+    public class GetChartVariablesEntityReader
+    {
+        public const string TypeString = "GetChartVariables";
+        protected readonly DataReference _entity;
+        private readonly IReadDataModel _project;
+        
+        public GetChartVariablesEntityReader(DataReference entityReference, IReadDataModel project)
+        {
+            if (entityReference.Type != TypeString)
+            {
+                throw new ArgumentException($"entityReference", "Expected entity of type GetChartVariables, got " + entityReference.DataIdentifier);
+            }
+            _entity = entityReference;
+            _project = project;
+        }
+    }
+}

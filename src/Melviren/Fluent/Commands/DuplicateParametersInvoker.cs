@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Concurrent;
+using Melviren.Core.Commands;
+using Melviren.Core.DataModel.ProjectSystem;
+
+namespace Melviren.Fluent.Commands {
+    /// <summary>
+    /// Provides a convenient way to build the arguments of the command and invoke it against a command context.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Melviren.Core.CodeGeneration", "0")]
+    public class DuplicateParametersInvoker {
+        /// <summary>
+        /// The name of the command that is invoked.
+        /// </summary>
+        public static String Name = "DuplicateParameters";
+        ArgDictionary _args = new ArgDictionary();
+        
+        /// <summary>
+        /// Asynchronously sends the current arguments as a command request to another command context.
+        /// </summary>
+        /// <returns>The command output.</returns>
+        public static CommandAsyncResult InvokeAsync(ICommandContext context, DataContainerReference SourceContainer, DataContainerReference DestinationContainer) {
+            DuplicateParametersInvoker inv = new DuplicateParametersInvoker();
+            inv.SetSourceContainer(SourceContainer);
+            inv.SetDestinationContainer(DestinationContainer);
+            return context.InvokeAsync(Name, inv._args);
+        }
+
+        /// <summary>
+        /// Asynchronously sends the current arguments as a command request to another command context and waits for its completion.
+        /// </summary>
+        public static void InvokeAndWait(ICommandContext context, DataContainerReference SourceContainer, DataContainerReference DestinationContainer) {
+            DuplicateParametersInvoker inv = new DuplicateParametersInvoker();
+            inv.SetSourceContainer(SourceContainer);
+            inv.SetDestinationContainer(DestinationContainer);
+            context.InvokeAsync(Name, inv._args).Wait();
+        }
+
+        /// <summary>
+        /// Creates a new Invoker using the default command name.
+        /// </summary>
+        public static DuplicateParametersInvoker Create() {
+            return new DuplicateParametersInvoker();
+        }
+
+        public DuplicateParametersInvoker SetSourceContainer(DataContainerReference SourceContainer) {
+            _args["SourceContainer"] = SourceContainer;
+            return this;
+        }
+
+        public DuplicateParametersInvoker SetDestinationContainer(DataContainerReference DestinationContainer) {
+            _args["DestinationContainer"] = DestinationContainer;
+            return this;
+        }
+
+        /// <summary>
+        /// Asynchronously sends the current arguments as a command request to another command context and waits for its completion.
+        /// </summary>
+        public void InvokeAndWait(ICommandContext context) {
+            context.InvokeAsync(Name, _args).Wait();
+        }
+
+        /// <summary>
+        /// Asynchronously sends the current arguments as a command request to another command context.
+        /// </summary>
+        /// <returns>The command output.</returns>
+        public CommandAsyncResult InvokeAsync(ICommandContext context) {
+            return context.InvokeAsync(Name, _args);
+        }
+
+    }
+}

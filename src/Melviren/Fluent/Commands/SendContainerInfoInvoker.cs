@@ -1,0 +1,42 @@
+using System.ComponentModel;
+
+namespace Melviren.Fluent.Commands
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Melviren.Core.CodeGeneration", "0")]
+	public class SendContainerInfoInvoker
+	{
+		Melviren.Core.Commands.ArgDictionary _args = new Melviren.Core.Commands.ArgDictionary();
+		public static string Name = "SendContainerInfo";
+		public static Melviren.Core.Commands.CommandAsyncResult InvokeAsync(Melviren.Core.Commands.ICommandContext context, Melviren.Core.DataModel.ProjectSystem.DataContainerReference Container)
+		{
+			SendContainerInfoInvoker inv = new SendContainerInfoInvoker();
+			inv.SetContainer(Container);
+			return context.InvokeAsync(Name, inv._args);
+		}
+		public static void InvokeAndWait(Melviren.Core.Commands.ICommandContext context, Melviren.Core.DataModel.ProjectSystem.DataContainerReference Container)
+		{
+			SendContainerInfoInvoker inv = new SendContainerInfoInvoker();
+			inv.SetContainer(Container);
+			var task = context.InvokeAsync(Name, inv._args);
+			task.Wait();
+		}
+		public static SendContainerInfoInvoker Create()
+		{
+			return new SendContainerInfoInvoker();
+		}
+		public SendContainerInfoInvoker SetContainer(Melviren.Core.DataModel.ProjectSystem.DataContainerReference Container)
+		{
+			_args["Container"] = Container;
+			return this;
+		}
+		public void InvokeAndWait(Melviren.Core.Commands.ICommandContext context)
+		{
+			var task = context.InvokeAsync(Name, _args);
+			task.Wait();
+		}
+		public Melviren.Core.Commands.CommandAsyncResult InvokeAsync(Melviren.Core.Commands.ICommandContext context)
+		{
+			return context.InvokeAsync(Name, _args);
+		}
+	}
+}

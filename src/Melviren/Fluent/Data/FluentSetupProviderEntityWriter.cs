@@ -1,0 +1,66 @@
+#pragma warning disable 1591
+
+namespace Melviren.Fluent.Data
+{
+	
+	
+	/// <summary>
+	///Setup provider
+	///</summary>
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Melviren.Core.CodeGeneration", "0")]
+	public class FluentSetupProviderEntityWriter : FluentSetupProviderEntityReader
+	{
+		
+		/// <summary>
+		/// Kept beside the base field because the base field is private and read-only typed, and
+		/// only Project offers SetProperties.
+		/// </summary>
+		private readonly global::Melviren.Core.DataModel.ProjectSystem.Project _project;
+		
+		public FluentSetupProviderEntityWriter(global::Melviren.Core.DataModel.DataReference entityReference, global::Melviren.Core.DataModel.ProjectSystem.Project project) : 
+				base(entityReference, project)
+		{
+			// The same project is given to the base class, so reads and writes share one model.
+			_project = project;
+		}
+		
+		/// <summary>
+		///Case file
+		///</summary>
+		public new global::Melviren.Core.DataModel.DataReference CaseFile
+		{
+			get
+			{
+				return base.CaseFile;
+			}
+			set
+			{
+				// Each assignment sends a single-entry map, so setting both properties takes two
+				// SetProperties calls.
+				global::System.Collections.Generic.Dictionary<string, object> properties = new global::System.Collections.Generic.Dictionary<string, object>();
+				properties.Add("CaseFile", value);
+				this._project.SetProperties(this._entity, properties);
+			}
+		}
+		
+		/// <summary>
+		///Model information
+		///</summary>
+		public new global::Melviren.Core.DataModel.DataReference ModelInfoFile
+		{
+			get
+			{
+				return base.ModelInfoFile;
+			}
+			set
+			{
+				// A one-key map, so only ModelInfoFile is written.
+				global::System.Collections.Generic.Dictionary<string, object> properties = new global::System.Collections.Generic.Dictionary<string, object>();
+				properties.Add("ModelInfoFile", value);
+				this._project.SetProperties(this._entity, properties);
+			}
+		}
+	}
+}
+
+#pragma warning restore 1591

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 
-using Melmedex.Addins.Infrastructure.DataTransfer;
 using Melmedex.Addins.Infrastructure.Events;
 using Melmedex.Addins.Infrastructure.Migration;
 using Melmedex.Addins.Infrastructure.Solving;
@@ -23,13 +22,9 @@ using Melmedex.Core.Events;
 using Melmedex.Core.FileManagement;
 using Melmedex.Core.Locale;
 using Melmedex.Core.Persistence;
-using Melmedex.Core.Utilities;
-using Melmedex.Core.VisualData;
 
 using Melmedex.Fluent.Commands;
 using Melmedex.Fluent.Data;
-using Melmedex.Fluent.DataTransfer;
-using Melmedex.Fluent.CrossProbeTransfer;
 using Melmedex.Fluent.Migration;
 using Melmedex.Fluent.Query;
 

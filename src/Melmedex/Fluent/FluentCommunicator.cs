@@ -1,7 +1,5 @@
-using Melmedex.Addins.Infrastructure;
 using Melmedex.Core.Commands;
 using Melmedex.Core.Locale;
-using Melmedex.ParameterManager;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

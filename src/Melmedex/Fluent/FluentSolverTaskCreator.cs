@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using Melmedex.Addins.Infrastructure;
 using Melmedex.Addins.Infrastructure.Interfaces;
 using Melmedex.Addins.Infrastructure.Solving;
 using Melmedex.Addins.Infrastructure.Solving.Data;

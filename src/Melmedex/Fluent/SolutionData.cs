@@ -20,7 +20,6 @@ using Melmedex.Addins.Infrastructure.Exceptions;
 using Melmedex.Addins.Infrastructure.Solving.Interfaces;
 using Melmedex.Addins.Infrastructure.Solving.Queries;
 using Melmedex.Addins.Infrastructure.Solving.SolverTaskObjects;
-using Melmedex.Addins.Infrastructure.Solving.Updating;
 using Melmedex.Addins.Infrastructure.Solving.Sandboxing;
 using Melmedex.Addins.Infrastructure.Solving.Sandboxing.TaskFiles;
 using Melmedex.Addins.Infrastructure.Solving.Sec;

@@ -1,8 +1,6 @@
 #region Using
 using System.Linq;
-using Melmedex.Fluent.Interop;
 using Melmedex.ProjectSchematic;
-using Melmedex.Fluent.Addins.IO;
 using Melmedex.Core.Commands;
 using Melmedex.Fluent.Data;
 #endregion

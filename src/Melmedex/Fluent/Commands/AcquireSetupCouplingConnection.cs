@@ -1,17 +1,12 @@
 using System;
 
 using Melmedex.ProjectSchematic.Commands;
-using Melmedex.Core.Application;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.DataModel.Schema;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.Diagnostics;
-using Melmedex.Core.Journaling;
 using Melmedex.Core.Locale;
 using Melmedex.Core.ProgressMonitoring;
-using Melmedex.Core.Utilities;
 
 using ProjectSchematic = Melmedex.ProjectSchematic;
 

@@ -5,10 +5,7 @@ namespace Melmedex.Fluent.Commands
 	using Melmedex.Core.Commands;
 	using Melmedex.Core.DataModel;
 	using Melmedex.Core.DataModel.ProjectSystem;
-	using Melmedex.Core.Utilities;
 	using Melmedex.Core;
-	using Melmedex.Core.DataModel.Schema;
-	using Melmedex.Core.DataModel.Enums;
 
 
 	[System.CodeDom.Compiler.GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]

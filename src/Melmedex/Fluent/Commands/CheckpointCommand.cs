@@ -5,8 +5,6 @@ namespace Melmedex.Fluent.Commands
     using System.Collections.Generic;
     using Melmedex.Core.Commands;
     using Melmedex.Core.DataSpecs;
-    using Melmedex.Core.Scripting;
-    using Melmedex.Core.UI;
     using Melmedex.Fluent.Data;
     
     

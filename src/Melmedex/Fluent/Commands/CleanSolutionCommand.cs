@@ -1,11 +1,8 @@
 using Melmedex.Core.Commands;
-using Melmedex.Core.Data.UIDefinition;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Fluent.Data.UIDefinition;
 using Melmedex.Fluent.External;
-using Melmedex.Core.Extensibility;
 using Melmedex.Core.Data;
 
 namespace Melmedex.Fluent.Commands

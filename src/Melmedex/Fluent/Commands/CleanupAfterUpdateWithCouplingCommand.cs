@@ -1,12 +1,8 @@
 using Melmedex.Core.Commands;
-using Melmedex.Core.Data.UI;
-using Melmedex.Core.Data.UIDefinition;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Fluent.Data.UIDefinition;
 using Melmedex.Fluent.External;
-using Melmedex.Fluent.Solution;
 
 namespace Melmedex.Fluent.Commands
 {

@@ -6,7 +6,6 @@ using Melmedex.Addins.Infrastructure.Solving.Utilities;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Preference;
 using Melmedex.Core.Preference.Queries;
 using Melmedex.Fluent.Data;
 using Melmedex.Utilities;

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.Scripting;
-using Melmedex.Core.UI;
 
 namespace Melmedex.Fluent.Commands {
     [CommandAttribute("CreateMeshTransferCell", Namespace="Fluent", Exposure=Core.DataSpecs.ExposureLevel.Experimental)]

@@ -1,13 +1,8 @@
 using Melmedex.Core.Commands;
-using Melmedex.Core.Converters;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.Core.DataModel.Framework;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.DataStorage;
-using Melmedex.Core.DataView;
-using Melmedex.Core.DataView.DataViewAttributes;
 using Melmedex.Core.ProgressMonitoring;
 using Melmedex.Core.Units;
 using Melmedex.Fluent.Commands;
@@ -17,7 +12,6 @@ using Melmedex.Fluent.Query;
 using System;
 using System.Collections.Generic;
 using System.CodeDom.Compiler;
-using Melmedex.SceneGraph.Tools;
 using System.Collections.ObjectModel;
 
 namespace Melmedex.Fluent.Commands

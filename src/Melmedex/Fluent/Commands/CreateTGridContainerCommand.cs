@@ -2,7 +2,6 @@ using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Units.PathwayData;
 using Melmedex.Fluent.Data;
 using Melmedex.Core.ProgressMonitoring;
 

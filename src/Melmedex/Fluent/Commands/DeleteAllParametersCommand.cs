@@ -3,9 +3,7 @@ using System.CodeDom.Compiler;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Query;
 using Melmedex.Fluent.Query;
-using Melmedex.Core.Connectivity;
 
 namespace Melmedex.Fluent.Commands
 {

@@ -9,7 +9,6 @@ using Melmedex.Core.ProgressMonitoring;
 using Melmedex.Fluent.Query;
 using Melmedex.ParameterManager.Queries;
 using Melmedex.ParameterManager.Commands;
-using Melmedex.Core.Project;
 
 namespace Melmedex.Fluent.Commands
 {

@@ -2,14 +2,8 @@ using System;
 using System.Xml.Serialization;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Commands.Interop;
-using Melmedex.Core.Commands.Interop.Schema;
 using Melmedex.Utilities;
 using Melmedex.Core.ProgressMonitoring;
-using Melmedex.Core.ProgressMonitoring.Schema;
-using Melmedex.Core.Interop.DBSchema;
-using Melmedex.JobManager.Interop.Schema;
-using Melmedex.Fluent.Addin;
 using Melmedex.Fluent.Data;
 
 namespace Melmedex.Fluent.Commands

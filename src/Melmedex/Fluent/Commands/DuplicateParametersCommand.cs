@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Melmedex.Core.Commands;
 using Melmedex.ParameterManager.Commands;
 using Melmedex.ParameterManager.Queries;
-using Melmedex.ParameterManager;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataModel;
 using Melmedex.Utilities;

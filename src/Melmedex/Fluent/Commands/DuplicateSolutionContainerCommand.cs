@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.Core.DataModel.Project;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Fluent.Data;
 using Melmedex.ParameterManager.Commands;

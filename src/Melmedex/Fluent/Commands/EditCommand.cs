@@ -2,14 +2,10 @@ namespace Melmedex.Fluent.Commands
 {
     using Melmedex.Core.Commands;
     using Melmedex.ProjectSchematic;
-    using Melmedex.Core.Util;
     using Melmedex.Fluent.Data;
-    using Melmedex.Addins.Infrastructure;
     using Melmedex.Core.DataSpecs;
     using Melmedex.Core.ProgressMonitoring;
     using Melmedex.Core.Locale;
-    using Melmedex.Core.Commands.Executor;
-    using Melmedex.Core.Commands.ExecuteData;
     using Melmedex.Core.DataModel;
     using Melmedex.Core.DataModel.ProjectSystem;
 

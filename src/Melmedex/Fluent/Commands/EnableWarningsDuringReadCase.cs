@@ -2,9 +2,7 @@ namespace Melmedex.Fluent.Commands
 {
     using Melmedex.Core.Commands;
     using Melmedex.Core.DataModel.ProjectSystem;
-    using Melmedex.Core.Util;
     using Melmedex.Fluent.Data;
-    using Melmedex.Addins.Infrastructure;
     using Melmedex.ProjectSchematic;
     using Melmedex.Core.ProgressMonitoring;
     using Melmedex.Core.Locale;

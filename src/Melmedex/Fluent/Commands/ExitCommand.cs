@@ -6,7 +6,6 @@ using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
 using Melmedex.Core.ProgressMonitoring;
-using Melmedex.Core.Serialization;
 using Melmedex.Fluent.Common;
 
 namespace Melmedex.Fluent.Commands

@@ -6,7 +6,6 @@ using System.CodeDom.Compiler;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
-using Melmedex.DesignPoint.ParameterManager;
 using Melmedex.Fluent.Data;
 using Exposure=Melmedex.Core.DataSpecs.ExposureLevel;
 using Melmedex.Core.Commands;

@@ -9,7 +9,6 @@ using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
 using Melmedex.Core.ProgressMonitoring;
-using Melmedex.Core.Serialization;
 using Melmedex.Fluent.Common;
 using Melmedex.ReportUtility.Interop;
 using Melmedex.ProjectSchematic;

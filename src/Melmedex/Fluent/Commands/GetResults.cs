@@ -1,6 +1,5 @@
 using System;
 using Melmedex.Core.Commands;
-using Melmedex.Core.ComponentModel;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.Units;

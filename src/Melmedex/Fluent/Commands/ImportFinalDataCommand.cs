@@ -4,10 +4,6 @@
   using Melmedex.Fluent.Data;
   using Melmedex.Core.DataModel.ProjectSystem;
   using Melmedex.Core.DataSpecs;
-  using Melmedex.SceneGraph;
-  using Melmedex.SceneGraph.ObjectModel;
-  using Melmedex.Graphics.ObjectModel;
-  using Melmedex.Fluent.Script;
 
 namespace Melmedex.Fluent.Commands
 {

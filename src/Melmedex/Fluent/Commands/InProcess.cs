@@ -3,58 +3,29 @@ using System.Data;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 
-using Melmedex.Core.Annotations;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Common;
-using Melmedex.Core.Common.Application;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.GUI;
-using Melmedex.Core.JobService;
-using Melmedex.Core.Migration;
-using Melmedex.Core.PackageManager;
 using Melmedex.Core.ProgressMonitoring;
-using Melmedex.Core.Queries;
-using Melmedex.Core.Tracker;
 using Melmedex.Core.Units;
-using Melmedex.Core.Utilities;
 
 using Melmedex.Fluent.Data;
-using Melmedex.Fluent.FluentProject;
-using Melmedex.Fluent.DataImpl;
-using Melmedex.Fluent.Forms;
 
-using Melmedex.Addins.Infrastructure;
-using Melmedex.Addins.Infrastructure.Addins;
 using Melmedex.Addins.Infrastructure.Events;
-using Melmedex.Addins.Infrastructure.UI;
-using Melmedex.Addins.Infrastructure.Rsm.Data;
-using Melmedex.Addins.Infrastructure.Rsm.UI;
 
 using Melmedex.JobManager.Data;
-using Melmedex.JobManager.UI;
 
-using Melmedex.ParameterManager.Integration;
 
 using Melmedex.ProjectSchematic;
 using Melmedex.ProjectSchematic.Data;
 
-using Melmedex.ProjectSchematic.DefinitionParameters;
 
-using Melmedex.UI.BaseServices;
-using Melmedex.UI.RemoteTransfer;
-using Melmedex.UI.RemoteTransfer.Schematic;
-using Melmedex.UI.Toolkit;
-using Melmedex.UI.Toolkit.Docking;
-using Melmedex.UI.Toolkit.Forms;
 
 using Melmedex.Utilities;
 
-using Fluent.Types;
 using Fluent.Framework;
-using Fluent.Xml;
 
 using Melmedex.Fluent.Common;
 using Melmedex.Fluent.External;

@@ -3,7 +3,6 @@ using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Fluent.Data;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Commands.Documentation;
 
 namespace Melmedex.Fluent.Commands
 {

@@ -3,8 +3,6 @@ using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.Data;
 using Melmedex.Core.DataSpecs;
 using Melmedex.Fluent.Data;
-using Melmedex.Fluent.CoreMain;
-using Melmedex.Core.DataModel.Listening;
 
 namespace Melmedex.Fluent.Commands
 {

@@ -1,16 +1,9 @@
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.DataModel.Queries;
 using Melmedex.Fluent.Data;
 using System.Xml.Schema;
-using Melmedex.Core.DataModel.EngineInterface;
-using Melmedex.Core.CommandHelpers;
-using Melmedex.Core.DataModel.CustomDataModel.Queries;
-using Melmedex.Core.JobManagement;
 using Melmedex.Fluent.Common;
-using Melmedex.Fluent.CoreInterop.DataModel.EngineInterface;
-using Melmedex.Fluent.FPDExternalInterface.Data;
 
 namespace Melmedex.Fluent.Commands
 {

@@ -2,8 +2,6 @@ using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.SceneGraph;
-using Melmedex.Fluent.CoreMain;
 using Melmedex.Fluent.Data;
 
 namespace Melmedex.Fluent.Commands

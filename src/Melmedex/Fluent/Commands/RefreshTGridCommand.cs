@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Commands.Common;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Logging.Logger4N;
 using Melmedex.Core.ProgressMonitoring;
 using Melmedex.Fluent.Data;
 using Melmedex.Fluent.Query;

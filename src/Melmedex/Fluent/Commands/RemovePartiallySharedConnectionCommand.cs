@@ -1,8 +1,6 @@
 using Melmedex.Core.Commands;
-using Melmedex.Core.CommandHelpers;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.DataModel.Queries;
 using Melmedex.ProjectSchematic.Commands;
 using Melmedex.ProjectSchematic.Queries;
 using System.Collections.ObjectModel;

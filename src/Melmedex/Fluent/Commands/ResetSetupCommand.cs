@@ -1,4 +1,3 @@
-using Melmedex.Addins.Infrastructure.DataTransfer;
 using Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer;
 using Melmedex.Core.Attributes;
 using Melmedex.Core.Commands;

@@ -1,4 +1,3 @@
-using Melmedex.Addins.Infrastructure.DataTransfer;
 using Melmedex.ProjectSchematic.Commands;
 using Melmedex.Core.Attributes;
 using Melmedex.Core.Commands;

@@ -1,35 +1,10 @@
 using System.Windows.Forms;
 
-using Melmedex.Core.Util;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Application;
 using Melmedex.Core.DataModel;
-using Melmedex.Core.DataModel.General;
-using Melmedex.Core.DataModel.ProjectSchematic;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Facilities.Commands;
-using Melmedex.Core.Facilities.Errors;
-using Melmedex.Core.Facilities.Variables;
-using Melmedex.Core.Logging;
-using Melmedex.Core.Services.Updater;
-using Melmedex.Core.Services.Execution;
-using Melmedex.Core.Services.Progress;
-using Melmedex.Addins.Infrastructure.Tasking;
 
-using Fluent.Common;
-using Fluent.Common.Data;
 using Melmedex.Fluent.Data;
-using Melmedex.Fluent.Parameters;
-using Melmedex.Fluent.TransactionProcessor;
-using Fluent.Export;
-using Fluent.MELMEDEXProjectService;
-using Fluent.Journaling;
-using Fluent.View;
-using Fluent.Extensions;
-using Fluent.UI;
-using Fluent.GUI;
-using Fluent.TUI;
-using Fluent.ICEMind;
 
 namespace Melmedex.Fluent.Commands
 {

@@ -1,7 +1,6 @@
 using System;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
-using Melmedex.Fluent.Common.API;
 
 namespace Melmedex.Fluent.Commands
 {

@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Fluent.Addin.Commands;
 using Melmedex.Fluent.Data;
 
 namespace Melmedex.Fluent.Commands

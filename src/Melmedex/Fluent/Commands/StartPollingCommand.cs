@@ -1,6 +1,5 @@
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Util;
 
 using Melmedex.Addins.Infrastructure.Solving;
 using Melmedex.Addins.Infrastructure.Solving.Commands;

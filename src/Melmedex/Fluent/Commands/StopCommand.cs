@@ -1,6 +1,5 @@
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.Util;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataModel;
 using Melmedex.Fluent.Data;

@@ -5,7 +5,6 @@ using Melmedex.Core.DataSpecs;
 using Melmedex.Core.ProgressMonitoring;
 using System.ComponentModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.DataModel.Geometry;
 using Melmedex.Fluent.Common;
 using Melmedex.Fluent.Cortex;
 using Melmedex.Fluent.Data;

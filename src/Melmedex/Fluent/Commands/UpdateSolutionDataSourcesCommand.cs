@@ -1,6 +1,5 @@
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Fluent.Core;
 using Melmedex.Fluent.Data;
 using Melmedex.ProjectSchematic;
 using System.Collections.Generic;

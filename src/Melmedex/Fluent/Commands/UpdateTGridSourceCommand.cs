@@ -1,10 +1,7 @@
 using Melmedex.Fluent.Cortex;
 using Melmedex.Core.Commands;
-using Melmedex.Core.Geometry;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.DataModel.Messaging;
 using Melmedex.ProjectSchematic;
-using Melmedex.Fluent.Meshing.Global;
 using Melmedex.Fluent.Common;
 using Melmedex.Fluent.Data;
 using Melmedex.Core.Locale;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
-using Melviren.SceneGraph;
 using Melmedex.Utilities.Collections;
 
 using ContainerBase = Melmedex.Core.DataModel.DataObjects.DataObjectContainer;

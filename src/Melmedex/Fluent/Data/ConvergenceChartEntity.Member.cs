@@ -1,14 +1,11 @@
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataSpecs;
-using Melviren.SceneGraph;
 using Melmedex.Utilities;
 using Melmedex.Utilities.Collections;
 using System;
 using Melviren.SceneGraph.Nodes;
 using Melviren.SceneGraph.Components;
-using Melviren.Fluent.SceneGraph;
-using Melmedex.Fluent.Solver;
 using Melmedex.Core.DataModel;
 
 namespace Melmedex.Fluent.Data

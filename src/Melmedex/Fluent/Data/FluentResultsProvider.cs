@@ -4,8 +4,6 @@ using Melmedex.Core.Commands.Standard;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.Extensibility;
-using Melmedex.Core.Extensibility.DataModel;
 using Melmedex.Core.Persistence;
 using Melmedex.Fluent.Commands;
 using Melmedex.Fluent.Common;

@@ -1,11 +1,8 @@
-using Melmedex.Addins.Infrastructure.Diagnostics;
 using Melmedex.Addins.Infrastructure.StaticHelpers;
 using Melmedex.Core.Commands;
 using Melmedex.Core.Commands.Standard;
 using Melmedex.Core.DataModel;
-using Melmedex.Core.DataModel.DataDistribution;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.Core.DataModel.Extensibility;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
 using Melmedex.Core.Events;
@@ -14,17 +11,9 @@ using Melmedex.Core.Units;
 using Melmedex.Fluent;
 using Melmedex.Fluent.Cortex;
 using Melmedex.Fluent.External;
-using Melmedex.Fluent.General.Queries;
 using Melmedex.ParameterManager.Queries;
 using Melmedex.ProjectSchematic;
-using Melmedex.ProjectSchematic.DataModel;
-using Melmedex.ProjectSchematic.DOE.DataModel;
-using Melmedex.ProjectSchematic.DOE.Queries;
-using Melmedex.ProjectSchematic.DOE.TaskManager;
 using Melmedex.ProjectSchematic.Queries;
-using Melmedex.ProjectSchematic.TaskManager;
-using Melmedex.ProjectSchematic.TaskManager.Tasks.SimulationTasks;
-using SysCmd = Melmedex.Core.SystemCommands.SystemCommands;
 
 namespace Melmedex.Fluent.Data
 {

@@ -3,7 +3,6 @@ namespace Melmedex.Fluent.Data
     using System.Collections.Generic;
     using System.CodeDom.Compiler;
     using Melmedex.Core.DataModel;
-    using Melmedex.Core.DataModel.ParameterSystem;
     using Melmedex.Core.DataModel.ProjectSystem;
 
     [GeneratedCodeAttribute("Melmedex.Core.CodeGeneration", "0.0")]

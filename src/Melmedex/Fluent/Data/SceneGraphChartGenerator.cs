@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Melviren.SceneGraph;
 using Melviren.SceneGraph.Components;
 using Melviren.SceneGraph.Nodes;
 using Melviren.SceneGraph.Properties;

@@ -8,12 +8,8 @@ using Melmedex.Core.DataSpecs;
 using Melmedex.Core.Preference.Queries;
 using System.IO;
 using Melmedex.Fluent.Common;
-using Melmedex.Fluent.Main.Data;
 using Melmedex.Fluent.Cortex;
-using Melmedex.Core.Application;
-using Melmedex.Core.Graphics;
 using Melmedex.Utilities;
-using Melmedex.SceneGraph.General;
 
 namespace Melmedex.Fluent.Data
 {

@@ -11,24 +11,12 @@ using Melmedex.Core.Commands.Standard;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.DataContracts;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.Core.DataModel.DataEvents;
 
 using Melmedex.Fluent.Common;
 using Melmedex.Fluent.Cortex;
 using Melmedex.Fluent.Commands;
-using Melmedex.Fluent.Settings;
 using Melmedex.Fluent.Query;
-using Melmedex.Fluent.Common.Monitor;
-using Melmedex.Fluent.Common.Monitor.DataModel;
-using Melmedex.Fluent.Common.Monitor.DataModel.Charts;
-using Melmedex.Fluent.Common.Monitor.Query;
-using Melmedex.Fluent.Common.Monitor.DataModel.Monitors;
-using Melmedex.Core.DataModel.NotificationEvents;
-using Melmedex.Core.DataAccess;
-using Melmedex.Core.DataModel.Adapters;
-using Melmedex.Core.Controllers;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 namespace Melmedex.Fluent.Data

@@ -21,23 +21,18 @@ using Melmedex.Core.Locale;
 using Melmedex.Core.Preference.Queries;
 using Melmedex.Core.ProgressMonitoring;
 
-using Melmedex.Fluent.Addins.Batch;
-using Melmedex.Fluent.Authoring.Commands;
 using Melmedex.Fluent.Commands;
 using Melmedex.Fluent.Common;
 using Melmedex.Fluent.Cortex;
 using Melmedex.Fluent.External;
 
-using Melmedex.ParameterManager.SourceData;
 
 using Melmedex.ProjectSchematic;
 using Melmedex.ProjectSchematic.Queries;
 
-using Melmedex.SceneGraph;
 
 using Melmedex.Utilities.Collections;
 
-using Melmedex.UIToolkit;
 
 #endregion
 

@@ -14,10 +14,8 @@ using Melmedex.Core.DataSpecs;
 using Melmedex.Core.FileManagement;
 using Melmedex.Core.FileManagement.Commands;
 using Melmedex.Core.FileManagement.Queries;
-using Melmedex.Core.Preference;
 using Melmedex.Core.Preference.Queries;
 
-using Melmedex.Fluent.Addin;
 using Melmedex.Fluent.Common;
 using Melmedex.Fluent.Cortex;
 using Melmedex.Fluent.External;
@@ -26,87 +24,19 @@ using Melmedex.Fluent.Query;
 
 using Melmedex.ProjectSchematic.Queries;
 
-using Melmedex.ReportUtility.Controller;
 
-using Melmedex.SceneGraph;
 
 using Melmedex.UI;
 using Melmedex.Utilities;
 namespace Melmedex.Fluent.Data
 {
-   [DataEntity("SetupData", Exposure = ExposureLevel.All)]
    public
-   class
+   partial class
    SetupData
       : SourceDataObject
       , IFluentApp
       , ICortexDrivenApp
    {
-      #region Properties
-
-      [Spec(Default = null, Exposure = ExposureLevel.User)]
-      public
-      DataReference
-      MeshReference;
-      public
-      DataReference
-      ModelInfoFile { get; set; }
-      public
-      DataReference
-      BoundaryProfileFile { get; set; }
-      public
-      DataReference
-      SetupGeneratedCaseFile { get; set; }
-
-      [Spec(Default = FileType.Mesh, Exposure = ExposureLevel.User)]
-      public
-      FileType
-      FileType;
-      public
-      SetupUserData
-      UserData { get; set; }
-
-      //Ansoft
-      public
-      Guid
-      ConnectionKey { get; set; }
-      public
-      string
-      AnsoftXmlString { get; set; }
-      public
-      Dictionary<string, string>
-      AnsoftSelectedData { get; set; }
-
-      public
-      DataReference
-      MeshEntity { get; set; }
-
-      public
-      string
-      SystemId { get; set; }
-
-      [Spec(Usage = SpecUsage.User, Label = "Generate Output Case File", Group = "Others")]
-      public
-      bool
-      GenerateSetupOutput = false;
-      /// <summary>
-      /// Set by DuplicateFiles to the new system name; nothing else in this class reads or writes
-      /// it.
-      /// </summary>
-      private
-      string
-      _baseName;
-      private
-      FluentCommunicator
-      _communicator;
-      /// <summary>
-      /// Startup scheme file registered through RegisterSchemeFile; an empty path releases it
-      /// again.
-      /// </summary>
-      private
-      DataReference
-      _startupSchemeFileRef;
-      #endregion
 
 
       #region IFluentApp Members

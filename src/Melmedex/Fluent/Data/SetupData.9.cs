@@ -1,37 +1,27 @@
 namespace Melmedex.Fluent.Data
 {
-    using Melmedex.Addins.Infrastructure;
     using Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.Participants;
     using Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.Participants.BaseClasses;
     using Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.SystemCouplingDataTransferProvider;
     using Melmedex.Core.DataModel;
     using Melmedex.Core.DataModel.DataObjects;
-    using Melmedex.Core.DataModel.DataSpecs.PropertySpecs;
     using Melmedex.Core.DataModel.ProjectSystem;
     using Melmedex.Core.Commands;
     using Melmedex.Core.Commands.Standard;
-    using Melmedex.Core.Graphics;
     using Melmedex.Core.Messaging;
     using Melmedex.Core.Units;
     using Melmedex.Fluent.Commands;
     using Melmedex.Fluent.Common;
-    using Melmedex.Fluent.Common.SerializationUtilities;
     using Melmedex.Fluent.Cortex;
-    using Melmedex.Fluent.Execution;
     using Melmedex.Fluent.Query;
-    using Melmedex.ParameterManager;
     using Melmedex.ProjectSchematic.Queries;
     using System;
     using System.Collections.Generic;
     using System.Globalization;
     using System.IO;
     using System.Linq;
-    using Melmedex.Fluent.Cortex.SpudData;
     using System.Reflection;
     using Melmedex.Utilities;
-    using Melmedex.Fluent.Common.Core;
-    using Melmedex.Core.Commands.Schema;
-    using Melmedex.Fluent.Common.Schema;
     
     /// <summary>
     /// Represents Setup Data Entity. Requests Communicator for operations to be performed on Solver.

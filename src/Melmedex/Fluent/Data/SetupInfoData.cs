@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.Data;
-using Melmedex.Fluent.Main.IFluent;
 using System;
-using Melmedex.Fluent.Main.Utils;
 
 namespace Melmedex.Fluent.Data
 {

@@ -1,4 +1,3 @@
-using Melmedex.Addins.Infrastructure;
 using Melmedex.Addins.Infrastructure.Events;
 using Melmedex.Addins.Infrastructure.StaticHelpers;
 using Melmedex.Core.Commands;

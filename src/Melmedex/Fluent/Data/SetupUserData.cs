@@ -5,9 +5,6 @@ using Melmedex.Core.DataSpecs;
 using System;
 using Melmedex.Fluent.External;
 using System.Collections.Generic;
-using Melmedex.Core.Data.Commands;
-using Melmedex.Core.Project.Commands;
-using Melmedex.Fluent.Main.IFluent;
 using Melmedex.Fluent.Common;
 
 namespace Melmedex.Fluent.Data

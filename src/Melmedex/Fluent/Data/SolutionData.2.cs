@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
-using Melviren.SceneGraph;
 using Melviren.SceneGraph.Core;
 using Melviren.SceneGraph.Nodes;
 using Melviren.SceneGraph.Properties;

@@ -13,31 +13,20 @@ using Melmedex.Core.DataSpecs;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.FileManagement.Commands;
 using Melmedex.Core.FileManagement.Queries;
-using Melmedex.Core.Geometry;
-using Melmedex.Core.GeometryManagement.Commands;
-using Melmedex.Core.GraphicsLocal.Commands;
 using Melmedex.Core.Locale;
 using Melmedex.Core.Preference.Queries;
-using Melmedex.Core.ProjectManagement;
-using Melmedex.Core.UserInterface;
 using Melmedex.Fluent.Commands;
 using Melmedex.Fluent.Common;
 using Melmedex.Fluent.External;
-using Melmedex.Fluent.HighLevel.GlobalSettings.Commands;
 using Melmedex.Fluent.Query;
 using Melmedex.Addins.Infrastructure.Interfaces;
 using Melmedex.Addins.Infrastructure.Solving.Data;
 using Melmedex.Addins.Infrastructure.Solving.Queries;
 using Melmedex.Fluent.Cortex;
-using DataEntities;
-using GraphicsData;
 using Melmedex.ProjectSchematic;
 using Melmedex.JobManager.Data;
-using Melmedex.UI.Interaction;
-using DataSpecs;
 
 using DataModel = Melmedex.Core.DataModel;
-using GeometryData = Melmedex.Core.GeometryManagement.Data;
 
 namespace Melmedex.Fluent.Data
 {

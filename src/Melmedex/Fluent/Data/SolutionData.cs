@@ -1,30 +1,10 @@
-using Melviren.Core;
-using Melviren.Fluent.Common;
-using Melviren.Fluent.External;
-using Melviren.JobManager.Interfaces;
-using Melviren.SceneGraph;
-using Melviren.SceneGraph.Canvases;
-using Melviren.SceneGraph.GraphicsTypes;
 using Melviren.SceneGraph.Nodes;
-using Melviren.Utilities;
 using Melmedex.Addins.Infrastructure.Interfaces;
-using Melmedex.Addins.Infrastructure.JobProgress.Data;
-using Melmedex.Addins.Infrastructure.Messages;
-using Melmedex.Addins.Infrastructure.Messages.NotificationCenter;
-using Melmedex.Addins.Infrastructure.Services;
 using Melmedex.Addins.Infrastructure.Solving.Data;
-using Melmedex.Addins.Infrastructure.Solving.Exceptions;
 using Melmedex.Addins.Infrastructure.Solving.Interfaces;
-using Melmedex.Addins.Infrastructure.Solving.Utility;
 using Melmedex.Fluent.Common;
-using Melmedex.Fluent.Common.Messages;
-using Melmedex.Fluent.Common.Utility;
 using Melmedex.Fluent.Cortex;
 using Melmedex.Fluent.External;
-using Melmedex.Fluent.External.Interfaces;
-using Melmedex.Fluent.Programming;
-using Melmedex.ParameterManager.Messages;
-using Melmedex.ParameterManager.Messages.Parameters;
 using Melmedex.ParameterManager.Queries;
  
 using System;
@@ -36,34 +16,19 @@ using System.IO.Compression;
 using System.Linq;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.Core.DataModel.Extensions;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.Preference;
 using Melmedex.Core.Preference.Queries;
 using Melmedex.Core.Commands;
 using Melmedex.Core.Commands.Standard;
-using EnvironmentWrapper = Melmedex.Core.Environment.Environment;
 using Melmedex.Core.FileManagement;
 using Melmedex.Core.FileManagement.Queries;
-using Melmedex.Core.FileManagement.Events;
-using Melmedex.Core.Logging;
-using Melmedex.Core.Logging.Queries;
-using Melmedex.Core.Logging.Messages;
-using Melmedex.Core.UnitManagement.Queries;
-using Melmedex.Core.IPC;
-using Melmedex.Core.DataModel.Changes;
-using Melmedex.Core.DataModel.ValueSpaces;
-using Melmedex.Core.DataModel.Activities.StandardActivity;
-using Melmedex.Core.Settings.Queries;
 using Melmedex.Core.FileManagement.Commands;
 using Melmedex.Core.Units;
-using Melmedex.Core.Util.Tasking;
 
 
  
 using Melmedex.Fluent.Commands;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Fluent.Queries;
 
 
  

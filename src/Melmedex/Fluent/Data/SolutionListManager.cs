@@ -9,13 +9,10 @@ using Melmedex.Core.DataSpecs;
 using Melmedex.Core.FileManagement;
 using Melmedex.Core.FileManagement.Queries;
 using Melmedex.Core.FileManagement.Commands;
-using Melmedex.Core.Preference;
-using Melmedex.Core.Utilities;
 using Melmedex.Fluent.Common;
 using Melmedex.Core.DataModel.ProjectSystem;
 using System.Collections.ObjectModel;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.ParameterManager;
 using ParameterSpecs=Melmedex.ProjectSchematic.Data;
 
 namespace Melmedex.Fluent.Data

@@ -7,7 +7,6 @@ using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
-using Melmedex.Core.Jobs;
 using Melmedex.Core.ProgressMonitoring;
 using Melmedex.Core.Locale;
 using Melmedex.Fluent.Cortex;

@@ -2,7 +2,6 @@ namespace Melmedex.Fluent.Migration
 {
   using Melmedex.Core.Commands;
   using Melmedex.Core.DataModel.DataObjects;
-  using Melmedex.Core.DataModel.DataSchema;
   using Melmedex.Core.DataModel.ProjectSystem;
   using Melmedex.Core.Persistence;
   using Melmedex.Fluent.Common;

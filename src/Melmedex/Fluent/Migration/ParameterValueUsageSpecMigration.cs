@@ -6,7 +6,6 @@ namespace Melmedex.Fluent.Migration
   using Melmedex.Core.Persistence;
   using Melmedex.Core.Units;
   using Melmedex.Fluent.Data;
-  using Melmedex.Fluent.IDataPersistence;
   using System;
   using System.Collections.Generic;
 

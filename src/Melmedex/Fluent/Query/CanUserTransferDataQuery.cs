@@ -5,7 +5,6 @@ using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.ProgressMonitoring;
 using Melmedex.Utilities;
-using Melmedex.Core.UndoManager;
 
 namespace Melmedex.Fluent.Query
 {

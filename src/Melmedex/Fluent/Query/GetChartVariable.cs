@@ -4,7 +4,6 @@ using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataSpecs;
 using Melmedex.Core.Commands.Standard;
-using Melmedex.Core.ML;
 using Melmedex.Core.ProgressMonitoring;
 using Melmedex.Fluent.Data;
 using System.Linq;

@@ -3,7 +3,6 @@ using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataSpecs;
 using Melmedex.Core.Commands.Standard;
-using Melmedex.Core.ML;
 using Melmedex.Core.ProgressMonitoring;
 using System.CodeDom.Compiler;
 using Melmedex.Fluent.Data;

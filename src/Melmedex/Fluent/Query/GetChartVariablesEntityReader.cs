@@ -2,8 +2,6 @@ using System;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Math;
-using Melmedex.Core.Utility;
 
 namespace Melmedex.Fluent.Query
 {

@@ -1,8 +1,6 @@
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Math;
-using Melmedex.Core.Utility;
 
 namespace Melmedex.Fluent.Query
 {

@@ -1,6 +1,5 @@
 using System.CodeDom.Compiler;
 
-using Melmedex.Core.Generator;
 
 namespace Melmedex.Fluent.Query
 {

@@ -7,7 +7,6 @@ using System.CodeDom.Compiler;
 using Melmedex.Core.ProgressMonitoring;
 using Melmedex.Addins.Infrastructure.Solving;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.Utilities.StringUtils;
 
 namespace Melmedex.Fluent.Query
 {

@@ -1,19 +1,13 @@
 using System.Collections.Generic;
 
-using Melmedex.ACT.Automation;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
-using Melmedex.Core.DataModel.Annotations;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.DataModel.Interfaces;
 using Melmedex.Core.DataSpecs;
 using ProgressMonitoring = Melmedex.Core.ProgressMonitoring;
 
-using Melviren.SceneGraph;
 
-using Melviren.Fluent.Addins.Common;
-using Melviren.Fluent.Addins.Exceptions;
 using Melmedex.Fluent.Data;
 
 /**

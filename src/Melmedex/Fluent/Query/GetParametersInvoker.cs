@@ -1,7 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 
-using Melmedex.Core.Generator;
 
 namespace Melmedex.Fluent.Query
 {

@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using Melmedex.Core.Commands;
-using Melmedex.Core.DataModel.CommandsDocumentation;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.ProgressMonitoring;

@@ -1,6 +1,5 @@
 using System.Linq;
 using Melmedex.ProjectSchematic;
-using Melmedex.SceneGraph;
 using Melmedex.Utilities;
 using System;
 using System.Reflection;
@@ -10,10 +9,8 @@ using System.IO;
 using Melmedex.Core;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
-using Melmedex.Core.DataModel.CommandsDocumentation;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Exceptions;
 using Melmedex.Core.ProgressMonitoring;
 
 namespace Melmedex.Fluent.Query

@@ -1,20 +1,11 @@
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.Core.DataModel.DataStorage.XMLSchema;
-using Melmedex.Core.DataModel.Permissions;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.DataModel.Settings;
-using Melmedex.Core.DataModel.Utilities_Internal;
 using Melmedex.Core.ProgressMonitoring;
-using Melmedex.Core.Simulation.SolverManager;
-using Melmedex.Core.SystemEvents;
-using Melmedex.Fluent.Addin;
-using Melmedex.Fluent.Common.Controls;
 using Melmedex.Fluent.Data;
 using Melmedex.Utilities;
 using System.Collections.Generic;
 using Melmedex.Fluent.Common;
-using Melmedex.Core.Commands.Initialization;
 
 namespace Melmedex.Fluent.Query
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Melmedex.Core.Commands;
-using Melmedex.Core.DataModel.Permissions;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataSpecs;
 using Melmedex.Fluent.Data;

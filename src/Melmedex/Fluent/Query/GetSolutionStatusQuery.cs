@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Melmedex.Core.Commands; 
 using Melmedex.Core.DataModel;
-using Melmedex.Core.DataModel.Meta;
 using Melmedex.ProjectSchematic.Queries;
 using Melmedex.ProjectSchematic;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.ProgressMonitoring;
-using Melmedex.Core.DataModel.FieldDefinitions;
 using Melmedex.ProjectSchematic;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.Data;

@@ -1,7 +1,6 @@
 namespace Melmedex.Fluent.Query
 {
     using Melmedex.Core.Commands;
-    using Melmedex.Core.DataModel.Meta;
     using Melmedex.Core.DataModel.ProjectSystem;
     using Melmedex.ProjectSchematic.Queries;
   

@@ -1,6 +1,5 @@
 using Melmedex.Core.Commands;
 using Melmedex.Fluent.DataModel;
-using Melmedex.Core.Logger;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Internal;
 using Melmedex.Core.ProgressMonitoring;
 using Melmedex.Fluent.Data;
 using Melmedex.Fluent.Common;

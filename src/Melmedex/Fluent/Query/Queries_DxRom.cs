@@ -1,17 +1,7 @@
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.Graphics;
-using Melmedex.Core.SystemModeling;
 using Melmedex.Fluent.Common;
-using Melmedex.Fluent.Common.PropertyReader;
-using Melmedex.Fluent.Common.PropertyWriter;
-using Melmedex.Fluent.External.Queries;
-using Melmedex.Fluent.Query.DataCommands;
-using Melmedex.Fluent.Query.DxRom;
-using Melmedex.Fluent.TransAPI;
-using Melmedex.Fluent.TransAPI.src.TransAPI.Utils;
-using Melmedex.ProjectSchematic.Addin.Utils;
 using Melmedex.Utilities;
 using System;
 

@@ -1,6 +1,5 @@
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.DataModel.ProjectSystem.Schema;
 
 namespace Melmedex.Fluent.Query
 {

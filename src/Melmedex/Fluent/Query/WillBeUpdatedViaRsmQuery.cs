@@ -4,10 +4,8 @@ using Melmedex.Utilities;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.Commands;
-using Melmedex.Core.DesignPoints;
 using Melmedex.Fluent.DataModel;
 using Melmedex.Addins.Infrastructure.Solving.Queries;
-using Melmedex.Addins.Common;
 
 namespace Melmedex.Fluent.Query
 {

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
-using Melmedex.Core.DataModel.ProjectSchematic;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Core.IO;
-using Melmedex.Core.IO.ProjectArchive;
 using Melmedex.Core.ProgressMonitoring;
 
 namespace Melmedex.Fluent.Query

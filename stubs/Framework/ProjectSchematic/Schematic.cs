@@ -1,0 +1,457 @@
+// Stand-in for the host's project schematic (Melmedex.ProjectSchematic): systems and their
+// components (one per add-in container), the connections between containers, the component
+// state the host derives from container signals, and the schematic queries. Not the real host.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Melmedex.Core.Commands;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.DataObjects;
+using Melmedex.Core.DataModel.ProjectSystem;
+using Melmedex.ProjectSchematic.Data;
+
+namespace Melmedex.ProjectSchematic
+{
+    public enum State
+    {
+        Undefined,
+        Unknown,
+        Unfulfilled,
+        RefreshRequired,
+        NeedsRefresh,
+        Modified,
+        Dirty,
+        Edited,
+        NeedsUpdate,
+        Outdated,
+        OutputsAreOutOfDate,
+        Updating,
+        Interrupted,
+        Paused,
+        SolutionPending,
+        FailedToUpdate,
+        NotValid,
+        Fresh,
+        Graphics,
+        Ready,
+        Refreshed,
+        Solved,
+        Unmodified,
+        UpToDate,
+    }
+
+    /// <summary>The source containers of a container, by the data type they provide.</summary>
+    public class SourceContainerDictionary : IEnumerable<KeyValuePair<string, List<DataContainerReference>>>
+    {
+        private readonly Dictionary<string, List<DataContainerReference>> _sources;
+
+        public SourceContainerDictionary(Dictionary<string, List<DataContainerReference>> sources)
+        {
+            _sources = sources;
+        }
+
+        public int Count { get { return _sources.Count; } }
+        public List<DataContainerReference> this[string type] { get { return _sources[type]; } }
+        public IEnumerable<string> Keys { get { return _sources.Keys; } }
+        public IEnumerable<List<DataContainerReference>> Values { get { return _sources.Values; } }
+
+        public bool ContainsKey(string type)
+        {
+            return _sources.ContainsKey(type);
+        }
+
+        public bool TryGetValue(string type, out List<DataContainerReference> containers)
+        {
+            return _sources.TryGetValue(type, out containers);
+        }
+
+        public IEnumerator<KeyValuePair<string, List<DataContainerReference>>> GetEnumerator()
+        {
+            return _sources.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+
+    /// <summary>Properties of a system handed to commands that act on a whole system.</summary>
+    public class SystemPropertyDictionary : Dictionary<string, IEnumerable<string>>
+    {
+    }
+
+    public class UpdateState
+    {
+        public State State { get; set; }
+    }
+
+    /// <summary>The schematic of one project: templates, systems, components and connections.</summary>
+    public class Schematic
+    {
+        private static readonly ConditionalWeakTable<Project, Schematic> Schematics = new ConditionalWeakTable<Project, Schematic>();
+        private readonly Project _project;
+        private readonly List<KeyValuePair<DataContainerReference, DataContainerReference>> _connections = new List<KeyValuePair<DataContainerReference, DataContainerReference>>();
+        private SystemEntity _currentSystem;
+
+        private Schematic(Project project)
+        {
+            _project = project;
+            _project.ContainerAdded += OnContainerAdded;
+            _project.ContainerSignal += OnContainerSignal;
+        }
+
+        public static Schematic Of(Project project)
+        {
+            return Schematics.GetValue(project, p => new Schematic(p));
+        }
+
+        internal DataObjectContainer Container
+        {
+            get { return _project.GetStaticContainerObject(Commands.CreateSchematicCommand.StaticID); }
+        }
+
+        public IEnumerable<SystemEntity> Systems { get { return Container.GetDataObjectsByType<SystemEntity>(); } }
+
+        public IEnumerable<ComponentEntity> Components { get { return Container.GetDataObjectsByType<ComponentEntity>(); } }
+
+        /// <summary>Creates a system; the containers added after it become its components.</summary>
+        public SystemEntity CreateSystem(string displayText, string abbreviation)
+        {
+            var directory = abbreviation;
+            for (int i = 1; Systems.Any(s => s.UniqueSystemDirectoryName == directory); i++)
+            {
+                directory = abbreviation + "-" + i;
+            }
+            _currentSystem = new SystemEntity(displayText, Container)
+            {
+                DisplayText = displayText,
+                SystemTypeAbbreviation = abbreviation,
+                UniqueSystemDirectoryName = directory,
+            };
+            return _currentSystem;
+        }
+
+        private void OnContainerAdded(DataContainerReference container)
+        {
+            var system = _currentSystem ?? CreateSystem("System", "SYS");
+            var component = new ComponentEntity(container.Name, Container) { DataContainer = container, DisplayText = container.Name };
+            system.Components.Add(component.GetDataReference());
+        }
+
+        public ComponentEntity ComponentOf(DataContainerReference container)
+        {
+            return Components.FirstOrDefault(c => c.DataContainer == container);
+        }
+
+        public SystemEntity SystemOf(DataContainerReference container)
+        {
+            var component = ComponentOf(container);
+            return component == null ? null : Systems.FirstOrDefault(s => s.Components.Contains(component.GetDataReference()));
+        }
+
+        public string SystemDirectoryName(DataContainerReference container)
+        {
+            var system = SystemOf(container);
+            return system == null ? container.Name : system.UniqueSystemDirectoryName;
+        }
+
+        /// <summary>Connects a source container to a target container.</summary>
+        public void Connect(DataContainerReference source, DataContainerReference target)
+        {
+            if (!_connections.Any(c => c.Key == source && c.Value == target))
+            {
+                _connections.Add(new KeyValuePair<DataContainerReference, DataContainerReference>(source, target));
+            }
+            var component = ComponentOf(target);
+            if (component != null)
+            {
+                component.State = State.Modified;
+            }
+        }
+
+        public void Disconnect(DataContainerReference source, DataContainerReference target)
+        {
+            _connections.RemoveAll(c => c.Key == source && c.Value == target);
+        }
+
+        public IEnumerable<DataContainerReference> SourcesOf(DataContainerReference target)
+        {
+            return _connections.Where(c => c.Value == target).Select(c => c.Key).ToList();
+        }
+
+        public IEnumerable<DataContainerReference> TargetsOf(DataContainerReference source)
+        {
+            return _connections.Where(c => c.Key == source).Select(c => c.Value).ToList();
+        }
+
+        /// <summary>The sources of a container by the output types of their templates (or their container type).</summary>
+        public SourceContainerDictionary Sources(DataContainerReference target)
+        {
+            var sources = new Dictionary<string, List<DataContainerReference>>();
+            foreach (var source in SourcesOf(target))
+            {
+                foreach (var type in OutputTypes(source))
+                {
+                    List<DataContainerReference> list;
+                    if (!sources.TryGetValue(type, out list))
+                    {
+                        sources[type] = list = new List<DataContainerReference>();
+                    }
+                    list.Add(source);
+                }
+            }
+            return new SourceContainerDictionary(sources);
+        }
+
+        /// <summary>The data types a container provides: its template's output types and its internally provided data.</summary>
+        public IEnumerable<string> OutputTypes(DataContainerReference container)
+        {
+            var component = ComponentOf(container);
+            var types = new List<string>();
+            if (component != null && component.Template != null)
+            {
+                types.AddRange(_project.Bind<ComponentTemplateEntity>(component.Template).OutputTypes);
+            }
+            if (component != null)
+            {
+                types.AddRange(component.InternallyProvidedData);
+            }
+            return types.Distinct().ToList();
+        }
+
+        private void OnContainerSignal(DataContainerReference container, string signal)
+        {
+            var component = ComponentOf(container);
+            if (component == null)
+            {
+                return;
+            }
+            switch (signal)
+            {
+                case "OutputsGenerated":
+                    component.State = State.UpToDate;
+                    component.OutputsGeneratedTime = _project.GetLastUpdateTime(container);
+                    foreach (var target in TargetsOf(container))
+                    {
+                        var downstream = ComponentOf(target);
+                        if (downstream != null && downstream.State == State.UpToDate)
+                        {
+                            downstream.State = State.Modified;
+                        }
+                    }
+                    break;
+                case "OutputsReset":
+                    component.State = State.Unfulfilled;
+                    break;
+                case "Refreshed":
+                    if (component.State == State.RefreshRequired)
+                    {
+                        component.State = State.NeedsUpdate;
+                    }
+                    break;
+                case "Modified":
+                    if (component.State == State.UpToDate)
+                    {
+                        component.State = State.Modified;
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>Upstream containers whose outputs are newer than this container's last update.</summary>
+        public ReadOnlyCollection<DataContainerReference> ModifiedSources(DataContainerReference target)
+        {
+            var component = ComponentOf(target);
+            var since = component == null ? DateTime.MinValue : component.OutputsGeneratedTime;
+            return SourcesOf(target).Where(s =>
+            {
+                var source = ComponentOf(s);
+                return source != null && source.OutputsGeneratedTime > since;
+            }).ToList().AsReadOnly();
+        }
+    }
+}
+
+namespace Melmedex.ProjectSchematic.Data
+{
+    public enum DesignPointUpdateOrder
+    {
+        Sequential,
+        Optimized,
+    }
+
+    [DataEntity("System")]
+    public class SystemEntity : DataObject
+    {
+        public SystemEntity(string name, DataObjectContainer container) : base(name, container)
+        {
+            Components = new List<DataReference>();
+        }
+
+        public string SystemTypeAbbreviation { get; set; }
+        public string UniqueSystemDirectoryName { get; set; }
+        public List<DataReference> Components { get; set; }
+
+        public IEnumerable<DataContainerReference> ContainsContainers
+        {
+            get
+            {
+                var schematic = Schematic.Of(Container.Project);
+                return Components.Select(c => Container.Project.Bind<ComponentEntity>(c).DataContainer).ToList();
+            }
+        }
+    }
+
+    [DataEntity("Component")]
+    public class ComponentEntity : DataObject
+    {
+        public ComponentEntity(string name, DataObjectContainer container) : base(name, container)
+        {
+            InternallyProvidedData = new List<string>();
+            State = State.Unfulfilled;
+        }
+
+        public DataContainerReference DataContainer { get; set; }
+        public DataReference Template { get; set; }
+        public State State { get; set; }
+        public List<string> InternallyProvidedData { get; set; }
+        public DateTime OutputsGeneratedTime { get; set; }
+    }
+
+    /// <summary>A component template an add-in registered, with the settings its Set* calls gave.</summary>
+    [DataEntity("ComponentTemplate")]
+    public class ComponentTemplateEntity : DataObject
+    {
+        public ComponentTemplateEntity(string name, DataObjectContainer container) : base(name, container)
+        {
+            OutputTypes = new List<string>();
+            Settings = new Dictionary<string, object>();
+        }
+
+        public List<string> OutputTypes { get; set; }
+        public Dictionary<string, object> Settings { get; set; }
+    }
+
+    /// <summary>A system template an add-in registered.</summary>
+    [DataEntity("Template")]
+    public class SystemTemplateEntity : DataObject
+    {
+        public SystemTemplateEntity(string name, DataObjectContainer container) : base(name, container)
+        {
+            Settings = new Dictionary<string, object>();
+            ComponentTemplates = new List<string>();
+        }
+
+        public Dictionary<string, object> Settings { get; set; }
+        public List<string> ComponentTemplates { get; set; }
+    }
+}
+
+namespace Melmedex.ProjectSchematic.Commands
+{
+    public static class CreateSchematicCommand
+    {
+        public const string StaticID = "Schematic";
+    }
+
+    public static class ProjectSchematicHelper
+    {
+        public static ReadOnlyCollection<DataReference> GetDataReferencesByType(IQueryContext context, DataContainerReference container, string type)
+        {
+            return context.Project.GetDataReferencesByType(container, type);
+        }
+    }
+
+    /// <summary>Sets the data types a container provides besides its template's outputs.</summary>
+    public static class SetInternallyProvidedDataCommand
+    {
+        public static void InvokeAndWait(IProtectedContext context, DataContainerReference container, List<string> dataTypes, bool provided)
+        {
+            var component = Schematic.Of(context.Project).ComponentOf(container);
+            if (component != null)
+            {
+                component.InternallyProvidedData = new List<string>(dataTypes);
+            }
+        }
+    }
+
+    public static class CreateContainerCouplingCommand
+    {
+        public static void InvokeAndWait(IProtectedContext context, DataContainerReference client, DataContainerReference server)
+        {
+            Schematic.Of(context.Project).Connect(server, client);
+        }
+    }
+}
+
+namespace Melmedex.ProjectSchematic.Queries
+{
+    public class ComponentState
+    {
+        public ComponentState(State state, string help)
+        {
+            State = state;
+            Help = help;
+        }
+
+        public State State { get; }
+        public string Help { get; }
+        public bool ShowAsInterrupted { get; set; }
+    }
+
+    public static class GetComponentsForContainerQuery
+    {
+        public static ReadOnlyCollection<DataReference> InvokeAndWait(IQueryContext context, DataContainerReference container, bool includeArchived)
+        {
+            var component = Schematic.Of(context.Project).ComponentOf(container);
+            return new ReadOnlyCollection<DataReference>(component == null ? new List<DataReference>() : new List<DataReference> { component.GetDataReference() });
+        }
+    }
+
+    public static class GetSourcesForContainerQuery
+    {
+        public static SourceContainerDictionary InvokeAndWait(IQueryContext context, DataContainerReference container)
+        {
+            return Schematic.Of(context.Project).Sources(container);
+        }
+    }
+
+    public static class GetModifiedUpstreamContainersQuery
+    {
+        public static ReadOnlyCollection<DataContainerReference> InvokeAndWait(IQueryContext context, DataContainerReference container, Output<SourceContainerDictionary> sources)
+        {
+            var schematic = Schematic.Of(context.Project);
+            Output.SetIfNotNull(sources, schematic.Sources(container));
+            return schematic.ModifiedSources(container);
+        }
+    }
+
+    public static class GetUniqueSystemDirectoryNameForContainerQuery
+    {
+        public static string InvokeAndWait(IQueryContext context, DataContainerReference container)
+        {
+            return Schematic.Of(context.Project).SystemDirectoryName(container);
+        }
+    }
+
+    public static class GetSystemComponentStateQuery
+    {
+        public static ComponentState InvokeAndWait(IQueryContext context, DataReference component)
+        {
+            return new ComponentState(context.Project.Bind<ComponentEntity>(component).State, null);
+        }
+    }
+
+    public static class GetCoupledServerContainerQuery
+    {
+        public static DataContainerReference InvokeAndWait(IQueryContext context, DataContainerReference container)
+        {
+            var schematic = Schematic.Of(context.Project);
+            return schematic.SourcesOf(container).FirstOrDefault(s => !s.Type.StartsWith("Melmedex.Fluent.Addin", StringComparison.Ordinal));
+        }
+    }
+}

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Linq;
 using Melmedex.Fluent.Data;
-using Melmedex.Fluent.DataModel;
 using Melmedex.ProjectSchematic.Update;
 using Melmedex.Fluent.Common;
 using Melmedex.Core.Commands;

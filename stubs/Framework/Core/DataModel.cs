@@ -147,6 +147,15 @@ namespace Melmedex.Core.DataModel
     {
     }
 
+    public static class DataIdentifierExtensions
+    {
+        /// <summary>The identifier of an entity as a container looks it up.</summary>
+        public static string GetTypeNamePair(this string dataIdentifier)
+        {
+            return dataIdentifier;
+        }
+    }
+
     public static class DataModelHelper
     {
         public static T GetProperty<T>(IQueryContext context, DataReference entity, string propertyName)
@@ -432,12 +441,6 @@ namespace Melmedex.Core.DataModel.DataObjects
         }
     }
 
-    public class VariableData
-    {
-        public double[] Data { get; set; }
-        public string Label { get; set; }
-    }
-
     public interface IStorageObjectWriter
     {
         void Write(string name, object value);
@@ -507,6 +510,11 @@ namespace Melmedex.Core.DataModel.DataObjects
         public DataObject GetDataObject(DataReference reference)
         {
             return reference == null ? null : FindByIdentifier(reference.DataIdentifier);
+        }
+
+        public DataObject GetDataObject(string dataIdentifier)
+        {
+            return FindByIdentifier(dataIdentifier);
         }
 
         public ReadOnlyCollection<DataObject> GetDataObjectsByType(string type)

@@ -86,7 +86,7 @@ namespace Melmedex.Core.DataSpecs
     }
 
     /// <summary>Marks an entity property and describes it.</summary>
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Parameter)]
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Parameter | AttributeTargets.Enum)]
     public class SpecAttribute : Attribute
     {
         public SpecAccess Access { get; set; }

@@ -7,6 +7,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.Attributes.ExtraDataAttributes;
 using Melmedex.Core.DataModel.ProjectSystem.Events;
 
 namespace Melmedex.Core.Events
@@ -61,17 +62,24 @@ namespace Melmedex.Core.Events
     /// <summary>An event of the Data topic about entities of the project.</summary>
     public class StandardDataEvent : StandardEvent
     {
-        private readonly IList<DataReference> _entities;
+        private readonly DataReferenceList _entities;
 
         public StandardDataEvent(string name, IEnumerable<DataReference> entities)
             : base("Data", name)
         {
-            _entities = new List<DataReference>(entities ?? new DataReference[0]);
+            _entities = new DataReferenceList(entities ?? new DataReference[0]);
         }
 
-        public ReadOnlyCollection<DataReference> GetDataEntities()
+        public IDataReferenceSet GetDataEntities()
         {
-            return new ReadOnlyCollection<DataReference>(_entities);
+            return _entities;
+        }
+
+        private sealed class DataReferenceList : List<DataReference>, IDataReferenceSet
+        {
+            public DataReferenceList(IEnumerable<DataReference> entities) : base(entities)
+            {
+            }
         }
     }
 

@@ -513,3 +513,61 @@ namespace Melmedex.Core.FileManagement.Commands
         }
     }
 }
+
+namespace Melmedex.Core.FileManagement
+{
+    /// <summary>Names of the properties of a registered file.</summary>
+    public enum EntityProperty
+    {
+        Location,
+        FileType,
+        FileName,
+    }
+}
+
+namespace Melmedex.Core.FileManagement.Queries
+{
+    /// <summary>The locations of all files registered with the project.</summary>
+    public static class GetAllFilesQuery
+    {
+        public static ReadOnlyCollection<string> InvokeAndWait(IQueryContext context)
+        {
+            return Host.Files(context).RegisteredFiles.Select(f => f.Location).ToList().AsReadOnly();
+        }
+    }
+
+    /// <summary>The path of the project file.</summary>
+    public static class GetProjectFileQuery
+    {
+        public static string InvokeAndWait()
+        {
+            var files = Host.Files(null);
+            return Path.Combine(files.ProjectDirectory, Path.GetFileName(files.ProjectFilesDirectoryPath).Replace("_files", ".wbpj"));
+        }
+    }
+}
+
+namespace Melmedex.Core.FileManagement.Commands
+{
+    /// <summary>Deletes a file from disk and unregisters it when it is registered.</summary>
+    public static class DeleteFileCommand
+    {
+        public static void InvokeAndWait(IProtectedContext context, string path, bool unregister, bool deleteFromDisk, bool ignoreMissing)
+        {
+            var files = Host.Files(context);
+            var registered = files.FindRegisteredFile(path);
+            if (registered != null && unregister)
+            {
+                files.UnregisterFile(registered, deleteFromDisk);
+            }
+            else if (deleteFromDisk && File.Exists(path))
+            {
+                File.Delete(path);
+            }
+            else if (!ignoreMissing && !File.Exists(path))
+            {
+                throw new FileNotFoundException("There is no file " + path, path);
+            }
+        }
+    }
+}

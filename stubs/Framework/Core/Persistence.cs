@@ -6,11 +6,12 @@ using Melmedex.Core.DataModel.ProjectSystem;
 
 namespace Melmedex.Core.Persistence
 {
+    [System.Flags]
     public enum PersistenceScope
     {
-        CommandContext,
-        Data,
-        Entity,
+        CommandContext = 1,
+        Data = 2,
+        Entity = 4,
     }
 
     public enum PersistenceContextUsage

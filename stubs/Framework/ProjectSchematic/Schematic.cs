@@ -12,6 +12,7 @@ using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.ProjectSchematic.Data;
+using Melmedex.Core.DataSpecs;
 
 namespace Melmedex.ProjectSchematic
 {
@@ -452,6 +453,190 @@ namespace Melmedex.ProjectSchematic.Queries
         {
             var schematic = Schematic.Of(context.Project);
             return schematic.SourcesOf(container).FirstOrDefault(s => !s.Type.StartsWith("Melmedex.Fluent.Addin", StringComparison.Ordinal));
+        }
+    }
+}
+
+namespace Melmedex.ProjectSchematic.Commands
+{
+    using Melmedex.Core.ProgressMonitoring;
+
+    /// <summary>Runs the update command of a component's template on its container.</summary>
+    public static class UpdateComponentCommand
+    {
+        public static CommandAsyncResult InvokeAsync(IProtectedContext context, IProgressMonitor progressMonitor, DataReference component, bool force, bool allowSuspend)
+        {
+            var entity = context.Project.Bind<ComponentEntity>(component);
+            var template = entity.Template == null ? null : context.Project.Bind<ComponentTemplateEntity>(entity.Template);
+            object updateCommand;
+            if (template == null || !template.Settings.TryGetValue("UpdateCommand", out updateCommand))
+            {
+                return new CommandAsyncResult(new InvalidOperationException("The component " + entity.Name + " has no update command."));
+            }
+            var command = (ICommandBase)Activator.CreateInstance((Type)updateCommand);
+            var containerMember = ((Type)updateCommand).GetProperty("Container");
+            containerMember?.SetValue(command, entity.DataContainer, null);
+            return context.InvokeAsync(progressMonitor, command);
+        }
+    }
+
+    public static class DeleteContainerCouplingCommand
+    {
+        public static void InvokeAndWait(IProtectedContext context, DataContainerReference client, DataContainerReference server)
+        {
+            Schematic.Of(context.Project).Disconnect(server, client);
+        }
+    }
+
+    /// <summary>Makes the container of one component a source of another's.</summary>
+    public static class AddSourceToComponentCommand
+    {
+        public static void InvokeAndWait(IProtectedContext context, DataReference component, DataReference source)
+        {
+            var target = context.Project.Bind<ComponentEntity>(component);
+            var upstream = context.Project.Bind<ComponentEntity>(source);
+            Schematic.Of(context.Project).Connect(upstream.DataContainer, target.DataContainer);
+        }
+    }
+
+    /// <summary>Removes a shared component from one of the systems that share it.</summary>
+    public static class DeleteSharesConnectionCommand
+    {
+        public static void InvokeAndWait(IProtectedContext context, DataReference component, DataReference system)
+        {
+            var entity = context.Project.Bind<SystemEntity>(system);
+            entity.Components.Remove(component);
+        }
+    }
+}
+
+namespace Melmedex.ProjectSchematic.Queries
+{
+    public static class GetComponentStateQuery
+    {
+        public static ComponentState InvokeAndWait(IQueryContext context, DataReference component)
+        {
+            return GetSystemComponentStateQuery.InvokeAndWait(context, component);
+        }
+    }
+
+    /// <summary>The component that owns a container.</summary>
+    public static class GetMasterComponentForContainerQuery
+    {
+        public static DataReference InvokeAndWait(IQueryContext context, DataContainerReference container)
+        {
+            var component = Schematic.Of(context.Project).ComponentOf(container);
+            return component == null ? null : component.GetDataReference();
+        }
+    }
+
+    public static class IsComponentSharedQuery
+    {
+        public static bool InvokeAndWait(IQueryContext context, DataReference component)
+        {
+            return Schematic.Of(context.Project).Systems.Count(s => s.Components.Contains(component)) > 1;
+        }
+    }
+
+    public static class GetSystemForComponentQuery
+    {
+        public static DataReference InvokeAndWait(IQueryContext context, DataReference component)
+        {
+            var system = Schematic.Of(context.Project).Systems.FirstOrDefault(s => s.Components.Contains(component));
+            return system == null ? null : system.GetDataReference();
+        }
+    }
+
+    /// <summary>The container of the component of a system whose display text is given.</summary>
+    public static class GetContainerForSystemComponentQuery
+    {
+        public static DataContainerReference InvokeAndWait(IQueryContext context, DataReference system, string componentDisplayText)
+        {
+            var entity = context.Project.Bind<SystemEntity>(system);
+            return entity.Components.Select(c => context.Project.Bind<ComponentEntity>(c))
+                .Where(c => c.DisplayText == componentDisplayText).Select(c => c.DataContainer).FirstOrDefault();
+        }
+    }
+
+    public static class GetDesignPointUpdateSettingsQuery
+    {
+        public static DataReference InvokeAndWait(IQueryContext context)
+        {
+            var container = context.Project.GetStaticContainerObject("Parameters");
+            var settings = container.GetDataObjectsByType<DesignPointUpdateSettings>().FirstOrDefault()
+                ?? new DesignPointUpdateSettings("DesignPointUpdateSettings", container);
+            return settings.GetDataReference();
+        }
+    }
+
+    [DataEntity("DesignPointUpdateSettings")]
+    public class DesignPointUpdateSettings : DataObject
+    {
+        public DesignPointUpdateSettings(string name, DataObjectContainer container) : base(name, container)
+        {
+        }
+
+        public DesignPointUpdateOrder UpdateOrder { get; set; }
+        public string RetainedDesignPointUpdate { get; set; }
+    }
+}
+
+namespace Melmedex.ProjectSchematic.Update
+{
+    /// <summary>How the host runs an update.</summary>
+    public class UpdateOptions
+    {
+        public bool IsProjectOrDpUpdateViaRsm { get; set; }
+
+        /// <summary>Components that run on a configured queue are updated in the foreground.</summary>
+        public static bool ShouldForceForeground(string configuredQueue)
+        {
+            return !string.IsNullOrEmpty(configuredQueue);
+        }
+    }
+}
+
+namespace Melmedex.ProjectSchematic.Events
+{
+    public enum ActionState
+    {
+        Starting,
+        Running,
+        Completed,
+        Cancelled,
+    }
+
+    public class UpdateEventArgs : EventArgs
+    {
+        public UpdateEventArgs(IProtectedContext context, ActionState actionState, bool isRsmUpdate, bool isFrameworkUpdate)
+        {
+            Context = context;
+            ActionState = actionState;
+            IsRsmUpdate = isRsmUpdate;
+            IsFrameworkUpdate = isFrameworkUpdate;
+        }
+
+        public IProtectedContext Context { get; }
+        public ActionState ActionState { get; }
+        public bool IsRsmUpdate { get; }
+        public bool IsFrameworkUpdate { get; }
+    }
+
+    /// <summary>Raises the design point update events.</summary>
+    public class DesignPointEventSource
+    {
+        private static readonly DesignPointEventSource Source = new DesignPointEventSource();
+
+        public static DesignPointEventSource GetEventSource()
+        {
+            return Source;
+        }
+
+        public event EventHandler<UpdateEventArgs> Update;
+
+        public void RaiseUpdate(UpdateEventArgs e)
+        {
+            Update?.Invoke(this, e);
         }
     }
 }

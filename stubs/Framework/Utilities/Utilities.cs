@@ -168,6 +168,11 @@ namespace Melmedex.Utilities
         {
         }
 
+        public Color(float red, float green, float blue, float alpha)
+            : this((int)Math.Round(red * 255), (int)Math.Round(green * 255), (int)Math.Round(blue * 255), (int)Math.Round(alpha * 255))
+        {
+        }
+
         public Color(int red, int green, int blue, int alpha)
         {
             Red = red;

@@ -11,7 +11,6 @@ using Melmedex.Fluent.Commands;
 using Melmedex.Fluent.Common;
 using Melmedex.Fluent.Cortex;
 using Melmedex.Fluent.Data;
-using Melmedex.Fluent.DataModel;
 using Melmedex.JobManager.Data;
 using Melmedex.ProjectSchematic;
 using Melmedex.ProjectSchematic.Commands;

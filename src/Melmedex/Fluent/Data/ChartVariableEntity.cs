@@ -82,7 +82,7 @@ namespace Melmedex.Fluent.Data {
 		/// Color in which the variable line and its symbols will be drawn.
 		/// </summary>
 		[Core.DataSpecs.Spec]
-		public Utilities.Color Color { get; set; }
+		public Melmedex.Utilities.Color Color { get; set; }
 
 		/// <summary>
 		/// Size of the symbols (using standard pixel units).

@@ -102,7 +102,7 @@ namespace Melmedex.Fluent.Data
 			ImportedFile importedFileObject = Utilities.GetImportedFileObject (Container.ContainerReference,context);
 			if (importedFileObject != null)
 			{
-				isCaseFile = (bool)Command.GetEntityPropertyQuery.InvokeAndWait(context,
+				isCaseFile = (bool)GetEntityPropertyQuery.InvokeAndWait(context,
 					importedFileObject.GetDataReference(),"IsCaseFile");
 			}
 			// A case file, or no model info file, means nothing is sent as pre-read settings,
@@ -332,7 +332,7 @@ namespace Melmedex.Fluent.Data
 				_appHasRefreshedMesh = true;
 			}
 			int updateNumber = -1;
-			updateNumber = (int)Command.GetEntityPropertyQuery.InvokeAndWait(context,GetSolutionReference(context),"UpdateNumber");
+			updateNumber = (int)GetEntityPropertyQuery.InvokeAndWait(context,GetSolutionReference(context),"UpdateNumber");
 			// An update number of 0 is passed as 1, so the solver never receives 0.
 			GetCommunicator(context).PostReadSettingsInfo(true, updateNumber == 0 ? 1 : updateNumber,
 			                                              checkmesh, false);

@@ -1,5 +1,6 @@
 namespace Melmedex.Fluent.Migration
 {
+  using Melmedex.Core.Commands;
   using Melmedex.Core.Commands.Standard;
   using Melmedex.Core.DataModel;
   using Melmedex.Core.DataModel.ProjectSystem;

@@ -12,7 +12,7 @@ namespace Melmedex.Fluent.Query
     /// Check if connection to Fluent Setup Cell as downstream is possible or not
     /// </summary>
     [Query(Label = "CanUseTransferData", Namespace = "Fluent", Exposure = Melmedex.Core.DataSpecs.ExposureLevel.Unsupported)]
-    public class CanUserTransferDataQuery : IQuery
+    public class SetupCanUseTransferData : IQuery
     {
         /// <summary>
         /// The template of the upstream component.

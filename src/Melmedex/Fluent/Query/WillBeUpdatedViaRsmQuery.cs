@@ -4,7 +4,6 @@ using Melmedex.Utilities;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.Commands;
-using Melmedex.Fluent.DataModel;
 using Melmedex.Addins.Infrastructure.Solving.Queries;
 
 namespace Melmedex.Fluent.Query

@@ -90,7 +90,8 @@ namespace Melmedex.Fluent
         StlBinary,
         TecplotBinary,
         VkiGeneric,
-        Unknown
+        Unknown,
+        TransientCase
     }
 
     /// <summary>

@@ -215,7 +215,7 @@ namespace Melmedex.Fluent
                 }
 
                 // Extra update call in case dependencies were not updated earlier
-                UpdateOrPretendToUpdateSolutionCommand.InvokeAndWait(CurrentContext.AsWriteContext, task.Container.ContainerReference, true, isUadpViaRsm);
+                UpdateOrPretendToUpdateSolutionInvoker.InvokeAndWait(CurrentContext.AsWriteContext, task.Container.ContainerReference, true, isUadpViaRsm, false);
 
             }
 

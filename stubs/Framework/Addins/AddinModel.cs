@@ -270,7 +270,7 @@ namespace Melmedex.Core.Addins
         {
             foreach (var container in MigrationHelpers.Containers(context, _containerType))
             {
-                if (container.GetDataObjectsByType<Melmedex.Addins.Infrastructure.Solving.Data.ComponentSettingsForRsmDpUpdate>().Count == 0)
+                if (container.GetDataObjectsByType<Melmedex.Addins.Infrastructure.Solving.Data.ComponentSettingsForRsmDpUpdateEntity>().Count == 0)
                 {
                     Melmedex.Addins.Infrastructure.Solving.Data.ComponentSettingsForRsmDpUpdateHelpers.CreateNewInstance(container);
                 }

@@ -2,6 +2,8 @@
 // names, launcher operations, expressions, command attributes and the UI manager. Not the real host.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Core.Messaging;
@@ -15,6 +17,14 @@ namespace Melmedex.Addins.Infrastructure.StaticHelpers
         public static void PublishInfoMessage(string message)
         {
             MessageLog.Publish(MessageType.Information, message, null);
+        }
+    }
+
+    public static class ProjectSchematicHelper
+    {
+        public static ReadOnlyCollection<DataReference> GetDataReferencesByType(IQueryContext context, DataContainerReference container, string type)
+        {
+            return context.Project.GetDataReferencesByType(container, type);
         }
     }
 

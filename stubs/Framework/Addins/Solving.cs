@@ -74,32 +74,6 @@ namespace Melmedex.Addins.Infrastructure.Solving.Data
     {
     }
 
-    /// <summary>The component's solve settings: how and where its update runs.</summary>
-    [DataEntity("ComponentSolveSettingsForAddin")]
-    public class ComponentSolveSettingsEntity : DataObject
-    {
-        public ComponentSolveSettingsEntity(string name, DataObjectContainer container) : base(name, container)
-        {
-            UpdateOption = JobRunMode.ForceForeground;
-            ExecutionMode = JobRunMode.Local;
-            NumberOfProcesses = 1;
-            PollingInterval = new Quantity(30, "s");
-        }
-
-        [Spec]
-        public JobRunMode UpdateOption { get; set; }
-        [Spec]
-        public JobRunMode ExecutionMode { get; set; }
-        [Spec]
-        public int NumberOfProcesses { get; set; }
-        [Spec]
-        public string ConfiguredQueue { get; set; }
-        [Spec]
-        public bool EnablePolling { get; set; }
-        [Spec]
-        public Quantity PollingInterval { get; set; }
-    }
-
     public class ComponentSolveSettingsEntityFactory
     {
         public ComponentSolveSettingsEntity CreateWithDefaultEntityName(DataObjectContainer container)
@@ -145,9 +119,9 @@ namespace Melmedex.Addins.Infrastructure.Solving.Data
 
     /// <summary>Settings a component uses when a design point is updated remotely.</summary>
     [DataEntity("ComponentSettingsForRsmDpUpdate")]
-    public class ComponentSettingsForRsmDpUpdate : DataObject
+    public class ComponentSettingsForRsmDpUpdateEntity : DataObject
     {
-        public ComponentSettingsForRsmDpUpdate(string name, DataObjectContainer container) : base(name, container)
+        public ComponentSettingsForRsmDpUpdateEntity(string name, DataObjectContainer container) : base(name, container)
         {
         }
 
@@ -157,9 +131,9 @@ namespace Melmedex.Addins.Infrastructure.Solving.Data
 
     public static class ComponentSettingsForRsmDpUpdateHelpers
     {
-        public static ComponentSettingsForRsmDpUpdate CreateNewInstance(DataObjectContainer container)
+        public static ComponentSettingsForRsmDpUpdateEntity CreateNewInstance(DataObjectContainer container)
         {
-            return new ComponentSettingsForRsmDpUpdate("ComponentSettingsForRsmDpUpdate", container);
+            return new ComponentSettingsForRsmDpUpdateEntity("ComponentSettingsForRsmDpUpdate", container);
         }
     }
 
@@ -176,61 +150,72 @@ namespace Melmedex.Addins.Infrastructure.Solving.Data
 
 namespace Melmedex.Addins.Infrastructure.Solving.Queries
 {
-    internal static class SettingsLookup
-    {
-        internal static T Find<T>(DataObjectContainer container) where T : DataObject
-        {
-            return container == null ? null : container.GetDataObjectsByType<T>().FirstOrDefault();
-        }
-    }
-
-    public static class BaseGetComponentSolveSettingsQuery
-    {
-        public static ComponentSolveSettingsEntity GetComponentSolveSettingsDataObject(IQueryContext context, DataObjectContainer container)
-        {
-            return SettingsLookup.Find<ComponentSolveSettingsEntity>(container);
-        }
-
-        public static ComponentSolveSettingsEntity GetComponentSolveSettingsDataObject(IQueryContext context, DataContainerReference container)
-        {
-            return SettingsLookup.Find<ComponentSolveSettingsEntity>(container == null ? null : context.Project.FindContainerObject(container.Name) as DataObjectContainer);
-        }
-
-        public static DataReference GetComponentSolveSettingsDataReference(IQueryContext context, DataObjectContainer container)
-        {
-            var entity = SettingsLookup.Find<ComponentSolveSettingsEntity>(container);
-            return entity == null ? null : entity.GetDataReference();
-        }
-    }
-
-    public static class BaseGetComponentSettingsForRsmDpUpdateQuery
-    {
-        public static DataReference GetComponentSettingsForRsmDpUpdateDataReference(IQueryContext context, DataObjectContainer container)
-        {
-            var entity = SettingsLookup.Find<ComponentSettingsForRsmDpUpdate>(container);
-            return entity == null ? null : entity.GetDataReference();
-        }
-    }
-
-    /// <summary>Base of the add-in's query for a container's expert properties.</summary>
-    public abstract class BaseGetExpertPropertiesQuery : IQuery
+    /// <summary>Base of a query for one settings object of a container.</summary>
+    public abstract class BaseGetContainerObjectQuery<T> : IQuery where T : DataObject
     {
         [Parameter]
         public DataContainerReference Container { get; set; }
 
         [Parameter(IsReturnValue = true)]
-        public Output<DataReference> ExpertProperties { get; set; }
+        public Output<DataReference> Entity { get; set; }
 
         public virtual void Execute(IQueryContext context)
         {
-            var container = context.Project.FindContainerObject(Container.Name) as DataObjectContainer;
-            Output.SetIfNotNull(ExpertProperties, GetExpertPropertiesDataReference(context, container));
+            Output.SetIfNotNull(Entity, Reference(Find(context.Project.FindContainerObject(Container.Name) as DataObjectContainer)));
+        }
+
+        internal static T Find(DataObjectContainer container)
+        {
+            return container == null ? null : container.GetDataObjectsByType<T>().FirstOrDefault();
+        }
+
+        internal static DataReference Reference(T entity)
+        {
+            return entity == null ? null : entity.GetDataReference();
+        }
+    }
+
+    public abstract class BaseGetComponentSolveSettingsQuery : BaseGetContainerObjectQuery<ComponentSolveSettingsEntity>
+    {
+        public static ComponentSolveSettingsEntity GetComponentSolveSettingsDataObject(IQueryContext context, DataObjectContainer container)
+        {
+            return Find(container);
+        }
+
+        public static ComponentSolveSettingsEntity GetComponentSolveSettingsDataObject(IQueryContext context, DataContainerReference container)
+        {
+            return Find(container == null ? null : context.Project.FindContainerObject(container.Name) as DataObjectContainer);
+        }
+
+        public static DataReference GetComponentSolveSettingsDataReference(IQueryContext context, DataObjectContainer container)
+        {
+            return Reference(Find(container));
+        }
+    }
+
+    public abstract class BaseGetComponentSettingsForRsmDpUpdateQuery : BaseGetContainerObjectQuery<ComponentSettingsForRsmDpUpdateEntity>
+    {
+        public static ComponentSettingsForRsmDpUpdateEntity GetComponentSettingsForRsmDpUpdateFromContainer(DataObjectContainer container)
+        {
+            return Find(container);
+        }
+
+        public static DataReference GetComponentSettingsForRsmDpUpdateDataReference(IQueryContext context, DataObjectContainer container)
+        {
+            return Reference(Find(container));
+        }
+    }
+
+    public abstract class BaseGetExpertPropertiesQuery : BaseGetContainerObjectQuery<ExpertProperties>
+    {
+        public static ExpertProperties GetExpertPropertiesFromContainer(DataObjectContainer container)
+        {
+            return Find(container);
         }
 
         public static DataReference GetExpertPropertiesDataReference(IQueryContext context, DataObjectContainer container)
         {
-            var entity = SettingsLookup.Find<Data.ExpertProperties>(container);
-            return entity == null ? null : entity.GetDataReference();
+            return Reference(Find(container));
         }
     }
 }
@@ -246,10 +231,10 @@ namespace Melmedex.Addins.Infrastructure.Solving.Utilities
             return container == null ? null : container.GetDataObjectsByType<ComponentSolveSettingsEntity>().FirstOrDefault();
         }
 
-        public static bool IsExecutionModeParallel(DataObjectContainer container, ContainerKey key)
+        public static bool IsExecutionModeParallel(DataContainerReference container, ContainerKey key)
         {
-            var settings = Settings(container);
-            return settings != null && settings.ExecutionMode == JobRunMode.Parallel;
+            var settings = Settings(container.Resolve());
+            return settings != null && settings.ExecutionMode == "Parallel";
         }
 
         public static bool IsUpdateOptionRsm(DataContainerReference container, ContainerKey key)

@@ -126,23 +126,27 @@ namespace Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.Participants
     }
 }
 
-namespace Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.SystemCouplingDataTransferProvider
+namespace Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer
 {
-    /// <summary>Provides a setup's coupling participant to the coupling systems connected to it.</summary>
-    [DataEntity("SystemCouplingSetupData")]
-    public class SystemCouplingSetupDataTransferProvider : DataObject
+    /// <summary>The data transfer providers of system coupling.</summary>
+    public static class SystemCouplingDataTransferProvider
     {
-        public SystemCouplingSetupDataTransferProvider(string name, DataObjectContainer container) : base(name, container)
+        /// <summary>Provides a setup's coupling participant to the coupling systems connected to it.</summary>
+        [DataEntity("SystemCouplingSetupData")]
+        public class SystemCouplingSetupDataTransferProvider : DataObject
         {
-            DataConnections = new List<Guid>();
-        }
+            public SystemCouplingSetupDataTransferProvider(string name, DataObjectContainer container) : base(name, container)
+            {
+                DataConnections = new List<Guid>();
+            }
 
-        public DataReference TransferDataObject { get; set; }
-        public List<Guid> DataConnections { get; set; }
+            public DataReference TransferDataObject { get; set; }
+            public List<Guid> DataConnections { get; set; }
 
-        public void Reset()
-        {
-            TransferDataObject = null;
+            public void Reset()
+            {
+                TransferDataObject = null;
+            }
         }
     }
 }

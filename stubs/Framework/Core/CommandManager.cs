@@ -239,7 +239,7 @@ namespace Melmedex.Core.Commands
             _manager = manager;
             Project = project;
             IsQueryOnly = isQueryOnly;
-            ProgressMonitor = progressMonitor ?? new ProgressMonitor();
+            ProgressMonitor = progressMonitor ?? new Melmedex.UI.ProgressMonitor();
             Command = command;
         }
 

@@ -89,6 +89,8 @@ namespace Melmedex.Core.DataModel
     {
         private readonly List<DataReference> _references;
 
+        public DataReference this[int index] { get { return _references[index]; } }
+
         public DataReferenceSet(IEnumerable<DataReference> references)
         {
             _references = new List<DataReference>(references ?? new DataReference[0]);
@@ -196,7 +198,7 @@ namespace Melmedex.Core.DataModel.DataObjects
     }
 
     /// <summary>An entity: its public fields and properties are the entity's properties.</summary>
-    public class DataObject : IDataModelObject
+    public class DataObject : IDataModelObject, PropertyObject
     {
         private DataObjectContainer _container;
         private TypeSpec _typeSpec;
@@ -434,11 +436,10 @@ namespace Melmedex.Core.DataModel.DataObjects
         public DataReference DataSource { get; set; }
     }
 
-    public class PropertyObject : DataObject
+    /// <summary>An object whose properties can be set by name.</summary>
+    public interface PropertyObject
     {
-        public PropertyObject(string name, DataObjectContainer container) : base(name, container)
-        {
-        }
+        void SetProperty(string name, object value);
     }
 
     public interface IStorageObjectWriter
@@ -549,9 +550,29 @@ namespace Melmedex.Core.DataModel.DataObjects
             Project?.OnEntityModified(dataObject, propertyNames);
         }
 
+        public string Name { get { return ContainerReference == null ? null : ContainerReference.Name; } }
+
+        public void SignalModified()
+        {
+            Project?.SignalModified(ContainerReference);
+        }
+
         public void SignalModified(SpecUsage usage)
         {
             Project?.SignalModified(ContainerReference);
+        }
+
+        public void DeleteDataObjects(IEnumerable<DataObject> dataObjects)
+        {
+            foreach (var dataObject in dataObjects.ToList())
+            {
+                DeleteDataObject(dataObject);
+            }
+        }
+
+        public void DeleteDataObjectsByType(string type)
+        {
+            DeleteDataObjects(GetDataObjectsByType(type));
         }
 
         public void SignalUpdated()
@@ -585,13 +606,10 @@ namespace Melmedex.Core.DataModel.DataObjects
     {
         private readonly DataObjectContainer _source;
         private readonly DataObjectContainer _destination;
-        private readonly IQueryContext _context;
-
-        public StandardDataObjectReplicator(DataObjectContainer sourceContainer, DataObjectContainer destContainer, IQueryContext project)
+        public StandardDataObjectReplicator(DataObjectContainer sourceContainer, DataObjectContainer destContainer, Project project)
         {
             _source = sourceContainer;
             _destination = destContainer;
-            _context = project;
         }
 
         public virtual DataObject CreateDataObject(DataObjectContainer inContainer, string type, string name, DataObject fromObject)

@@ -160,7 +160,7 @@ namespace Melmedex.Core.DataSpecs
         public IDictionary<string, Spec> Members { get { return _members; } }
 
         /// <summary>The default value of every member, by member name.</summary>
-        public object Default
+        public IDictionary<string, object> Default
         {
             get { return _members.ToDictionary(m => m.Key, m => m.Value.Default); }
         }

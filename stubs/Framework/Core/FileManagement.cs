@@ -346,6 +346,35 @@ namespace Melmedex.Core.FileManagement.Queries
         }
     }
 
+    public static class GetFilesForContainerQuery
+    {
+        public static DataReferenceSet InvokeAndWait(IQueryContext context, DataContainerReference container)
+        {
+            return Host.Files(context).GetFilesForContainer(container);
+        }
+
+        public static DataReferenceSet InvokeAndWait(DataContainerReference container)
+        {
+            return InvokeAndWait(null, container);
+        }
+    }
+
+    public static class GetFilesForDirectoryQuery
+    {
+        public static DataReferenceSet InvokeAndWait(IQueryContext context, string directory)
+        {
+            return Host.Files(context).GetFilesForDirectory(directory);
+        }
+    }
+
+    public static class GetRegisteredFileQuery
+    {
+        public static DataReference InvokeAndWait(IQueryContext context, string path)
+        {
+            return Host.Files(context).FindRegisteredFile(path);
+        }
+    }
+
     public static class GetFileTypeQuery
     {
         public static DataReference InvokeAndWait(IQueryContext context, string nameOrPath)
@@ -380,6 +409,11 @@ namespace Melmedex.Core.FileManagement.Queries
         public static string InvokeAndWait(string key, DataContainerReference container, string addinName)
         {
             return Create(key, container, addinName, null, false).InvokeAndWait(null);
+        }
+
+        public static string InvokeAndWait(string key, DataContainerReference container, string addinName, string subDirectory, bool create)
+        {
+            return Create(key, container, addinName, subDirectory, create).InvokeAndWait(null);
         }
     }
 }
@@ -429,35 +463,6 @@ namespace Melmedex.Core.FileManagement.Commands
             {
                 entity.Dependencies.Remove(dependentFile);
             }
-        }
-    }
-
-    public static class GetFilesForContainerQuery
-    {
-        public static DataReferenceSet InvokeAndWait(IQueryContext context, DataContainerReference container)
-        {
-            return Host.Files(context).GetFilesForContainer(container);
-        }
-
-        public static DataReferenceSet InvokeAndWait(DataContainerReference container)
-        {
-            return InvokeAndWait(null, container);
-        }
-    }
-
-    public static class GetFilesForDirectoryQuery
-    {
-        public static DataReferenceSet InvokeAndWait(IQueryContext context, string directory)
-        {
-            return Host.Files(context).GetFilesForDirectory(directory);
-        }
-    }
-
-    public static class GetRegisteredFileQuery
-    {
-        public static DataReference InvokeAndWait(IQueryContext context, string path)
-        {
-            return Host.Files(context).FindRegisteredFile(path);
         }
     }
 

@@ -27,7 +27,7 @@ namespace Melmedex.Core.ProgressMonitoring
     }
 
     /// <summary>A progress monitor that keeps what it is told.</summary>
-    public class ProgressMonitor : IProgressMonitor
+    public class ProgressMonitorBase : IProgressMonitor
     {
         public bool CanAbort { get; set; }
         public bool CanInterrupt { get; set; }
@@ -58,7 +58,7 @@ namespace Melmedex.Core.ProgressMonitoring
 
         public IProgressMonitor CreateSubProgressMonitor(double work)
         {
-            return new ProgressMonitor { ProgressStatus = ProgressStatus };
+            return new Melmedex.UI.ProgressMonitor { ProgressStatus = ProgressStatus };
         }
 
         public void Dispose()
@@ -73,7 +73,7 @@ namespace Melmedex.Core.ProgressMonitoring
 
 namespace Melmedex.UI
 {
-    public class ProgressMonitor : Melmedex.Core.ProgressMonitoring.ProgressMonitor
+    public class ProgressMonitor : Melmedex.Core.ProgressMonitoring.ProgressMonitorBase
     {
     }
 

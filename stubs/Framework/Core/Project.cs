@@ -91,7 +91,7 @@ namespace Melmedex.Core.DataModel.ProjectSystem
             public DataContainerReference Reference;
             public IDataContainer Object;
             public ContainerKey Key;
-            public DateTime LastUpdateTime;
+            public long LastUpdateTime;
         }
 
         private readonly List<Entry> _containers = new List<Entry>();
@@ -118,7 +118,7 @@ namespace Melmedex.Core.DataModel.ProjectSystem
             var containerObject = container as DataObjectContainer;
             var type = containerObject != null ? containerObject.TypeString : container.GetType().FullName;
             var reference = new DataContainerReference(this, UniqueContainerName(string.IsNullOrEmpty(name) ? LastSegment(type) : name), type);
-            _containers.Add(new Entry { Reference = reference, Object = container, Key = key, LastUpdateTime = DateTime.Now });
+            _containers.Add(new Entry { Reference = reference, Object = container, Key = key, LastUpdateTime = DateTime.Now.Ticks });
             if (containerObject != null)
             {
                 containerObject.ContainerReference = reference;
@@ -326,10 +326,11 @@ namespace Melmedex.Core.DataModel.ProjectSystem
             return bound;
         }
 
-        public DateTime GetLastUpdateTime(DataContainerReference container)
+        /// <summary>When the container last changed, in ticks.</summary>
+        public long GetLastUpdateTime(DataContainerReference container)
         {
             var entry = FindEntry(container);
-            return entry == null ? DateTime.MinValue : entry.LastUpdateTime;
+            return entry == null ? 0 : entry.LastUpdateTime;
         }
 
         private void Touch(DataContainerReference container)
@@ -337,7 +338,7 @@ namespace Melmedex.Core.DataModel.ProjectSystem
             var entry = FindEntry(container);
             if (entry != null)
             {
-                entry.LastUpdateTime = DateTime.Now;
+                entry.LastUpdateTime = Math.Max(DateTime.Now.Ticks, entry.LastUpdateTime + 1);
             }
         }
 

@@ -4,6 +4,7 @@ using Melmedex.Addins.Infrastructure.Providers.Objects.Interfaces;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
 using Melmedex.Core.DataSpecs;
+using Melmedex.Core.Units;
 
 namespace Melmedex.JobManager
 {
@@ -39,6 +40,32 @@ namespace Melmedex.JobManager.Data
         SchedulerBackgroundPerDataset,
         SubmitToRemoteSolveManager,
         SubmitToRemoteSolveManagerOnly,
+    }
+
+    /// <summary>The component's solve settings: how and where its update runs.</summary>
+    [DataEntity("ComponentSolveSettingsForAddin")]
+    public class ComponentSolveSettingsEntity : DataObject
+    {
+        public ComponentSolveSettingsEntity(string name, DataObjectContainer container) : base(name, container)
+        {
+            UpdateOption = JobRunMode.ForceForeground;
+            ExecutionMode = "Serial";
+            NumberOfProcesses = 1;
+            PollingInterval = new Quantity(30, "s");
+        }
+
+        [Spec]
+        public JobRunMode UpdateOption { get; set; }
+        [Spec]
+        public string ExecutionMode { get; set; }
+        [Spec]
+        public int NumberOfProcesses { get; set; }
+        [Spec]
+        public string ConfiguredQueue { get; set; }
+        [Spec]
+        public bool EnablePolling { get; set; }
+        [Spec]
+        public Quantity PollingInterval { get; set; }
     }
 
     public static class SolverCommand

@@ -42,41 +42,14 @@ namespace Melmedex.ProjectSchematic
         Solved,
         Unmodified,
         UpToDate,
+        Completed,
     }
 
     /// <summary>The source containers of a container, by the data type they provide.</summary>
-    public class SourceContainerDictionary : IEnumerable<KeyValuePair<string, List<DataContainerReference>>>
+    public class SourceContainerDictionary : Melmedex.Utilities.Collections.ReadOnlyDictionary<string, List<DataContainerReference>>
     {
-        private readonly Dictionary<string, List<DataContainerReference>> _sources;
-
-        public SourceContainerDictionary(Dictionary<string, List<DataContainerReference>> sources)
+        public SourceContainerDictionary(Dictionary<string, List<DataContainerReference>> sources) : base(sources)
         {
-            _sources = sources;
-        }
-
-        public int Count { get { return _sources.Count; } }
-        public List<DataContainerReference> this[string type] { get { return _sources[type]; } }
-        public IEnumerable<string> Keys { get { return _sources.Keys; } }
-        public IEnumerable<List<DataContainerReference>> Values { get { return _sources.Values; } }
-
-        public bool ContainsKey(string type)
-        {
-            return _sources.ContainsKey(type);
-        }
-
-        public bool TryGetValue(string type, out List<DataContainerReference> containers)
-        {
-            return _sources.TryGetValue(type, out containers);
-        }
-
-        public IEnumerator<KeyValuePair<string, List<DataContainerReference>>> GetEnumerator()
-        {
-            return _sources.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 
@@ -267,7 +240,7 @@ namespace Melmedex.ProjectSchematic
         public ReadOnlyCollection<DataContainerReference> ModifiedSources(DataContainerReference target)
         {
             var component = ComponentOf(target);
-            var since = component == null ? DateTime.MinValue : component.OutputsGeneratedTime;
+            var since = component == null ? 0 : component.OutputsGeneratedTime;
             return SourcesOf(target).Where(s =>
             {
                 var source = ComponentOf(s);
@@ -320,7 +293,7 @@ namespace Melmedex.ProjectSchematic.Data
         public DataReference Template { get; set; }
         public State State { get; set; }
         public List<string> InternallyProvidedData { get; set; }
-        public DateTime OutputsGeneratedTime { get; set; }
+        public long OutputsGeneratedTime { get; set; }
     }
 
     /// <summary>A component template an add-in registered, with the settings its Set* calls gave.</summary>
@@ -357,14 +330,6 @@ namespace Melmedex.ProjectSchematic.Commands
     public static class CreateSchematicCommand
     {
         public const string StaticID = "Schematic";
-    }
-
-    public static class ProjectSchematicHelper
-    {
-        public static ReadOnlyCollection<DataReference> GetDataReferencesByType(IQueryContext context, DataContainerReference container, string type)
-        {
-            return context.Project.GetDataReferencesByType(container, type);
-        }
     }
 
     /// <summary>Sets the data types a container provides besides its template's outputs.</summary>

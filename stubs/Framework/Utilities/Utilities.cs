@@ -204,7 +204,8 @@ namespace Melmedex.Utilities
 
 namespace Melmedex.Utilities.Collections
 {
-    public class ReadOnlyDictionary<TKey, TValue> : IEnumerable<KeyValuePair<TKey, TValue>>
+    /// <summary>A dictionary that can be read but not changed.</summary>
+    public class ReadOnlyDictionary<TKey, TValue> : IDictionary<TKey, TValue>
     {
         private readonly IDictionary<TKey, TValue> _items;
 
@@ -214,9 +215,15 @@ namespace Melmedex.Utilities.Collections
         }
 
         public int Count { get { return _items.Count; } }
-        public TValue this[TKey key] { get { return _items[key]; } }
-        public IEnumerable<TKey> Keys { get { return _items.Keys; } }
-        public IEnumerable<TValue> Values { get { return _items.Values; } }
+        public bool IsReadOnly { get { return true; } }
+        public ICollection<TKey> Keys { get { return _items.Keys; } }
+        public ICollection<TValue> Values { get { return _items.Values; } }
+
+        public TValue this[TKey key]
+        {
+            get { return _items[key]; }
+            set { throw new NotSupportedException("The dictionary is read-only."); }
+        }
 
         public bool ContainsKey(TKey key)
         {
@@ -227,6 +234,22 @@ namespace Melmedex.Utilities.Collections
         {
             return _items.TryGetValue(key, out value);
         }
+
+        public bool Contains(KeyValuePair<TKey, TValue> item)
+        {
+            return _items.Contains(item);
+        }
+
+        public void CopyTo(KeyValuePair<TKey, TValue>[] array, int arrayIndex)
+        {
+            _items.CopyTo(array, arrayIndex);
+        }
+
+        public void Add(TKey key, TValue value) { throw new NotSupportedException("The dictionary is read-only."); }
+        public bool Remove(TKey key) { throw new NotSupportedException("The dictionary is read-only."); }
+        public void Add(KeyValuePair<TKey, TValue> item) { throw new NotSupportedException("The dictionary is read-only."); }
+        public void Clear() { throw new NotSupportedException("The dictionary is read-only."); }
+        public bool Remove(KeyValuePair<TKey, TValue> item) { throw new NotSupportedException("The dictionary is read-only."); }
 
         public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator()
         {

@@ -77,9 +77,6 @@ namespace Melmedex.Fluent.Common
         /// <summary>The upstream data types this cell accepts, with whether each needs a connection key.</summary>
         protected Dictionary<string, bool> sourceDataTypes = new Dictionary<string, bool>();
 
-        protected Dictionary<string, string> _prirezaSelectedData = new Dictionary<string, string>();
-        protected bool _fluentPrireza2waycoupling;
-
         protected SourceDataObject(string name, DataObjectContainer container) : base(name, container)
         {
             UpstreamConnectionObjects = new List<UpstreamObject>();
@@ -97,14 +94,6 @@ namespace Melmedex.Fluent.Common
 
         [Spec(Usage = SpecUsage.Internal, Exposure = ExposureLevel.Hidden, IsPersistent = false)]
         public bool UnsavedChanges { get; set; }
-
-        [Spec(Usage = SpecUsage.Internal, Exposure = ExposureLevel.Hidden)]
-        public string PrirezaXmlString { get; set; }
-
-        public Dictionary<string, string> PrirezaSelectedData
-        {
-            get { return _prirezaSelectedData; }
-        }
 
         private int _fileNumber;
 
@@ -278,6 +267,14 @@ namespace Melmedex.Fluent.Common
                 }
             }
             return result.Distinct().ToList();
+        }
+
+        /// <summary>Whether an editor has been opened on this cell.</summary>
+        public bool IsEditorOpened { get; private set; }
+
+        public void EditorOpen()
+        {
+            IsEditorOpened = true;
         }
 
         public void SignalPropertyChanges(string propertyName)

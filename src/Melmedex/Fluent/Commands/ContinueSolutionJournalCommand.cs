@@ -108,7 +108,7 @@ namespace Melmedex.Fluent.Commands {
                             setup.ExitFluent(context);
                     }
                     try {
-                        sol.Update(context, SolutionUpdateType.Continue, pendingMode);
+                        sol.Update(context, SolutionUpdateType.Continue, pendingMode, false);
                     } finally {
                         if (setup.IsEditorOpen(context))
                             setup.GetCommunicator(context).UnlockApplication();

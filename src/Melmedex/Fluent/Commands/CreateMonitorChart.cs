@@ -31,7 +31,7 @@ namespace Melmedex.Fluent.Commands
 
         public void Execute(IFullContext context)
         {
-            string displayName = context.BuildUniqueDisplayName(Container, (ChartType == MonitorChartType.Residual) ? "Residual" : "User-Defined");
+            string displayName = Utilities.BuildUniqueDisplayName(context, Container, (ChartType == MonitorChartType.Residual) ? "Residual" : "User-Defined");
             ConvergenceChartEntity convergenceChart = null;
 
             using (context.ContainerWriteLock(Container))

@@ -7,7 +7,7 @@ using Melmedex.Core.DataModel;
 using Melmedex.Core.Preference.Queries;
 using Melmedex.Core.ProgressMonitoring;
 using Melmedex.Core.DataModel.ProjectSystem;
-using Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.SystemCouplingDataTransferProvider;
+using static Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.SystemCouplingDataTransferProvider;
 using Melmedex.Fluent.Data;
 
 namespace Melmedex.Fluent.Commands

@@ -25,7 +25,7 @@ namespace Melmedex.Fluent.Commands
         /// </summary>
         public void Execute(IFullContext context)
         {
-            SolutionData solutionData = this.Container.GetFluentSolutionObject(context);
+            SolutionData solutionData = Utilities.GetFluentSolutionObject(this.Container, context);
             if (solutionData != null)
             {
                 SetupData setup = solutionData.GetSetupObject(context);

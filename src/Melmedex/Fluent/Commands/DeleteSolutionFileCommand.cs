@@ -28,7 +28,7 @@ namespace Melmedex.Fluent.Commands
         {
             // No null check here, unlike DeleteSolutionCommand, so the container must resolve to a
             // solution object.
-            SolutionData solution = this.Solution.GetFluentSolutionObject(context);
+            SolutionData solution = Utilities.GetFluentSolutionObject(this.Solution, context);
 
             foreach (int i in this.Iterations)
             {

@@ -71,7 +71,7 @@ namespace Melmedex.Fluent.Commands
 						exposureDisplayText = (string)context.Project.GetProperty(refParam, "DisplayText");
 					}
 
-					CreateParameterCommand.InvokeAndWait(context, newRef, exp, null, isOutput, null, exposureDisplayText);
+					Melmedex.ParameterManager.Commands.CreateParameterCommand.InvokeAndWait(context, newRef, exp, null, isOutput, null, exposureDisplayText);
 				}
 			}
 		}

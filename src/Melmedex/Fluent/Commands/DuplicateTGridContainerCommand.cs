@@ -30,12 +30,12 @@ namespace Melmedex.Fluent.Commands
             // The target container is made by a separate command and waited for, so it exists in
             // the project before any lookup or copy below. The Name parameter is passed straight
             // through to that command.
-            var createdContainer = global::Melmedex.Fluent.Commands.CreateTGridContainerCommand.InvokeAndWait(context, Name);
+            var createdContainer = global::Melmedex.Fluent.Commands.CreateTGridContainerInvoker.InvokeAndWait(context, Name);
             // Both containers are fetched under the add-in's container key and cast to
             // DataObjectContainer. The replicator needs that type, and a container stored under
             // that key as some other type would make this cast throw.
-            var createdDataContainer = (global::Melmedex.Core.DataModel.DataObjects.DataObjectContainer)context.Project.GetContainerObject(createdContainer, global::Melmedex.Fluent.Commands.Addin.containerKey);
-            var sourceDataContainer = (global::Melmedex.Core.DataModel.DataObjects.DataObjectContainer)context.Project.GetContainerObject(Container, global::Melmedex.Fluent.Commands.Addin.containerKey);
+            var createdDataContainer = (global::Melmedex.Core.DataModel.DataObjects.DataObjectContainer)context.Project.GetContainerObject(createdContainer, global::Melmedex.Fluent.Addin.containerKey);
+            var sourceDataContainer = (global::Melmedex.Core.DataModel.DataObjects.DataObjectContainer)context.Project.GetContainerObject(Container, global::Melmedex.Fluent.Addin.containerKey);
 
             // The TGrid object can be null for either container. The journal read and the whole
             // file, journal, upstream and state block below are skipped when it is null, so a

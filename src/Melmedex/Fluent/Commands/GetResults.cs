@@ -63,7 +63,7 @@ namespace Melmedex.Fluent.Commands
                     throw new Melmedex.Core.Commands.UserReadableFailureException("FLUENT is iterating. Please wait for it to finish before calling this command"
                         , new System.InvalidOperationException("FLUENT is iterating. Please wait for it to finish before calling this command"));
                 }
-                else if (status == Melmedex.Fluent.Data.SolutionStatus.None)
+                else if (status == Melmedex.Fluent.Data.SolutionStatus.NotStarted)
                 {
                     throw new Melmedex.Core.Commands.UserReadableFailureException("No solution is available in FLUENT session"
                         , new System.InvalidOperationException("No solution is available in FLUENT session"));

@@ -50,7 +50,7 @@ namespace Melmedex.Fluent.Commands
             {
                 // CommandArgs must hold "ForceMeshUpdate" as text that bool.Parse accepts, such as
                 // "true" or "False"; a missing key or other text throws.
-                RefreshMeshCommand.InvokeAndWait(context, Setup, bool.Parse(CommandArgs["ForceMeshUpdate"]));
+                RefreshMeshInvoker.InvokeAndWait(context, Setup, bool.Parse(CommandArgs["ForceMeshUpdate"]));
             }
             else if (CommandName == SetupFluentCommand.ImportMesh)
             {
@@ -68,7 +68,7 @@ namespace Melmedex.Fluent.Commands
             }
             else if (CommandName == SetupFluentCommand.RemovePartiallySharedConnection)
             {
-                RemovePartiallySharedConnectionCommand.InvokeAndWait(context, Setup.Container);
+                RemovePartiallySharedConnectionInvoker.InvokeAndWait(context, Setup.Container);
             }
             else if (CommandName == SetupFluentCommand.SetSetupEntityProperties)
             {
@@ -92,7 +92,7 @@ namespace Melmedex.Fluent.Commands
             }
             else if (CommandName == SetupFluentCommand.ReloadSetup)
             {
-                ReloadSetupCommand.InvokeAndWait(context, Setup.Container);
+                ReloadSetupInvoker.InvokeAndWait(context, Setup.Container);
             }
             else if (CommandName == SetupFluentCommand.RefreshTGridCommand)
             {

@@ -54,7 +54,7 @@ namespace Melmedex.Fluent.Commands
             }
             else if (CommandName == SolutionFluentCommand.UpdateSolutionHistory)
             {
-                UpdateSolutionHistoryCommand.InvokeAndWait(context, this.Solution.Container);
+                UpdateSolutionHistoryInvoker.InvokeAndWait(context, this.Solution.Container);
             }
             else if (CommandName == SolutionFluentCommand.DeleteSolutionFiles)
             {
@@ -74,7 +74,7 @@ namespace Melmedex.Fluent.Commands
                 // When no key matches, the delete command is never invoked.
                 if (iterations.Count > 0)
                 {
-                    DeleteSolutionFileCommand.InvokeAndWait(context, this.Solution.Container, iterations);
+                    DeleteSolutionFileInvoker.InvokeAndWait(context, this.Solution.Container, iterations);
                 }
             }
             else if (CommandName == SolutionFluentCommand.RefreshSolution)

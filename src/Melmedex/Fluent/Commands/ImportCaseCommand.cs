@@ -18,7 +18,7 @@ namespace Melmedex.Fluent.Commands
     /// </autocomplete_doc>
     [DataContainerMethodForJournaling("Melmedex.Fluent.Addin:SetupContainer", "Import")]
     [Command("Import", Exposure = ExposureLevel.HiddenFromJournalAutoComplete, DeprecatedAlias = "ImportCase")]
-    public class ImportCaseCommand : ICommand
+    public partial class ImportCaseCommand : ICommand
     {
         /// <exclude />
         [Parameter]
@@ -42,7 +42,7 @@ namespace Melmedex.Fluent.Commands
             // path and file type; InvokeAndWait runs the import before Execute returns. The
             // command is journaled as "Import" on the setup container, and the older name
             // "ImportCase" is still accepted as a deprecated alias.
-            ImportMeshOrCaseCommand.InvokeAndWait(context, this.SetupContainer, this.FilePath, this.FileType, true);
+            ImportMeshOrCaseInvoker.InvokeAndWait(context, this.SetupContainer, this.FilePath, this.FileType, true);
         }
     }
 

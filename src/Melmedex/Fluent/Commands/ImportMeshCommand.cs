@@ -32,7 +32,7 @@ namespace Melmedex.Fluent.Commands
 		public FileType FileType {get;set;}
 		public void Execute(IFullContext context)
 		{
-			ImportMeshOrCaseCommand.InvokeAndWait(context as IProtectedContext, SetupContainer, FilePath, FileType, false);
+			ImportMeshOrCaseInvoker.InvokeAndWait(context as IProtectedContext, SetupContainer, FilePath, FileType, false);
 		}
 		[GeneratedCode("Melmedex.Core.CodeGeneration", "0.0")]
 		public  bool _IsArgListProcessed_ = false;

@@ -49,7 +49,7 @@ namespace Melmedex.Fluent.Commands
         {
             // The flag is inverted on purpose: batch mode means the editor is not shown
             // interactively.
-            EditCommand.InvokeAndWait(context, Container, !batchMode);
+            EditInvoker.InvokeAndWait(context, Container, !batchMode);
             return;
         }
     }
@@ -91,7 +91,7 @@ namespace Melmedex.Fluent.Commands
             SetupData setup = Utilities.GetFluentSetupObject(SetupContainer, context);
             // The setup is fetched again on each run, so changes made to the container since the
             // last call are seen.
-            setup.HandleSourceChanges(context);
+            setup.HandleSourceChanges(context, true, false);
         }
     }
     #endregion

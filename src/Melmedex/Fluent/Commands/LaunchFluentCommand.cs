@@ -12,7 +12,7 @@ namespace Melmedex.Fluent.Commands
   /// Don't forget to also pass the child progress monitor as argument.
   /// </summary>
   [Command("LaunchFluent", Namespace = "Fluent")]
-  public class LaunchFluentCommand : ICommand
+  public partial class LaunchFluentCommand : ICommand
   {
     /// <summary>
     /// Command argument giving the FluentContainer

@@ -36,7 +36,7 @@ namespace Melmedex.Fluent.Commands
         {
             // The setup object comes from the solution object, and the solver window is tracked on
             // the setup object, not on the solution cell.
-            var solutionObj = Container.GetFluentSolutionObject(context);
+            var solutionObj = Utilities.GetFluentSolutionObject(Container, context);
 
             var setupObject = solutionObj.GetSetupObject(context);
             // The lock is taken only while the solver window is open, so a refresh with the window

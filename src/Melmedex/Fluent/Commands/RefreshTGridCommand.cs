@@ -32,7 +32,7 @@ namespace Melmedex.Fluent.Commands
         {
             // Both objects are resolved before the state check, so a bad container reference fails
             // here even when the cell is not up to date.
-            var mesherObject = Container.GetFluentTGridObject(context);
+            var mesherObject = Utilities.GetFluentTGridObject(Container, context);
             var setupObject = mesherObject.GetSetupDataObject(context);
             // The state is read through a separate command run and waited for, before any lock is
             // taken.

@@ -33,7 +33,7 @@ namespace Melmedex.Fluent.Commands
             // this command does nothing and does not fail.
             if (Entity.Container.Type == "Melmedex.Fluent.Addin:SolutionContainer")
             {
-                Data.SolutionData solutionData = Commands.Utilities.GetFluentSolutionObject(Entity.Container, context);
+                Data.SolutionData solutionData = Utilities.GetFluentSolutionObject(Entity.Container, context);
                 solutionData.ReleaseSolutionConnection(context, ConnectionKey, Entity.Type);
             }
         }

@@ -24,14 +24,13 @@ namespace Melmedex.Fluent.Commands
         /// </summary>
         public void Execute(IFullContext context)
         {
-            SetupData setupData = Commands.Utilities.GetFluentSetupObject(Container, context);
+            SetupData setupData = Utilities.GetFluentSetupObject(Container, context);
             // The finally block runs even when launching or loading throws, so a session that is
             // open is never left locked.
             try
             {
                 // Open a new FLUENT session with new mesh
-                setupData.LaunchFluent(context, false, Container, checkCustomPort:false, runParallel: true, openViskas: false,
-                                       doNodeDecomposition: false, useRuntimeLaunchSpecification: false, restoreFluentSessionData: false);
+                setupData.LaunchFluent(context, false, Container, false, false, false, false, false, false);
                 // Load case/dat
                 setupData.LoadFiles(context);
                 // Post load steps

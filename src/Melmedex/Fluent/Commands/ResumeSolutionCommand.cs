@@ -47,7 +47,7 @@ namespace Melmedex.Fluent.Commands
 			SolutionData sol = Utilities.GetFluentSolutionObject(SolutionContainer, context);
 			if (sol != null)
 			{
-				SolutionSettingsEntity solutionSettings = sol.GetSolutionSettingsEntity(context);
+				ComponentSolveSettingsEntity solutionSettings = sol.GetComponentSolveSettingsEntity(context);
 				if (solutionSettings != null)
 				{
 					switch (solutionSettings.UpdateOption)
@@ -130,7 +130,7 @@ namespace Melmedex.Fluent.Commands
 
 					try
 					{
-						sol.Update(context, true, pendingMode);
+						sol.Update(context, SolutionUpdateType.Resume, pendingMode, false);
 					}
 					finally
 					{

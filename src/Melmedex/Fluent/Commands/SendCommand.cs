@@ -103,7 +103,7 @@ namespace Melmedex.Fluent.Commands
             // preference is on. Otherwise the query waits for completion.
             if ((AsyncExecution == true) && (showBetaOptions != false))
             {
-                SendAsyncCommand.InvokeAsync(this.Container, strCommand);
+                SendAsyncCommandInvoker.InvokeAsync(context, this.Container, strCommand);
             }
             else
             {

@@ -54,7 +54,7 @@ namespace Melmedex.Fluent.Commands
             // file.
             FileType fileType = FileTypeManager.Instance.GetFileType(context, FilePath);
             // CopyLocal is never read in Execute, so its value has no effect on this import.
-            importedFile.SetFile(context, FilePath, fileType, UseModelInfo);
+            importedFile.SetFile(context, FilePath, null, fileType, UseModelInfo);
             // Marks the setup as supplied with simulation-generated mesh data, and waits for that
             // before settings and setup are read.
             Melmedex.ProjectSchematic.Commands.SetInternallyProvidedDataCommand.InvokeAndWait(context, SetupContainer, new System.Collections.Generic.List<string>(new string[] { "SimulationGeneratedMesh" }), true);

@@ -21,7 +21,7 @@ namespace Melmedex.Fluent.Commands
     {
       // Reuses the Stop command rather than stopping here, and blocks until it finishes, so the
       // coupled update has stopped when Execute returns.
-      StopCommand.InvokeAndWait((IProtectedContext)context, this.Container);
+      StopInvoker.InvokeAndWait((IProtectedContext)context, this.Container);
     }
   }
 }

@@ -14,7 +14,7 @@ using Melmedex.ProjectSchematic;
 namespace Melmedex.Fluent.Commands
 {
     [Command("UpdateOrPretendToUpdateSolution", Namespace = "Fluent", Exposure = ExposureLevel.Beta)]
-    public class UpdateOrPretendToUpdateSolutionCommand
+    public partial class UpdateOrPretendToUpdateSolutionCommand : ICommand
     {
         [Parameter]
         public DataContainerReference Container { get; set; }

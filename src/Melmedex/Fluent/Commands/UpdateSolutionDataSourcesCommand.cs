@@ -1,4 +1,5 @@
 using Melmedex.Core.Commands;
+using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.Fluent.Data;
 using Melmedex.ProjectSchematic;
@@ -54,7 +55,7 @@ namespace Melmedex.Fluent.Commands
             if (setupContainers.Count == 1)
             {
                 SolutionData solutionData = Utilities.GetFluentSolutionObject(Container, context);
-                SetupData setupData = solutionData.SetSetupConnection(context, setupContainers[0]);
+                solutionData.SetSetupConnection(context, setupContainers[0]);
                 
                 // Initial conditions are re-linked from all upstream sources, after the setup
                 // connection has been set.

@@ -71,7 +71,7 @@ namespace Melmedex.Fluent.Commands
             using (CouplingServiceRemotingInformationHelper helper = new CouplingServiceRemotingInformationHelper(
                 setupData, CouplingServiceHost, CouplingServicePort, Restart, CouplingLicensingId, CouplingLicensingHost, CouplingLicensingPort))
             {
-                InvalidateCoupledUpdate.InvokeAndWait(context, solutionData.Container.ContainerReference);
+                InvalidateCoupledUpdateInvoker.InvokeAndWait(context, solutionData.Container.ContainerReference);
                 UpdateSolutionCommand.InvokeAndWait(context, solutionData.Container.ContainerReference, UpdateOptions, Restart);
             }
         }

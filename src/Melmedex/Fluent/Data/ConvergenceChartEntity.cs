@@ -347,8 +347,8 @@ namespace Melmedex.Fluent.Data
                   // changed last. When both change in one batch, the later entry in the dictionary
                   // decides the title. A value that is not a string gives a null title.
                   SceneGraphChartGenerator.Instance.UpdateChartTitleForSceneChart(
-                     context: Commands.CurrentContext.AsWriteContext,
-                     chartReference: GetDataReference(),
+                     context: CurrentContext.AsWriteContext,
+                     convergenceChart: GetDataReference(),
                      title: change.Value as string);
                   break;
             }

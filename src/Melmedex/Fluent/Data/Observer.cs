@@ -220,7 +220,7 @@ namespace Melmedex.Fluent.Data
             }
 
             // rename should result in title update
-            UpdateAppTitle.InvokeAndWait(context, _setup.Container.ContainerReference, "", newName);
+            UpdateAppTitleInvoker.InvokeAndWait(context, _setup.Container.ContainerReference, "", newName);
         }
     }
 

@@ -232,7 +232,9 @@ namespace Melmedex.Fluent.Data
       /// <summary>
       /// Initialize the Fluent problem (on launch) using solution data provided in a file.
       /// </summary>
-      ProvideInitialSolution
+      ProvideInitialSolution,
+      SolutionStrategy,
+      Hybrid
     }
 
     /// <summary>

@@ -222,7 +222,7 @@ namespace Melmedex.Fluent.Data
                                 }
                                 // Files produced from the previous loss data are removed so the
                                 // solver reloads the new data.
-                                RemovPrirezaRelatedFiles(context);
+                                RemovAnsoftRelatedFiles(context);
                             }
                             else if (changed)
                             {
@@ -407,7 +407,7 @@ namespace Melmedex.Fluent.Data
             // Mesh data is received from the local server before the setup messages are sent.
             _communicator.ReceiveMeshDatafromAcmo(hostName, port);
             string statement = "(wb-assign-zone-type-name '" + namedSelection + " )(rpsetvar 'parallel/read-mesh? #t)(wb-send-initial-setup-case-info-if-needed)";
-            SendMessage(context, statement);
+            SendMessage(context, statement, true);
             var arg1 = new ArgumentDictionary
                 {
                     {"Entity", obj.UpstreamObjectReference},
@@ -522,7 +522,7 @@ namespace Melmedex.Fluent.Data
         /// </summary>
         /// <param name="context"></param>
         /// <returns></returns>
-        public IDisposable GetApplicationLock(IQueryContext context)
+        public Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.Participants.IReadWriteLock GetApplicationLock(IQueryContext context)
         {
             // Throws if the solver is busy, before the lock is taken.
             CheckIfFluentBusy(context);

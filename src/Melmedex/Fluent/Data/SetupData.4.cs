@@ -633,7 +633,7 @@ namespace Melmedex.Fluent.Data
 				return;
 			}
 	     		// The selection goes to the solver before the EM loss data.
-	     		_communicator.UpdatePrirezaSelection(ansoftinfo);
+	     		_communicator.UpdateAnsoftSelection(ansoftinfo);
 	      	_communicator.UpdateEMLossData(ConvertXmlStringToAssocList(strXml), PrirezaInstallPath(context, strXml), generate);
 
 
@@ -762,7 +762,7 @@ namespace Melmedex.Fluent.Data
 			// running.
 			if(startedInternally)
 			{
-				ExitCommand.InvokeAndWait(context, Container.ContainerReference);
+				ExitInvoker.InvokeAndWait(context, Container.ContainerReference);
 			}
 		}
 

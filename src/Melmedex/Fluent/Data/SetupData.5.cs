@@ -695,7 +695,7 @@ namespace Melmedex.Fluent.Data
 			FluentCommunicator comm = GetCommunicator(context);
 			// The solver writes the feedback file into its working folder before it is moved. When
 			// no coupling XML is set, the method returns without moving anything.
-			comm.WritePrirezaFeedbackFile();
+			comm.WriteAnsoftFeedbackFile();
 
 			
 			string PrirezaXmlString;

@@ -249,7 +249,7 @@ namespace Melmedex.Fluent.Data
                         // managed directory, which is registered first.
                         if (_inbatchmode)
                         {
-                            ExitCommand.InvokeAndWait(context, Container.ContainerReference);
+                            ExitInvoker.InvokeAndWait(context, Container.ContainerReference);
                             string progressDir = GetContainerManagedDirectoryQuery.Create("progress", Container.ContainerReference, "Fluent", null, true).InvokeAndWait(context);
                             context.Project.FileManager.RegisterManagedDirectory("progress", progressDir);
 
@@ -292,7 +292,7 @@ namespace Melmedex.Fluent.Data
                 // as on success is done. The exception is then rethrown unchanged.
                 if (_inbatchmode && IsEditorOpen(context))
                 {
-                    ExitCommand.InvokeAndWait(context, Container.ContainerReference);
+                    ExitInvoker.InvokeAndWait(context, Container.ContainerReference);
                     string progressDir = GetContainerManagedDirectoryQuery.Create("progress", Container.ContainerReference, "Fluent", null, true).InvokeAndWait(context);
                     context.Project.FileManager.RegisterManagedDirectory("progress", progressDir);
 
@@ -329,7 +329,7 @@ namespace Melmedex.Fluent.Data
                 GetCommunicator(context).GetCouplingInfo();
             }
             CreateS2sFileIfNeeded(context);
-            SendAnsoftInfo(context, true);
+            SendPrirezaInfo(context, true);
             // Set last, so the flag is true only when every step above completed without throwing.
             _appHasUpdatedEMLossData = true;
         }

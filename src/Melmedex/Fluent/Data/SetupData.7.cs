@@ -115,8 +115,8 @@ namespace Melmedex.Fluent.Data
                         {
                            // Dropping the heat-loss connection empties both the XML string and the
                            // selected data, so no stale coupling data is left behind.
-                           AnsoftXmlString = "";
-                           AnsoftSelectedData.Clear();
+                           PrirezaXmlString = "";
+                           PrirezaSelectedData.Clear();
                         }
                         else if(curObj.ConnectionType == "AIMFluentPartMeshOutputProvider" || curObj.ConnectionType == "AIMFluentPhysicsDefinitionOutputProvider")
                         {
@@ -508,7 +508,7 @@ namespace Melmedex.Fluent.Data
              meshRef = MeshReference;
              fileType = FileType;            
              otherInputFiles = UserData.OtherInputFiles;
-            xmlString = AnsoftXmlString; //For EM Coupling            
+            xmlString = PrirezaXmlString; //For EM Coupling            
             setupGeneratedCaseFile = SetupGeneratedCaseFile;
             upstreamConn = UpstreamConnectionObjects;
          }
@@ -829,7 +829,7 @@ namespace Melmedex.Fluent.Data
          Output<int> solutionState = new Output<int>();
          Output<bool> runModelExist = new Output<bool>();
 
-         GetContainerInfo.InvokeAndWait( context, Container.ContainerReference, updatetype: updateType, setupstate:  setupState, solutionstate: solutionState, runmodelexist: runModelExist );
+         GetContainerInfo.InvokeAndWait( context, Container.ContainerReference, updateType, setupState, solutionState, runModelExist );
          GetCommunicator( context ).SendContainerInfo( updateType.Get(), setupState.Get(), solutionState.Get(), runModelExist.Get() );
       }
       #endregion

@@ -405,7 +405,7 @@ namespace Melmedex.Fluent.Data
             {
                 if (operation.StartsWith("write", StringComparison.Ordinal))
                 {
-                    SetModelInfoCommand.InvokeAndWait(context, Container.ContainerReference, setupFile.FullName);
+                    SetModelInfoInvoker.InvokeAndWait(context, Container.ContainerReference, setupFile.FullName);
                 }
             }
             else if (fluentFileType == FileType.BoundaryProfile)

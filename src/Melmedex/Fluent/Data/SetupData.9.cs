@@ -2,7 +2,7 @@ namespace Melmedex.Fluent.Data
 {
     using Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.Participants;
     using Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.Participants.BaseClasses;
-    using Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.SystemCouplingDataTransferProvider;
+    using static Melmedex.Addins.Infrastructure.SystemCouplingDataTransfer.SystemCouplingDataTransferProvider;
     using Melmedex.Core.DataModel;
     using Melmedex.Core.DataModel.DataObjects;
     using Melmedex.Core.DataModel.ProjectSystem;
@@ -85,7 +85,7 @@ namespace Melmedex.Fluent.Data
                     // Output parameters go to the solution container. Input parameters go to the
                     // mesh data object's container only while the editor is open in a mesh cell,
                     // and to this container otherwise.
-                    CreateParameterCommand.InvokeAndWait(context, eventInfo["ParameterName"], eventInfo["ParameterId"], access, paramType, units, isOutput ? GetSolutionReference(context).Container : (IsEditorOpen(context) && (GetCommunicator(context).GetCellType() == CellTypeEnum.TGrid) ? tgridData.Container.ContainerReference : this.Container.ContainerReference));
+                    CreateParameterInvoker.InvokeAndWait(context, eventInfo["ParameterName"], eventInfo["ParameterId"], access, paramType, units, isOutput ? GetSolutionReference(context).Container : (IsEditorOpen(context) && (GetCommunicator(context).GetCellType() == CellType.TGrid) ? tgridData.Container.ContainerReference : this.Container.ContainerReference));
                     using (context.ContainerWriteLock(this.Container.ContainerReference))
                     {
                         // The observer is turned back on only after creation has finished. Any
@@ -619,12 +619,12 @@ namespace Melmedex.Fluent.Data
                     // ArgumentException from that step, such as an unknown name, makes it try a
                     // solution command.
                     SetupFluentCommand sfCmd = (SetupFluentCommand)Enum.Parse(typeof(SetupFluentCommand), command, true);
-                    HandleCommandRequestCommand.InvokeAndWait(context, base.GetDataReference(), sfCmd, info);
+                    HandleCommandRequestInvoker.InvokeAndWait(context, base.GetDataReference(), sfCmd, info);
                 }
                 catch (ArgumentException)
                 {
                     SolutionFluentCommand sCmd = (SolutionFluentCommand)Enum.Parse(typeof(SolutionFluentCommand), command, true);
-                    HandleSolutionCommandRequestCommand.InvokeAndWait(context, GetSolutionReference(context), sCmd, info);
+                    HandleSolutionCommandRequestInvoker.InvokeAndWait(context, GetSolutionReference(context), sCmd, info);
                 }
             }
             catch (ArgumentException e)
@@ -675,7 +675,7 @@ namespace Melmedex.Fluent.Data
                 {
                     dataObject = this;
                 }
-                HandleEditorCommand.InvokeAndWait(context, dataObject.GetDataReference(), edCmd);
+                HandleEditorCommandInvoker.InvokeAndWait(context, dataObject.GetDataReference(), edCmd);
             }
             catch (ArgumentException e)
             {

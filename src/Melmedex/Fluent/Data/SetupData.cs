@@ -96,8 +96,8 @@ namespace Melmedex.Fluent.Data
 
         private bool _appHasRefreshedMesh;
         private bool _appHasUpdatedEMLossData;
-        private Dictionary<string, string> _ansoftSelectedData;
-        private bool _fluentAnsoft2waycoupling;
+        private Dictionary<string, string> _prirezaSelectedData;
+        private bool _fluentPrireza2waycoupling;
         private DataReference _startupSchemeFileRef;
         private string _cxVarState;
         private string _queryResult;
@@ -361,7 +361,7 @@ namespace Melmedex.Fluent.Data
         }
 
         [Spec(Usage = SpecUsage.Internal, Exposure = ExposureLevel.Hidden)]
-        public string AnsoftXmlString
+        public string PrirezaXmlString
         {
             get
             {
@@ -386,15 +386,15 @@ namespace Melmedex.Fluent.Data
         }
 
         [Spec(Usage = SpecUsage.Internal, Exposure = ExposureLevel.Hidden)]
-        public Dictionary<string, string> AnsoftSelectedData
+        public Dictionary<string, string> PrirezaSelectedData
         {
             get
             {
-                return _ansoftSelectedData;
+                return _prirezaSelectedData;
             }
             set
             {
-                _ansoftSelectedData = value;
+                _prirezaSelectedData = value;
             }
         }
 

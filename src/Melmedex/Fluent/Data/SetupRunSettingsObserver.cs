@@ -80,7 +80,7 @@ namespace Melmedex.Fluent.Data
 
             // Runs after all copies so the solution is refreshed once with the full set of new
             // values, not once per property.
-            Utilities.UpdateSolutionSettings(context, solutionContainer);
+            Utilities.UpdateComponentSolveSettings(context, solutionContainer);
         }
     }
 }

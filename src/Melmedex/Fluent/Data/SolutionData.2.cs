@@ -80,7 +80,7 @@ namespace Melmedex.Fluent.Data
                     // Existing results are reused without a full rerun only when the setup
                     // container is not among the modified upstream containers. A changed setup
                     // still needs a normal refresh.
-                    if (startFromExistingData && componentState == Melmedex.ProjectSchematic.State.RefreshRequired && ContainerHasOutput.InvokeAndWait(context, this.Container.ContainerReference))
+                    if (startFromExistingData && componentState == Melmedex.ProjectSchematic.State.RefreshRequired && ContainerHasOutputInvoker.InvokeAndWait(context, this.Container.ContainerReference))
                     {
                         ReadOnlyCollection<DataContainerReference> modifiedUpstream = GetModifiedUpstreamContainersQuery.InvokeAndWait(context, this.Container.ContainerReference, (Output<SourceContainerDictionary>)null);
                         if (!modifiedUpstream.Contains(GetSetupReference(context).Container))
@@ -223,12 +223,12 @@ namespace Melmedex.Fluent.Data
                         }
                         if (Melmedex.Utilities.Features.Current.GetFeatureState("DesignXplorer.RomBuilder").IsEnabled)
                         {
-                            string romAction = GetDxRomActionQuery.InvokeAndWait(context, this.Container.ContainerReference);
+                            string romAction = GetDxRomActionInvoker.InvokeAndWait(context, this.Container.ContainerReference);
                             if (romAction == "SaveSnapshot")
                             {
                                 string fieldNames = GetDxRomFieldsNamesQuery.InvokeAndWait(context);
                                 string zoneNames = GetDxRomZoneNamesQuery.InvokeAndWait(context);
-                                string snapshotName = GetDxRomSnapshotNameQuery.InvokeAndWait(context, this.Container.ContainerReference);
+                                string snapshotName = GetDxRomSnapshotNameInvoker.InvokeAndWait(context, this.Container.ContainerReference);
                                 setup.GetCommunicator(context).EnableRomFeature();
                                 setup.GetCommunicator(context).SaveDxRomSnapshot(snapshotName, fieldNames, zoneNames);
                             }

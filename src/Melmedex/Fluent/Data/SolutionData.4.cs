@@ -392,7 +392,7 @@ namespace Melmedex.Fluent.Data
                     // marked changed.
                     if (file != string.Empty)
                     {
-                        ImportInitialDataCommand.InvokeAndWait(context, this.Container.ContainerReference, file);
+                        ImportInitialDataInvoker.InvokeAndWait(context, this.Container.ContainerReference, file);
                         // An imported initial solution replaces any restart file, so the run
                         // starts from the imported data.
                         RemoveRestartFile(context, false);
@@ -652,7 +652,7 @@ namespace Melmedex.Fluent.Data
         /// <param name="context">Context of the solution container element.</param>
         /// <param name="chartName">NullOrEmpty if we need to access the default chart from ConvergenceManager entity.</param>
         [MethodImpl(MethodImplOptions.Synchronized)]
-        public void UpdateChart(IProtectedContext context, string chartName)
+        public void UpdateChart(IProtectedContext context, string chartName = null)
         {
             try
             {

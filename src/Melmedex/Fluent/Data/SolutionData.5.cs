@@ -66,7 +66,7 @@ namespace Melmedex.Fluent.Data
                         chartVariableDataEntity.SetVariableData(scanner.VariablesData[chartVariableDataEntity.Name]);
                     }
                 }
-                UpdateMonitorChart.InvokeAndWait(context, this.Container.ContainerReference);
+                UpdateMonitorChart.InvokeAndWait(context, this.Container.ContainerReference, null);
                 scanner.Dispose();
             }
         }
@@ -106,7 +106,7 @@ namespace Melmedex.Fluent.Data
                         chartVariableDataEntity.SetVariableData(scanner.VariablesData[chartVariableDataEntity.Name]);
                     }
                 }
-                UpdateMonitorChart.InvokeAndWait(context, this.Container.ContainerReference);
+                UpdateMonitorChart.InvokeAndWait(context, this.Container.ContainerReference, null);
                 scanner.Dispose();
             }
         }
@@ -225,7 +225,7 @@ namespace Melmedex.Fluent.Data
                     }
                     if (_user_monitors_created && !inInvokingUpdateChart)
                     {
-                        UpdateMonitorChart.InvokeAsync(context, this.Container.ContainerReference);
+                        UpdateMonitorChart.InvokeAsync(context, this.Container.ContainerReference, null);
                     }
                 }
             }

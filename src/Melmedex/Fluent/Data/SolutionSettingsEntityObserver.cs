@@ -73,7 +73,7 @@ namespace Melmedex.Fluent.Data
             }
 
             // Update solution cell
-            Utilities.UpdateSolutionSettings(context, solutionContainer);
+            Utilities.UpdateComponentSolveSettings(context, solutionContainer);
         }
 
     }

@@ -772,7 +772,7 @@ namespace Melmedex.Fluent.Data
                 // has been closed out.
                 if (sdata.IsInBatchMode(context) && !delayUpdate)
                 {
-                    ExitCommand.InvokeAndWait(context, Container.ContainerReference);
+                    ExitInvoker.InvokeAndWait(context, Container.ContainerReference);
 
                     //Copy the Solution.trn file from the working folder to the progress folder
                     //Need to do this after the exit command so file has a chance to close out
@@ -794,7 +794,7 @@ namespace Melmedex.Fluent.Data
             {
                 if (sdata.IsInBatchMode(context) && sdata.IsEditorOpen(context))
                 {
-                    ExitCommand.InvokeAndWait(context, Container.ContainerReference);
+                    ExitInvoker.InvokeAndWait(context, Container.ContainerReference);
 
                     //Copy the Solution.trn file from the working folder to the progress folder
                     //Need to do this after the exit command so file has a chance to close out

@@ -2,6 +2,7 @@ namespace Melmedex.Fluent.Migration
 {
   using Melmedex.Core.Commands;
   using Melmedex.Core.DataModel.DataObjects;
+  using Melmedex.Core.DataModel;
   using Melmedex.Core.DataModel.ProjectSystem;
   using Melmedex.Core.Persistence;
   using Melmedex.Fluent.Common;

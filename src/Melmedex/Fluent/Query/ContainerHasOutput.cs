@@ -43,7 +43,7 @@ namespace Melmedex.Fluent.Query
                     {
                         // Output needs both stored solution points and a status other than
                         // unSolved; either alone gives false.
-                        if (solution.solutionList.SolutionPoints.Count == 0 || solution.solutionStatus == Melmedex.Fluent.Data.SolutionData.Status.unSolved)
+                        if (solution.solutionList.SolutionPoints.Count == 0 || solution.solutionStatus == Melmedex.Fluent.Data.SolutionStatus.NotStarted)
                             Result.Set(false);
                         else
                             Result.Set(true);

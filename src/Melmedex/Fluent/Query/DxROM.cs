@@ -28,7 +28,7 @@ namespace Melmedex.Fluent.Query
 
         public void Execute(IQueryContext context)
         {
-            var names = GetDxRomInfoFileQuery.InvokeAndWait(context);
+            var names = GetDxRomInfoFileInvoker.InvokeAndWait(context);
             Output.SetIfNotNull(FieldNames, names[0]);
         }
         #endregion
@@ -243,7 +243,7 @@ namespace Melmedex.Fluent.Query
 
         public void Execute(IQueryContext context)
         {
-            var names = GetDxRomInfoFileQuery.InvokeAndWait(context);
+            var names = GetDxRomInfoFileInvoker.InvokeAndWait(context);
 
             Output.SetIfNotNull(ZoneNames, names[1]);
 

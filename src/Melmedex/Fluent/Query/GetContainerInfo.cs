@@ -51,7 +51,7 @@ namespace Melmedex.Fluent.Query
 			string directoryName = GetUniqueSystemDirectoryNameForContainerQuery.InvokeAndWait(context, this.Container);
 
 			var mappedCells = GetSourcesForContainerQuery.InvokeAndWait(context, this.Container);
-			foreach(KeyValuePair<string, List<DataContainerReference>> kvp in (ReadOnlyDictionary<string, List<DataContainerReference>>)mappedCells)
+			foreach(KeyValuePair<string, List<DataContainerReference>> kvp in (Melmedex.Utilities.Collections.ReadOnlyDictionary<string, List<DataContainerReference>>)mappedCells)
 			{
 				foreach(DataContainerReference cellContainer in kvp.Value)
 				{

@@ -59,7 +59,7 @@ namespace Melmedex.Fluent.Query
             SetupData setup=null;
             try
             {
-                setup = Query.Utilities.GetFluentSetupObject(Container, context);
+                setup = Utilities.GetFluentSetupObject(Container, context);
             }
             catch (ProjectDataNotFoundException)
             {
@@ -77,7 +77,7 @@ namespace Melmedex.Fluent.Query
                     {
                         setupinfo = setup.SetupInfo;
 
-                        solutionObj = Query.Utilities.GetFluentSolutionObject(setup._fluentSolution.Container, context);
+                        solutionObj = Utilities.GetFluentSolutionObject(setup._fluentSolution.Container, context);
                         ExecutionStatus["GridValid"] = setupinfo.MeshInfo.GridValid.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     }
 
@@ -85,7 +85,7 @@ namespace Melmedex.Fluent.Query
                     using (context.ContainerReadLock(solutionObj.Container.ContainerReference))
                     {
                         solutionInfo = solutionObj.SolutionInfo;
-                        if (solutionObj.solutionStatus == SolutionData.SolutionStatus.SolutionNotInitialized)
+                        if (solutionObj.solutionStatus == SolutionStatus.NotStarted)
                         {
                             ExecutionStatus["UnsteadyFlow"] = setupinfo.MeshInfo.Unsteady.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         }

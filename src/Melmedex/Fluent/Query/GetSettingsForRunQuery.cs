@@ -39,7 +39,7 @@ namespace Melmedex.Fluent.Query
         public void Execute(IQueryContext context)
         {
             Fluent.Data.SolutionData fluentSolutionObject = null;
-            var currentLauncherDimension = Cortex.CaseDimension.Undefined;
+            var currentLauncherDimension = CaseDimension.Undefined;
             string filename = null;
             string workingDir = null;
             Fluent.Data.RunSettings runSettings = null;

@@ -55,7 +55,7 @@ namespace Melmedex.Fluent.Query
       DataReference meshRef = null;
       if (setupDataRef != null)
       {
-        SetupData setupData = Fluent.Data.Utilities.GetFluentSetupObject(setupDataRef.Container, context);
+        SetupData setupData = Utilities.GetFluentSetupObject(setupDataRef.Container, context);
         DataContainerReference simulationModel = null;
           // ConnectionKey and MeshReference are read under one read lock, so both values come from
           // the same state of the setup data.

@@ -47,7 +47,7 @@ namespace Melmedex.Fluent.Query
       bool IsParamUpdateNeeded = false;
       if (setupDataRef != null)
       {
-        SetupData setupData = Fluent.Data.Utilities.GetFluentSetupObject(setupDataRef.Container, context);
+        SetupData setupData = Utilities.GetFluentSetupObject(setupDataRef.Container, context);
 
         //CR 5288, 5289
         IsParamUpdateNeeded = setupData.IsParamRefreshRequired(context);

@@ -26,7 +26,7 @@ namespace Melmedex.Fluent.Query
             // Attributes live on the system reference, not the container passed in, so the
             // container is resolved first.
             DataReference dataRef = Utilities.GetSystemReferenceFromContainerReference(DataContainer, context);
-            string val = GetDxRomAttributeQuery.InvokeAndWait(context, dataRef, "ACTION");
+            string val = GetDxRomAttributeInvoker.InvokeAndWait(context, dataRef, "ACTION");
             Output.SetIfNotNull(Value, val);
         }
     }
@@ -50,9 +50,9 @@ namespace Melmedex.Fluent.Query
             DataReference dataRef = Utilities.GetSystemReferenceFromContainerReference(DataContainer, context);
             // Folder, prefix and extension are separate stored attributes, each read with its own
             // blocking call.
-            string snapshotDir = GetDxRomAttributeQuery.InvokeAndWait(context, dataRef, "SNAPSHOT_DIR");
-            string snapshotName = GetDxRomAttributeQuery.InvokeAndWait(context, dataRef, "SNAPSHOT_PREFIX");
-            string snapshotExt = GetDxRomAttributeQuery.InvokeAndWait(context, dataRef, "SNAPSHOT_EXTENSION");
+            string snapshotDir = GetDxRomAttributeInvoker.InvokeAndWait(context, dataRef, "SNAPSHOT_DIR");
+            string snapshotName = GetDxRomAttributeInvoker.InvokeAndWait(context, dataRef, "SNAPSHOT_PREFIX");
+            string snapshotExt = GetDxRomAttributeInvoker.InvokeAndWait(context, dataRef, "SNAPSHOT_EXTENSION");
             // The file name follows the current design point's work directory name, so each design
             // point maps to its own snapshot file.
             string designPointName = context.Project.FileManager.DesignPointWorkDirectoryName;

@@ -1,16 +1,16 @@
-using Melviren.Core.Commands;
-using Melviren.Fluent.Data;
-using Melviren.Fluent.Query;
-using Melviren.ProjectSchematic;
-using Melviren.ProjectSchematic.Queries;
-using Melviren.Core.DataModel;
-using Melviren.Core.DataModel.DataObjects;
-using Melviren.Core.DataModel.ProjectSystem;
-using Melviren.Core.Units;
+using Melmedex.Core.Commands;
+using Melmedex.Fluent.Data;
+using Melmedex.Fluent.Query;
+using Melmedex.ProjectSchematic;
+using Melmedex.ProjectSchematic.Queries;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.DataObjects;
+using Melmedex.Core.DataModel.ProjectSystem;
+using Melmedex.Core.Units;
 using System.Collections.ObjectModel;
 using operatorCollection = System.Collections.Generic.Dictionary<string, string>;
 
-namespace Melviren.Fluent.Commands
+namespace Melmedex.Fluent.Commands
 {
     /// <summary>
     /// Update Fluent Parameter in Fluent Addin
@@ -132,7 +132,7 @@ namespace Melviren.Fluent.Commands
             if (dict.Count > 0)
             {
                 // When a new parameter is added after solution the full system needs to be invalidated.
-                if (state == State.StateUpToDate)
+                if (state == State.UpToDate)
                 {
                     // Signalling outputs generated and then updated marks an up-to-date solution
                     // as changed, so the recreated parameter is picked up on the next update.

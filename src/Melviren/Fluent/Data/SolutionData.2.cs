@@ -1498,15 +1498,6 @@ namespace Melviren.Fluent.Data
 
         #region cortex commands
 
-        /// <summary>
-        /// A checkpoint goes directly to the solver and does not touch this object's state.
-        /// </summary>
-        public void CheckpointFluent(ICommandContext context)
-        {
-            SetupData sdo = GetSetupObject(context);
-            ICortexCommunication cc = sdo.GetCommunicator(context);
-            cc.CheckPoint();
-    }
 
         public void InterruptFluent(ICommandContext context)
         {

@@ -1,29 +1,29 @@
 using System;
 using System.Collections.Generic;
-using Melviren.Core.Locale;
-using Melviren.Core.DataSpecs;
-using Melviren.Core.DataModel;
-using Melviren.Core.DataModel.DataObjects;
-using Melviren.Addins.Infrastructure.Interfaces;
-using Melviren.Core.ProgressMonitoring;
-using Melviren.Core.Commands;
-using Melviren.Core.Commands.Standard;
-using Melviren.Core.Preference.Queries;
-using Melviren.Core.FileManagement.Queries;
-using Melviren.Fluent.Commands;
-using Melviren.Fluent.Common;
-using Melviren.Fluent.Cortex;
-using Melviren.Fluent.External;
-using Melviren.Fluent.Query;
-using Melviren.JobManager.Data;
-using Melviren.Addins.Infrastructure.Solving.Data;
-using Melviren.Addins.Infrastructure.Solving.Queries;
-using Melviren.Addins.Infrastructure.Solving.Utilities;
-using Melviren.ProjectSchematic;
-using Melviren.ProjectSchematic.Data;
-using Melviren.ProjectSchematic.Queries;
+using Melmedex.Core.Locale;
+using Melmedex.Core.DataSpecs;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.DataObjects;
+using Melmedex.Addins.Infrastructure.Interfaces;
+using Melmedex.Core.ProgressMonitoring;
+using Melmedex.Core.Commands;
+using Melmedex.Core.Commands.Standard;
+using Melmedex.Core.Preference.Queries;
+using Melmedex.Core.FileManagement.Queries;
+using Melmedex.Fluent.Commands;
+using Melmedex.Fluent.Common;
+using Melmedex.Fluent.Cortex;
+using Melmedex.Fluent.External;
+using Melmedex.Fluent.Query;
+using Melmedex.JobManager.Data;
+using Melmedex.Addins.Infrastructure.Solving.Data;
+using Melmedex.Addins.Infrastructure.Solving.Queries;
+using Melmedex.Addins.Infrastructure.Solving.Utilities;
+using Melmedex.ProjectSchematic;
+using Melmedex.ProjectSchematic.Data;
+using Melmedex.ProjectSchematic.Queries;
 
-namespace Melviren.Fluent.Data
+namespace Melmedex.Fluent.Data
 {
 	/// <summary>
 	/// SolutionData
@@ -210,7 +210,7 @@ namespace Melviren.Fluent.Data
             }
 
             // If data is available, load as case
-            if (ContainerHasOutput.InvokeAndWait(context, Container.ContainerReference))
+            if (ContainerHasOutputInvoker.InvokeAndWait(context, Container.ContainerReference))
             {
                 setupData.GetCommunicator(context).SendSetupSaveNeeded(false);
                 LoadSolutionPoint(context, GetCurrentSolutionPoint(context));
@@ -232,6 +232,16 @@ namespace Melviren.Fluent.Data
             }
         }
 
+
+        /// <summary>
+        /// A checkpoint goes directly to the solver and does not touch this object's state.
+        /// </summary>
+        public void CheckpointFluent(IQueryContext context)
+        {
+            SetupData sdo = GetSetupObject(context);
+            var cc = sdo.GetCommunicator(context);
+            cc.CheckPoint();
+        }
 
         /// <summary>
         /// Gets the application lock of the setup.
@@ -334,7 +344,7 @@ namespace Melviren.Fluent.Data
                 LoadSolutionPoint(context, GetCurrentSolutionPoint(context));
                 if (setup.IsConnectedToEM(context))
                 {
-                    setup.SendAnsoftInfo(context, false);
+                    setup.SendPrirezaInfo(context, false);
                 }
             }
             else  // Case file needs to be loaded
@@ -356,7 +366,7 @@ namespace Melviren.Fluent.Data
                     string solUpdateMessage = "(pp \"Updating Solution cell...\")";
 
                     // explicitly send a message onto Fluent's console
-                    Melviren.Fluent.Commands.SendCommand.InvokeAndWait(Container.ContainerReference, setupUpdateMessage);
+                    Melmedex.Fluent.Commands.SendCommand.InvokeAndWait(Container.ContainerReference, setupUpdateMessage);
 
 					// The setup update is forced here, and the flag is cleared straight after so
 					// the next launch does not repeat it.
@@ -367,7 +377,7 @@ namespace Melviren.Fluent.Data
                     this.Refresh(context);
 
                     // explicitly send a message onto Fluent's console
-                    Melviren.Fluent.Commands.SendCommand.InvokeAndWait(Container.ContainerReference, solUpdateMessage);
+                    Melmedex.Fluent.Commands.SendCommand.InvokeAndWait(Container.ContainerReference, solUpdateMessage);
                 }
                 // DMU-30537: log the modified event only once.
                 using (context.ContainerWriteLock(Container.ContainerReference))
@@ -423,7 +433,7 @@ namespace Melviren.Fluent.Data
             {
                 // for each solution
                 startFromExistingData = StartFromExistingData;
-                appHasAnsoftInfo = !string.IsNullOrEmpty(setupData.AnsoftXmlString);
+                appHasAnsoftInfo = !string.IsNullOrEmpty(setupData.PrirezaXmlString);
                 restartDataReference = RestartDataReference;
                 interpolationDataFileReference = InterpolationDataFileReference;
                 // Only the first upstream connection is consulted; the local initial condition
@@ -462,7 +472,7 @@ namespace Melviren.Fluent.Data
             // Initial data written via ANSOFT
             if (appHasAnsoftInfo)
             {
-                setupData.SendAnsoftInfo(context, false);
+                setupData.SendPrirezaInfo(context, false);
             }
             
             if (dataFileReference != null)  // Load case and data

@@ -110,7 +110,13 @@ namespace Melmedex.Core.Commands
             {
                 throw new ArgumentException("No command or query is registered as " + name, "name");
             }
-            var command = (ICommandBase)Activator.CreateInstance(registration.Type, true);
+            return Create(registration.Type, arguments);
+        }
+
+        /// <summary>Creates a command or query of the given class and binds the arguments to its parameters.</summary>
+        public ICommandBase Create(Type type, IDictionary<string, object> arguments)
+        {
+            var command = (ICommandBase)Activator.CreateInstance(type, true);
             Bind(command, arguments ?? new Dictionary<string, object>());
             return command;
         }

@@ -109,11 +109,38 @@ namespace Melmedex.ProjectSchematic
             return _currentSystem;
         }
 
+        /// <summary>A container joins the current system as a component of the template whose creating command made it.</summary>
         private void OnContainerAdded(DataContainerReference container)
         {
             var system = _currentSystem ?? CreateSystem("System", "SYS");
             var component = new ComponentEntity(container.Name, Container) { DataContainer = container, DisplayText = container.Name };
+            var creating = CurrentContext.Current == null || CurrentContext.Current.Command == null ? null : CurrentContext.Current.Command.GetType();
+            var template = Container.GetDataObjectsByType<ComponentTemplateEntity>().FirstOrDefault(t =>
+            {
+                object command;
+                return t.Settings.TryGetValue("CreatingCommand", out command) && (Type)command == creating;
+            });
+            if (template != null)
+            {
+                component.Template = template.GetDataReference();
+                component.DisplayText = template.DisplayText ?? container.Name;
+            }
             system.Components.Add(component.GetDataReference());
+        }
+
+        /// <summary>Connects a source to a target and runs the target template's data-source-changed command.</summary>
+        public void Connect(IProtectedContext context, DataContainerReference source, DataContainerReference target)
+        {
+            Connect(source, target);
+            var component = ComponentOf(target);
+            var template = component == null || component.Template == null ? null : _project.Bind<ComponentTemplateEntity>(component.Template);
+            object command;
+            if (template != null && template.Settings.TryGetValue("DataSourceListChangedCommand", out command))
+            {
+                var manager = CurrentContext.Root.CommandManager;
+                var arguments = new Dictionary<string, object> { { "Container", target }, { "SourceContainers", Sources(target) } };
+                context.InvokeAsync(manager.Create((Type)command, arguments)).Wait();
+            }
         }
 
         public ComponentEntity ComponentOf(DataContainerReference container)

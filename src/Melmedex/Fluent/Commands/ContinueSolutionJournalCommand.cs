@@ -23,7 +23,7 @@ namespace Melmedex.Fluent.Commands {
     ///   This command should only be used when the Solution component 
     ///   is either Interrupted or Up-to-Date.
     /// </summary>
-    [Command("ResumeSolution", Exposure = Melmedex.Core.DataSpecs.ExposureLevel.JournalOnly)]
+    [Command("ContinueSolutionJournal", Exposure = Melmedex.Core.DataSpecs.ExposureLevel.JournalOnly)]
     [DataContainerMethodForJournaling("Melmedex.Fluent.Addin:SolutionContainer", "Continue")]
     public class ContinueSolutionJournalCommand : ICommand, ICommandBase {
 

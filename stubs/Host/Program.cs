@@ -77,7 +77,7 @@ namespace Melmedex.Host
             {
                 e = e.InnerException;
             }
-            return e.GetType().Name + ": " + e.Message;
+            return e.GetType().Name + ": " + e.Message + (Environment.GetEnvironmentVariable("HOST_TRACE") == null ? "" : Environment.NewLine + e.StackTrace);
         }
 
         /// <summary>Splits a journal line into its name and its Name=value arguments (values may be quoted).</summary>
@@ -137,6 +137,22 @@ namespace Melmedex.Host
                 case "Connect":
                     Schematic.Of(project).Connect(_manager.RootContext, Container(arguments["Source"]), Container(arguments["Target"]));
                     return;
+                case "Delete":
+                    Schematic.Of(project).Delete(_manager.RootContext, Container(arguments["Container"]));
+                    return;
+                case "Duplicate":
+                    var copy = Schematic.Of(project).Duplicate(_manager.RootContext, Schematic.Of(project).Systems.Single(s => s.DisplayText == (string)arguments["System"]));
+                    Console.WriteLine("  system " + copy.DisplayText + " in folder " + copy.UniqueSystemDirectoryName + " components " + string.Join(",", copy.ContainsContainers));
+                    return;
+                case "Share":
+                    Schematic.Of(project).Share(Container(arguments["Container"]), Schematic.Of(project).Systems.Single(s => s.DisplayText == (string)arguments["System"]));
+                    return;
+                case "Containers":
+                    foreach (var container in project.GetContainers())
+                    {
+                        Console.WriteLine("  container " + container.Name + " type " + project.GetContainerType(container) + " system " + Schematic.Of(project).SystemDirectoryName(container));
+                    }
+                    return;
                 case "Templates":
                     foreach (var template in _loadContext.TemplateRepository.ComponentTemplates)
                     {
@@ -178,6 +194,10 @@ namespace Melmedex.Host
                     {
                         Console.WriteLine("  " + property.Key + " = " + Format(property.Value));
                     }
+                    return;
+                case "Set":
+                    var target = (DataReference)Melmedex.Core.ValueConverter.Convert(arguments["Entity"], typeof(DataReference), project);
+                    Melmedex.Core.Commands.Standard.SetEntityPropertyCommand.InvokeAndWait(_manager.RootContext, target, (string)arguments["Property"], arguments["Value"]);
                     return;
                 case "Preference":
                     Preferences.Set((string)arguments["Name"], Melmedex.Core.ValueConverter.Convert(arguments["Value"], typeof(bool)));

@@ -600,8 +600,7 @@ namespace Melmedex.Fluent
                 SetComponentStatusQuery(typeof(GetSolutionStatusQuery)).
                 SetComponentPropertyDataQuery(typeof(GetSolutionContainerProperties));
             
-            // The transfer component accepts FluentCase data, and the later setters on this chain
-            // apply to the transfer component rather than to the solution template.
+            // The transfer component accepts FluentCase data.
             fluentSolutionCellTemplates.AddTransferComponent("SolutionMeshTransferCell", 
                 Message.Format("Mesh Data"), 
                 new[] { "FluentCase" }, 

@@ -13,7 +13,7 @@ namespace Melmedex.Fluent
         /// for Fluent Solution/Setup Cell.
         /// </summary>
         [Melmedex.Core.Commands.CommandAttribute("UpdateFluentSetupSources", Namespace = "Fluent")]
-        public partial class UpdateSetupSourcesCommand
+        public partial class UpdateSetupSourcesCommand : ICommand
         {
             /// <summary>
             /// Data Container.

@@ -136,14 +136,14 @@ namespace Melmedex.Core.Addins
             return this;
         }
 
-        /// <summary>Adds a transfer component that carries the given data types from this component.</summary>
+        /// <summary>Adds a transfer component that carries the given data types from this component; the chain goes on with this component.</summary>
         public ComponentTemplate AddTransferComponent(string name, string displayName, string[] dataTypes, string[] requiredTypes)
         {
             var transfer = new ComponentTemplate(new ComponentTemplateEntity(name, Entity.Container));
             transfer.SetDisplayName(displayName);
             transfer.Entity.Settings["TransferDataTypes"] = dataTypes;
             Entity.Settings["TransferComponent"] = name;
-            return transfer;
+            return this;
         }
     }
 

@@ -612,13 +612,38 @@ namespace Melmedex.Core.DataModel.DataObjects
             _destination = destContainer;
         }
 
+        /// <summary>Copies an object into a container; an object there under the same identifier takes the copied values.</summary>
         public virtual DataObject CreateDataObject(DataObjectContainer inContainer, string type, string name, DataObject fromObject)
         {
-            var copy = DataObjectCopier.Copy(fromObject);
+            var copy = inContainer.FindByIdentifier(fromObject.DataIdentifier);
+            if (copy == null)
+            {
+                copy = DataObjectCopier.Copy(fromObject);
+                copy.DataIdentifier = fromObject.DataIdentifier;
+                inContainer.Add(copy);
+            }
             copy.Name = name;
-            copy.DataIdentifier = fromObject.DataIdentifier;
-            inContainer.Add(copy);
+            foreach (var property in fromObject.PropertyNames().ToList())
+            {
+                copy.SetPropertyValue(property, Move(fromObject.GetProperty(property), inContainer.ContainerReference));
+            }
             return copy;
+        }
+
+        /// <summary>A reference to an object of the source container becomes the same reference in the destination.</summary>
+        private object Move(object value, DataContainerReference destination)
+        {
+            var reference = value as DataReference;
+            if (reference != null && reference.Container == _source.ContainerReference)
+            {
+                return new DataReference(destination, reference.DataIdentifier, reference.Type, reference.Name);
+            }
+            var references = value as List<DataReference>;
+            if (references != null)
+            {
+                return references.Select(r => (DataReference)Move(r, destination)).ToList();
+            }
+            return value;
         }
 
         /// <summary>Replicates the source objects of the given types (all when none are given).</summary>

@@ -143,6 +143,83 @@ namespace Melmedex.ProjectSchematic
             }
         }
 
+        private object TemplateSetting(DataContainerReference container, string name)
+        {
+            var component = ComponentOf(container);
+            var template = component == null || component.Template == null ? null : _project.Bind<ComponentTemplateEntity>(component.Template);
+            object value = null;
+            return template != null && template.Settings.TryGetValue(name, out value) ? value : null;
+        }
+
+        private static ICommandBase Invoke(IProtectedContext context, Type command, Dictionary<string, object> arguments)
+        {
+            var instance = CurrentContext.Root.CommandManager.Create(command, arguments);
+            context.InvokeAsync(instance).Wait();
+            return instance;
+        }
+
+        /// <summary>Deletes a component: runs its template's deleting command, then removes the container, its connections and its files.</summary>
+        public void Delete(IProtectedContext context, DataContainerReference container)
+        {
+            var deleting = TemplateSetting(container, "DeletingCommand") as Type;
+            if (deleting != null)
+            {
+                Invoke(context, deleting, new Dictionary<string, object> { { "Container", container } });
+            }
+            foreach (var file in _project.FileManager.GetFilesForContainer(container).ToList())
+            {
+                if (!_project.FileManager.DisassociateFile(file, container))
+                {
+                    _project.FileManager.UnregisterFile(file, true);
+                }
+            }
+            _connections.RemoveAll(c => c.Key == container || c.Value == container);
+            var component = ComponentOf(container);
+            if (component != null)
+            {
+                var system = SystemOf(container);
+                if (system != null)
+                {
+                    system.Components.Remove(component.GetDataReference());
+                }
+                Container.DeleteDataObject(component);
+            }
+            _project.RemoveContainer(container);
+        }
+
+        /// <summary>Shares a container's component with another system.</summary>
+        public void Share(DataContainerReference container, SystemEntity system)
+        {
+            system.Components.Add(ComponentOf(container).GetDataReference());
+        }
+
+        /// <summary>Duplicates a system: each component through its template's duplicate command (else its creating command), connected like the original.</summary>
+        public SystemEntity Duplicate(IProtectedContext context, SystemEntity system)
+        {
+            var copy = CreateSystem("Copy of " + system.DisplayText, system.SystemTypeAbbreviation);
+            var map = new Dictionary<DataContainerReference, DataContainerReference>();
+            foreach (var container in system.ContainsContainers.ToList())
+            {
+                var command = (TemplateSetting(container, "DuplicateContainerCommand") ?? TemplateSetting(container, "CreatingCommand")) as Type;
+                var properties = new SystemPropertyDictionary { { "UniqueSystemDirectoryName", new[] { copy.UniqueSystemDirectoryName } } };
+                var arguments = new Dictionary<string, object> { { "Name", container.Name }, { "Container", container }, { "UpstreamContainerMap", new Dictionary<DataContainerReference, DataContainerReference>(map) }, { "AllSystemProperties", properties } };
+                var created = CommandManager.Outputs(Invoke(context, command, arguments)).Values.OfType<DataContainerReference>().First();
+                map[container] = created;
+                foreach (var source in SourcesOf(container).ToList())
+                {
+                    DataContainerReference copiedSource;
+                    Connect(context, map.TryGetValue(source, out copiedSource) ? copiedSource : source, created);
+                }
+                var userData = TemplateSetting(container, "DuplicateUserDataCommand") as Type;
+                if (userData != null)
+                {
+                    Invoke(context, userData, new Dictionary<string, object> { { "SourceContainer", container }, { "Container", created } });
+                }
+            }
+            _currentSystem = null;
+            return copy;
+        }
+
         public ComponentEntity ComponentOf(DataContainerReference container)
         {
             return Components.FirstOrDefault(c => c.DataContainer == container);
@@ -492,12 +569,15 @@ namespace Melmedex.ProjectSchematic.Commands
     }
 
     /// <summary>Removes a shared component from one of the systems that share it.</summary>
+    /// <summary>Ends the sharing of a component: it stays in its own system only.</summary>
     public static class DeleteSharesConnectionCommand
     {
         public static void InvokeAndWait(IProtectedContext context, DataReference component, DataReference system)
         {
-            var entity = context.Project.Bind<SystemEntity>(system);
-            entity.Components.Remove(component);
+            foreach (var other in Schematic.Of(context.Project).Systems.Where(s => s.GetDataReference() != system))
+            {
+                other.Components.Remove(component);
+            }
         }
     }
 }

@@ -132,7 +132,7 @@ namespace Melmedex.Utilities
 
         public string AwpRootEnvironmentVariableValue
         {
-            get { return Environment.GetEnvironmentVariable("AWP_ROOT"); }
+            get { return Environment.GetEnvironmentVariable("AWP_ROOT") ?? AppDomain.CurrentDomain.BaseDirectory; }
         }
 
         public string GetTempFileName(bool keep)

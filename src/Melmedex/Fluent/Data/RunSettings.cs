@@ -1233,11 +1233,15 @@ namespace Melmedex.Fluent.Data
           runSettingsDest.settings[kvp.Key] = kvp.Value; 
       }
 
-      // env_list on either object may be null here, since it is only set by EnvPath or
-      // ReadFromFile; this loop expects both to exist.
-      foreach (KeyValuePair<string, string> kvp in env_list)
+      // env_list is only set by EnvPath or ReadFromFile, so either object may have none yet.
+      if (env_list != null)
       {
-        runSettingsDest.env_list[kvp.Key] = kvp.Value;
+        if (runSettingsDest.env_list == null)
+          runSettingsDest.env_list = new Dictionary<string, string>();
+        foreach (KeyValuePair<string, string> kvp in env_list)
+        {
+          runSettingsDest.env_list[kvp.Key] = kvp.Value;
+        }
       }
     }
 

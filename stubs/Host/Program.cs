@@ -175,7 +175,8 @@ namespace Melmedex.Host
                 case "Commands":
                     foreach (var registration in _manager.Registrations.OrderBy(r => r.Name))
                     {
-                        Console.WriteLine("  " + (registration.IsQuery ? "query " : "command ") + registration.Name);
+                        Console.WriteLine("  " + (registration.IsQuery ? "query " : "command ") + registration.Name
+                                          + " (" + string.Join(", ", CommandManager.Parameters(registration.Type).Select(p => p.Name)) + ")");
                     }
                     return;
                 case "Files":

@@ -17,7 +17,7 @@ using System.Collections.ObjectModel;
 namespace Melmedex.Fluent.Commands
 {
     [Command("CreateParameter", Namespace = "Fluent")]
-    public partial class CreateParameterCommand
+    public partial class CreateParameterCommand : ICommand
     {
         #region Arguments
 

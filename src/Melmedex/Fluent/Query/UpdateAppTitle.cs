@@ -7,7 +7,7 @@ namespace Melmedex.Fluent.Query
     /// Query that renames the solver window from the given system's ID and name.
     /// </summary>
     [Query]
-    public class UpdateAppTitle
+    public class UpdateAppTitle : IQuery
     {
         [Parameter]
         public DataContainerReference SetupContainer

@@ -1,0 +1,2 @@
+; Sample scheme file for the start journal
+(display "setup loaded")

@@ -198,7 +198,7 @@ namespace Melmedex.Core.FileManagement
             return file.GetDataReference();
         }
 
-        /// <summary>Removes a file from the project, and from disk when asked.</summary>
+        /// <summary>Removes a file from the project, and from disk when asked and the file lies in the project folder.</summary>
         public void UnregisterFile(DataReference file, bool deleteFromDisk)
         {
             var entity = _project.TryBind<FileReferenceEntity>(file);
@@ -206,7 +206,7 @@ namespace Melmedex.Core.FileManagement
             {
                 return;
             }
-            if (deleteFromDisk && File.Exists(entity.Location))
+            if (deleteFromDisk && File.Exists(entity.Location) && entity.Location.StartsWith(ProjectDirectory + Path.DirectorySeparatorChar, StringComparison.Ordinal))
             {
                 File.Delete(entity.Location);
             }

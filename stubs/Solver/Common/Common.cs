@@ -103,14 +103,10 @@ namespace Melmedex.Fluent.Common
             return RegisterFile(context, filePath, null, null);
         }
 
-        public static DataReference RegisterFile(IProtectedContext context, string filePath, DataReference dependentOn, DataReference fileType)
+        /// <summary>Registers a file given by its path, or else a file of the repository.</summary>
+        public static DataReference RegisterFile(IProtectedContext context, string filePath, DataReference repositoryFile, DataReference fileType)
         {
-            var file = context.Project.FileManager.RegisterFile(filePath, fileType);
-            if (dependentOn != null)
-            {
-                Melmedex.Core.FileManagement.Commands.CreateFileDependencyCommand.InvokeAndWait(context, dependentOn, file);
-            }
-            return file;
+            return context.Project.FileManager.RegisterFile(filePath ?? (string)context.Project.GetProperty(repositoryFile, "LocalLocation"), fileType);
         }
 
         /// <summary>Unregisters a file; deleteFromDisk removes it from disk too, onlyIfUnused keeps a file other containers use.</summary>

@@ -130,6 +130,38 @@ namespace Melmedex.Fluent.Data
             }
         }
 
+        /// <summary>
+        /// Case file of the user data
+        /// </summary>
+        [Spec(Usage = SpecUsage.Input, Access = SpecAccess.Private, Exposure = ExposureLevel.Hidden)]
+        public DataReference CaseFile
+        {
+            get { return UserData == null ? null : UserData.CaseFile; }
+            set
+            {
+                if (UserData != null)
+                {
+                    UserData.CaseFile = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Data file of the user data
+        /// </summary>
+        [Spec(Usage = SpecUsage.Input, Access = SpecAccess.Private, Exposure = ExposureLevel.Hidden)]
+        public DataReference DataFile
+        {
+            get { return UserData == null ? null : UserData.DataFile; }
+            set
+            {
+                if (UserData != null)
+                {
+                    UserData.DataFile = value;
+                }
+            }
+        }
+
 
 
         [Spec(Usage = SpecUsage.Internal, Access = SpecAccess.Private, Exposure = ExposureLevel.Hidden, IsPersistent = true)]

@@ -555,7 +555,7 @@ namespace Melmedex.Fluent.Data
             
             // Existing copies in the working directory are overwritten.
             FileSystem.CopyFile(sourceMeshLocation, destinationMeshLocation, DuplicateFileResolvePolicy.Replace);
-            FileSystem.CopyFile(localFile, sourceResultsLocation, DuplicateFileResolvePolicy.Replace);
+            FileSystem.CopyFile(localFile ?? DataModelHelper.GetProperty<string>(CurrentContext.AsQueryContext, repoFile, "LocalLocation"), sourceResultsLocation, DuplicateFileResolvePolicy.Replace);
 
             // Imported data is registered as a single point at iteration 1 with zero time values.
             int iter = 1;

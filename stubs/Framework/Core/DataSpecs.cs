@@ -50,6 +50,7 @@ namespace Melmedex.Core.DataSpecs
         Unstable,
         Unsupported,
         User,
+        Debug,
     }
 
     public enum SpecUsage

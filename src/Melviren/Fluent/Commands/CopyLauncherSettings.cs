@@ -1,21 +1,20 @@
-using Melviren.Core.Commands;
-using Melviren.Core.Commands.Standard;
-using Melviren.Core.DataModel;
-using Melviren.Core.DataModel.ProjectSystem;
-using Melviren.Core.DataSpecs;
-using Melviren.Core.ProcessUtilities;
-using Melviren.Fluent.Data;
+using Melmedex.Core.Commands;
+using Melmedex.Core.Commands.Standard;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataModel.ProjectSystem;
+using Melmedex.Core.DataSpecs;
+using Melmedex.Fluent.Data;
 
 
-namespace Melviren.Fluent.Commands
+namespace Melmedex.Fluent.Commands
 {
     /// <summary>
     /// Copies the FLUENT Launcher Settings from one FLUENT Setup or Solution container 
     /// to another FLUENT Setup or Solution container.
     /// </summary>
     [Command("CopyLauncherSettings", Exposure = ExposureLevel.Hidden)]
-    [DataContainerMethod("Melviren.Fluent.Addin:SetupContainer", "CopyLauncherSettings")]
-    [DataContainerMethod("Melviren.Fluent.Addin:SolutionContainer", "CopyLauncherSettings")]
+    [DataContainerMethodForJournaling("Melmedex.Fluent.Addin:SetupContainer", "CopyLauncherSettings")]
+    [DataContainerMethodForJournaling("Melmedex.Fluent.Addin:SolutionContainer", "CopyLauncherSettings")]
     public class CopyLauncherSettings : ICommand
     {
         /// <summary>
@@ -35,7 +34,7 @@ namespace Melviren.Fluent.Commands
         public DataContainerReference ToContainer;
 
         /// <param name="context"> command context instance</param>
-        public void Execute(CommandContext context)
+        public void Execute(IFullContext context)
         {
             RunSettings sourceSettings = Utilities.GetRunSettings(FromContainer, context);
             RunSettings targetSettings = null;

@@ -1,11 +1,11 @@
 using System;
 using System.IO;
-using Melviren.Core.Locale;
-using Melviren.Core.Commands;
-using Melviren.Core.Preference;
-using Melviren.Core.DataSpecs;
+using Melmedex.Core.Locale;
+using Melmedex.Core.Commands;
+using Melmedex.Core.Preference;
+using Melmedex.Core.DataSpecs;
 
-namespace Melviren.Fluent.Test
+namespace Melmedex.Fluent.Test
 {
     /// <summary>
     /// Command to create Fluent Preference system
@@ -13,7 +13,7 @@ namespace Melviren.Fluent.Test
     [Command("CreateFluentPreferences", Exposure = ExposureLevel.Debug)]
     public class CreateFluentPreferences : ICommand
     {
-        public void Execute(CommandContext context)
+        public void Execute(IFullContext context)
         {
             FluentPreferenceSystem def = new FluentPreferenceSystem();
             def.ExportFluentPreferenceSystem(context);
@@ -43,7 +43,7 @@ namespace Melviren.Fluent.Test
             promptFlag);    
         }
 
-        public void ExportFluentPreferenceSystem(CommandContext context)
+        public void ExportFluentPreferenceSystem(IFullContext context)
         {
             // The creation object is disposed when the block ends, after the export has run.
             using (PreferenceSystemCreation def = new PreferenceSystemCreation(PreferenceSystemName))

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Melviren.Fluent.Data
+namespace Melmedex.Fluent.Data
 {
 	
 	
@@ -17,11 +17,11 @@ namespace Melviren.Fluent.Data
 		/// </summary>
 		public const string TypeString = "FluentResultsProvider";
 		
-		protected readonly global::Melviren.Core.DataModel.DataReference _entity;
+		protected readonly global::Melmedex.Core.DataModel.DataReference _entity;
 		
-		private readonly global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel _project;
+		private readonly global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel _project;
 		
-		public FluentResultsProviderEntityReader(global::Melviren.Core.DataModel.DataReference entityReference, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public FluentResultsProviderEntityReader(global::Melmedex.Core.DataModel.DataReference entityReference, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// Rejects a reference of any other entity type before the fields are set.
 			if ((entityReference.Type != TypeString))
@@ -35,33 +35,33 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Case file
 		///</summary>
-		public global::Melviren.Core.DataModel.DataReference CaseFile
+		public global::Melmedex.Core.DataModel.DataReference CaseFile
 		{
 			get
 			{
 				// The cast throws InvalidCastException if the stored value is not a DataReference.
 				// A missing value gives null.
-				return ((global::Melviren.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "CaseFile")));
+				return ((global::Melmedex.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "CaseFile")));
 			}
 		}
 		
 		/// <summary>
 		///Data file
 		///</summary>
-		public global::Melviren.Core.DataModel.DataReference DataFile
+		public global::Melmedex.Core.DataModel.DataReference DataFile
 		{
 			get
 			{
 				// Same cast rule as CaseFile: a value of another type throws, and a missing value
 				// gives null.
-				return ((global::Melviren.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "DataFile")));
+				return ((global::Melmedex.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "DataFile")));
 			}
 		}
 		
 		/// <summary>
 		///Gets property CaseFile from the referenced entity of type FluentResultsProvider
 		///</summary>
-		public static global::Melviren.Core.DataModel.DataReference GetCaseFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public static global::Melmedex.Core.DataModel.DataReference GetCaseFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// A new reader is built on each call, so the type check runs every time.
 			FluentResultsProviderEntityReader entityReader = new FluentResultsProviderEntityReader(entity, project);
@@ -71,7 +71,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Sets property CaseFile on the referenced entity of type FluentResultsProvider
 		///</summary>
-		public static void SetCaseFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.DataReference CaseFile, global::Melviren.Core.DataModel.ProjectSystem.Project project)
+		public static void SetCaseFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.DataReference CaseFile, global::Melmedex.Core.DataModel.ProjectSystem.Project project)
 		{
 			// Writing needs a full Project, not the read-only model that the getters accept.
 			FluentResultsProviderEntityWriter entityWriter = new FluentResultsProviderEntityWriter(entity, project);
@@ -81,7 +81,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Gets property DataFile from the referenced entity of type FluentResultsProvider
 		///</summary>
-		public static global::Melviren.Core.DataModel.DataReference GetDataFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public static global::Melmedex.Core.DataModel.DataReference GetDataFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			FluentResultsProviderEntityReader entityReader = new FluentResultsProviderEntityReader(entity, project);
 			return entityReader.DataFile;
@@ -90,7 +90,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Sets property DataFile on the referenced entity of type FluentResultsProvider
 		///</summary>
-		public static void SetDataFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.DataReference DataFile, global::Melviren.Core.DataModel.ProjectSystem.Project project)
+		public static void SetDataFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.DataReference DataFile, global::Melmedex.Core.DataModel.ProjectSystem.Project project)
 		{
 			// Sets only DataFile. CaseFile is left unchanged.
 			FluentResultsProviderEntityWriter entityWriter = new FluentResultsProviderEntityWriter(entity, project);

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Melviren.Fluent.Data
+namespace Melmedex.Fluent.Data
 {
 	
 	
@@ -15,9 +15,9 @@ namespace Melviren.Fluent.Data
 		/// Kept beside the base field because the base field is private and read-only typed, and
 		/// only Project offers SetProperties.
 		/// </summary>
-		private readonly global::Melviren.Core.DataModel.ProjectSystem.Project _project;
+		private readonly global::Melmedex.Core.DataModel.ProjectSystem.Project _project;
 		
-		public FluentResultsProviderEntityWriter(global::Melviren.Core.DataModel.DataReference entityReference, global::Melviren.Core.DataModel.ProjectSystem.Project project) : 
+		public FluentResultsProviderEntityWriter(global::Melmedex.Core.DataModel.DataReference entityReference, global::Melmedex.Core.DataModel.ProjectSystem.Project project) : 
 				base(entityReference, project)
 		{
 			// The same project is given to the base class, so reads and writes share one model.
@@ -27,7 +27,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Case file
 		///</summary>
-		public new global::Melviren.Core.DataModel.DataReference CaseFile
+		public new global::Melmedex.Core.DataModel.DataReference CaseFile
 		{
 			get
 			{
@@ -46,7 +46,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Data file
 		///</summary>
-		public new global::Melviren.Core.DataModel.DataReference DataFile
+		public new global::Melmedex.Core.DataModel.DataReference DataFile
 		{
 			get
 			{

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Melviren.Fluent.Data
+namespace Melmedex.Fluent.Data
 {
 	
 	
@@ -17,11 +17,11 @@ namespace Melviren.Fluent.Data
 		/// </summary>
 		public const string TypeString = "FluentSetupProvider";
 		
-		protected readonly global::Melviren.Core.DataModel.DataReference _entity;
+		protected readonly global::Melmedex.Core.DataModel.DataReference _entity;
 		
-		private readonly global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel _project;
+		private readonly global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel _project;
 		
-		public FluentSetupProviderEntityReader(global::Melviren.Core.DataModel.DataReference entityReference, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public FluentSetupProviderEntityReader(global::Melmedex.Core.DataModel.DataReference entityReference, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// Rejects a reference of any other entity type before the fields are set.
 			if ((entityReference.Type != TypeString))
@@ -35,33 +35,33 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Case file
 		///</summary>
-		public global::Melviren.Core.DataModel.DataReference CaseFile
+		public global::Melmedex.Core.DataModel.DataReference CaseFile
 		{
 			get
 			{
 				// The cast throws InvalidCastException if the stored value is not a DataReference.
 				// A missing value gives null.
-				return ((global::Melviren.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "CaseFile")));
+				return ((global::Melmedex.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "CaseFile")));
 			}
 		}
 		
 		/// <summary>
 		///Model information
 		///</summary>
-		public global::Melviren.Core.DataModel.DataReference ModelInfoFile
+		public global::Melmedex.Core.DataModel.DataReference ModelInfoFile
 		{
 			get
 			{
 				// Same cast rule as CaseFile: a value of another type throws, and a missing value
 				// gives null.
-				return ((global::Melviren.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "ModelInfoFile")));
+				return ((global::Melmedex.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "ModelInfoFile")));
 			}
 		}
 		
 		/// <summary>
 		///Gets property CaseFile from the referenced entity of type FluentSetupProvider
 		///</summary>
-		public static global::Melviren.Core.DataModel.DataReference GetCaseFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public static global::Melmedex.Core.DataModel.DataReference GetCaseFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// A new reader is built on each call, so the type check runs every time.
 			FluentSetupProviderEntityReader entityReader = new FluentSetupProviderEntityReader(entity, project);
@@ -71,7 +71,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Sets property CaseFile on the referenced entity of type FluentSetupProvider
 		///</summary>
-		public static void SetCaseFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.DataReference CaseFile, global::Melviren.Core.DataModel.ProjectSystem.Project project)
+		public static void SetCaseFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.DataReference CaseFile, global::Melmedex.Core.DataModel.ProjectSystem.Project project)
 		{
 			// Writing needs a full Project, not the read-only model that the getters accept.
 			FluentSetupProviderEntityWriter entityWriter = new FluentSetupProviderEntityWriter(entity, project);
@@ -81,7 +81,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Gets property ModelInfoFile from the referenced entity of type FluentSetupProvider
 		///</summary>
-		public static global::Melviren.Core.DataModel.DataReference GetModelInfoFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public static global::Melmedex.Core.DataModel.DataReference GetModelInfoFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			FluentSetupProviderEntityReader entityReader = new FluentSetupProviderEntityReader(entity, project);
 			return entityReader.ModelInfoFile;
@@ -90,7 +90,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Sets property ModelInfoFile on the referenced entity of type FluentSetupProvider
 		///</summary>
-		public static void SetModelInfoFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.DataReference ModelInfoFile, global::Melviren.Core.DataModel.ProjectSystem.Project project)
+		public static void SetModelInfoFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.DataReference ModelInfoFile, global::Melmedex.Core.DataModel.ProjectSystem.Project project)
 		{
 			// Sets only ModelInfoFile. CaseFile is left unchanged.
 			FluentSetupProviderEntityWriter entityWriter = new FluentSetupProviderEntityWriter(entity, project);

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Melviren.Fluent.Data
+namespace Melmedex.Fluent.Data
 {
 	
 	
@@ -17,11 +17,11 @@ namespace Melviren.Fluent.Data
 		/// </summary>
 		public const string TypeString = "ImportedFile";
 		
-		protected readonly global::Melviren.Core.DataModel.DataReference _entity;
+		protected readonly global::Melmedex.Core.DataModel.DataReference _entity;
 		
-		private readonly global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel _project;
+		private readonly global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel _project;
 		
-		public ImportedFileEntityReader(global::Melviren.Core.DataModel.DataReference entityReference, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public ImportedFileEntityReader(global::Melmedex.Core.DataModel.DataReference entityReference, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// Rejects a reference of any other entity type before the fields are set.
 			if ((entityReference.Type != TypeString))
@@ -35,13 +35,13 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///External mesh file, converted to a data model entity
 		///</summary>
-		public global::Melviren.Core.DataModel.DataReference MeshFile
+		public global::Melmedex.Core.DataModel.DataReference MeshFile
 		{
 			get
 			{
 				// The cast throws InvalidCastException if the stored value is not a DataReference.
 				// A missing value gives null.
-				return ((global::Melviren.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "MeshFile")));
+				return ((global::Melmedex.Core.DataModel.DataReference)(this._project.GetProperty(this._entity, "MeshFile")));
 			}
 		}
 		
@@ -99,7 +99,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Gets property MeshFile from the referenced entity of type ImportedFile
 		///</summary>
-		public static global::Melviren.Core.DataModel.DataReference GetMeshFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public static global::Melmedex.Core.DataModel.DataReference GetMeshFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// A new reader is built on each call, so the type check runs every time.
 			ImportedFileEntityReader entityReader = new ImportedFileEntityReader(entity, project);
@@ -109,7 +109,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Sets property MeshFile on the referenced entity of type ImportedFile
 		///</summary>
-		public static void SetMeshFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.DataReference MeshFile, global::Melviren.Core.DataModel.ProjectSystem.Project project)
+		public static void SetMeshFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.DataReference MeshFile, global::Melmedex.Core.DataModel.ProjectSystem.Project project)
 		{
 			// Writing needs a full Project, not the read-only model that the getters accept.
 			ImportedFileEntityWriter entityWriter = new ImportedFileEntityWriter(entity, project);
@@ -119,7 +119,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Gets property Dimension from the referenced entity of type ImportedFile
 		///</summary>
-		public static int GetDimension(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public static int GetDimension(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// Throws if Dimension was never stored, because the reader unboxes to int.
 			ImportedFileEntityReader entityReader = new ImportedFileEntityReader(entity, project);
@@ -129,7 +129,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Sets property Dimension on the referenced entity of type ImportedFile
 		///</summary>
-		public static void SetDimension(global::Melviren.Core.DataModel.DataReference entity, int Dimension, global::Melviren.Core.DataModel.ProjectSystem.Project project)
+		public static void SetDimension(global::Melmedex.Core.DataModel.DataReference entity, int Dimension, global::Melmedex.Core.DataModel.ProjectSystem.Project project)
 		{
 			// Any int is accepted. The 2 or 3 range in the description is not enforced here.
 			ImportedFileEntityWriter entityWriter = new ImportedFileEntityWriter(entity, project);
@@ -139,7 +139,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Gets property IsOwner from the referenced entity of type ImportedFile
 		///</summary>
-		public static bool GetIsOwner(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public static bool GetIsOwner(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// Throws if IsOwner was never stored, because the reader unboxes to bool.
 			ImportedFileEntityReader entityReader = new ImportedFileEntityReader(entity, project);
@@ -149,7 +149,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Sets property IsOwner on the referenced entity of type ImportedFile
 		///</summary>
-		public static void SetIsOwner(global::Melviren.Core.DataModel.DataReference entity, bool IsOwner, global::Melviren.Core.DataModel.ProjectSystem.Project project)
+		public static void SetIsOwner(global::Melmedex.Core.DataModel.DataReference entity, bool IsOwner, global::Melmedex.Core.DataModel.ProjectSystem.Project project)
 		{
 			// Stored as a boxed bool, which the reader's unboxing expects.
 			ImportedFileEntityWriter entityWriter = new ImportedFileEntityWriter(entity, project);
@@ -159,7 +159,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Gets property IsCaseFile from the referenced entity of type ImportedFile
 		///</summary>
-		public static bool GetIsCaseFile(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public static bool GetIsCaseFile(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// Throws if IsCaseFile was never stored, because the reader unboxes to bool.
 			ImportedFileEntityReader entityReader = new ImportedFileEntityReader(entity, project);
@@ -169,7 +169,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Sets property IsCaseFile on the referenced entity of type ImportedFile
 		///</summary>
-		public static void SetIsCaseFile(global::Melviren.Core.DataModel.DataReference entity, bool IsCaseFile, global::Melviren.Core.DataModel.ProjectSystem.Project project)
+		public static void SetIsCaseFile(global::Melmedex.Core.DataModel.DataReference entity, bool IsCaseFile, global::Melmedex.Core.DataModel.ProjectSystem.Project project)
 		{
 			// Stored as a boxed bool, which the reader's unboxing expects.
 			ImportedFileEntityWriter entityWriter = new ImportedFileEntityWriter(entity, project);
@@ -179,7 +179,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Gets property FileType from the referenced entity of type ImportedFile
 		///</summary>
-		public static string GetFileType(global::Melviren.Core.DataModel.DataReference entity, global::Melviren.Core.DataModel.ProjectSystem.IReadDataModel project)
+		public static string GetFileType(global::Melmedex.Core.DataModel.DataReference entity, global::Melmedex.Core.DataModel.ProjectSystem.IReadDataModel project)
 		{
 			// Returns null when no value is stored, since a string cast accepts null.
 			ImportedFileEntityReader entityReader = new ImportedFileEntityReader(entity, project);
@@ -189,7 +189,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///Sets property FileType on the referenced entity of type ImportedFile
 		///</summary>
-		public static void SetFileType(global::Melviren.Core.DataModel.DataReference entity, string FileType, global::Melviren.Core.DataModel.ProjectSystem.Project project)
+		public static void SetFileType(global::Melmedex.Core.DataModel.DataReference entity, string FileType, global::Melmedex.Core.DataModel.ProjectSystem.Project project)
 		{
 			// Null is accepted and stored as given.
 			ImportedFileEntityWriter entityWriter = new ImportedFileEntityWriter(entity, project);

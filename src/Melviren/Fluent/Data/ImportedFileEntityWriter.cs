@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Melviren.Fluent.Data
+namespace Melmedex.Fluent.Data
 {
 	
 	
@@ -15,9 +15,9 @@ namespace Melviren.Fluent.Data
 		/// Kept beside the base field because the base field is private and read-only typed, and
 		/// only Project offers SetProperties.
 		/// </summary>
-		private readonly global::Melviren.Core.DataModel.ProjectSystem.Project _project;
+		private readonly global::Melmedex.Core.DataModel.ProjectSystem.Project _project;
 		
-		public ImportedFileEntityWriter(global::Melviren.Core.DataModel.DataReference entityReference, global::Melviren.Core.DataModel.ProjectSystem.Project project) : 
+		public ImportedFileEntityWriter(global::Melmedex.Core.DataModel.DataReference entityReference, global::Melmedex.Core.DataModel.ProjectSystem.Project project) : 
 				base(entityReference, project)
 		{
 			// The same project is given to the base class, so reads and writes share one model.
@@ -27,7 +27,7 @@ namespace Melviren.Fluent.Data
 		/// <summary>
 		///External mesh file, converted to a data model entity
 		///</summary>
-		public new global::Melviren.Core.DataModel.DataReference MeshFile
+		public new global::Melmedex.Core.DataModel.DataReference MeshFile
 		{
 			get
 			{

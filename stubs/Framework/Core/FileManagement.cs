@@ -118,7 +118,10 @@ namespace Melmedex.Core.FileManagement
         public string GetContainerManagedDirectory(string key, DataContainerReference container, string addinName, bool create)
         {
             var systemDirectory = Melmedex.ProjectSchematic.Schematic.Of(_project).SystemDirectoryName(container);
-            var path = Path.Combine(GetActiveAddinDirectoryPath(systemDirectory, addinName ?? ""), key);
+            // Progress files are kept apart, under <project>_files/progress_files/<design point>/<system>/<add-in>.
+            var path = key == "progress"
+                ? Path.Combine(ProjectFilesDirectoryPath, "progress_files", DesignPointWorkDirectoryName, systemDirectory, addinName ?? "")
+                : Path.Combine(GetActiveAddinDirectoryPath(systemDirectory, addinName ?? ""), key);
             if (create)
             {
                 Directory.CreateDirectory(path);

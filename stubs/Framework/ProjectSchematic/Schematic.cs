@@ -291,11 +291,15 @@ namespace Melmedex.ProjectSchematic.Data
         public SystemEntity(string name, DataObjectContainer container) : base(name, container)
         {
             Components = new List<DataReference>();
+            Attributes = new Dictionary<string, string>();
         }
 
         public string SystemTypeAbbreviation { get; set; }
         public string UniqueSystemDirectoryName { get; set; }
         public List<DataReference> Components { get; set; }
+
+        /// <summary>Named values other tools keep on the system (a ROM builder's settings, for example).</summary>
+        public Dictionary<string, string> Attributes { get; set; }
 
         public IEnumerable<DataContainerReference> ContainsContainers
         {

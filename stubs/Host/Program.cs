@@ -182,6 +182,18 @@ namespace Melmedex.Host
                 case "Preference":
                     Preferences.Set((string)arguments["Name"], Melmedex.Core.ValueConverter.Convert(arguments["Value"], typeof(bool)));
                     return;
+                case "Attribute":
+                    // What another tool (a ROM builder, for example) writes on a system: a named value.
+                    Schematic.Of(project).Systems.First(s => s.DisplayText == (string)arguments["System"]).Attributes[(string)arguments["Name"]] = (string)arguments["Value"];
+                    return;
+                case "Report":
+                    // The host's report builder: a report file in the project folder, filled by the
+                    // add-in's report command for the container, then printed.
+                    var report = new Melmedex.ReportUtility.Interop.Report(Path.Combine(project.FileManager.ProjectDirectory, (string)arguments["File"]));
+                    _manager.RootContext.InvokeAsync(_manager.Create("GenerateFluentReportContent",
+                        new Dictionary<string, object> { { "ReportObject", report }, { "Container", arguments["Container"] } })).Wait();
+                    Console.Write(report.ToString().Replace("\n", "\n  ").Insert(0, "  ").TrimEnd(' '));
+                    return;
             }
             var command = _manager.Create(name, arguments);
             _manager.RootContext.InvokeAsync(command).Wait();
@@ -216,6 +228,12 @@ namespace Melmedex.Host
             if (items != null)
             {
                 return "[" + string.Join(", ", items.Cast<object>().Select(Format)) + "]";
+            }
+            var node = value as Melviren.SceneGraph.Nodes.Node;
+            if (node != null)
+            {
+                // A scene node (a chart, say) is printed with everything attached to it, one node a line.
+                return ("\n" + node.Dump().TrimEnd('\n')).Replace("\n", "\n    ");
             }
             if (value is double || value is float)
             {

@@ -7,6 +7,10 @@ using Melmedex.Core.Addins;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.ProjectSchematic;
+using Xunit;
+
+// The host keeps its event manager, preferences and current context in statics, so sessions run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Melmedex.Fluent.Tests
 {

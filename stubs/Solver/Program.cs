@@ -11,6 +11,7 @@
 //   --app_args "<arguments>"           application arguments as one value: -schost=..., -i <journal>
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -77,6 +78,11 @@ namespace Melmedex.Fluent.Solver
                     session.Say("Error: " + e.Message);
                     reply = Wire.Error + " " + Wire.Encode(e.Message);
                 }
+                foreach (var raised in session.Events)
+                {
+                    stdout.WriteLine(Wire.Event + " " + Wire.Encode(string.Join("\n", raised.Select(v => v.Key + "=" + v.Value))));
+                }
+                session.Events.Clear();
                 stdout.WriteLine(reply);
             }
             session.Close();

@@ -111,6 +111,12 @@ namespace Melmedex.Core
             {
                 return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
             }
+            if (type == typeof(Dictionary<string, string>))
+            {
+                // key=value pairs separated by commas
+                return (text.Length == 0 ? new string[0] : text.Split(',')).Select(p => p.Split(new[] { '=' }, 2))
+                    .ToDictionary(p => p[0].Trim(), p => p.Length > 1 ? p[1].Trim() : string.Empty);
+            }
             throw new ArgumentException("A " + type.Name + " cannot be given as text: " + text);
         }
 

@@ -534,6 +534,15 @@ namespace Melmedex.Fluent.Cortex
                 _process.WaitForExit();
                 throw new CortexNotAvailableException(DescribeEnd(_process));
             }
+            string status;
+            string values;
+            Wire.Split(line, out status, out values);
+            if (status == Wire.Event)
+            {
+                var eventInfo = values.Split('\n').Select(v => v.Split(new[] { '=' }, 2)).ToDictionary(v => v[0], v => v.Length > 1 ? v[1] : string.Empty);
+                _app?.HandleEvent(eventInfo, CurrentContext.AsWriteContext);
+                return ReadLine();
+            }
             return line;
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for the solver's client library (Melmedex.Fluent.Cortex): the small types the add-in
 // names beside CortexCommunicator. Not the real solver client.
+using System.Collections.Generic;
 using System.Text;
 using Melmedex.Core.Commands;
 
@@ -34,6 +35,9 @@ namespace Melmedex.Fluent.Cortex
         void SetCommunicator(CortexCommunicator communicator);
 
         void OnExitSession(IFullContext context);
+
+        /// <summary>Takes an event the solver raised (its name under "EventName").</summary>
+        void HandleEvent(Dictionary<string, string> eventInfo, IFullContext context);
     }
 
     /// <summary>

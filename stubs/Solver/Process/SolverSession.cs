@@ -16,6 +16,9 @@ namespace Melmedex.Fluent.Solver.Process
         /// <summary>The reply to an expression the stand-in does not act on.</summary>
         public static readonly object Unspecified = new object();
 
+        /// <summary>Events for the client (name and values), written before the reply of the message that raised them.</summary>
+        public readonly List<Dictionary<string, string>> Events = new List<Dictionary<string, string>>();
+
         private const string DefaultBaseName = "case";
         private const string MonitorFileName = "SolutionMonitor.gz";
         private const string InputParametersVariable = "parameters/input-parameters";
@@ -175,7 +178,9 @@ namespace Melmedex.Fluent.Solver.Process
                 case "eval":
                     return Eval(Eval(Argument(list, 1)));
                 case "wb-run-query":
-                    return Query(NameOf(Argument(list, 1)), list.Skip(2).Select(Eval).ToList());
+                    object result = Query(NameOf(Argument(list, 1)), list.Skip(2).Select(Eval).ToList());
+                    Events.Add(new Dictionary<string, string> { { "EventName", "QueryResult" }, { "result", SchemeText.Write(result) } });
+                    return result;
             }
             Procedure procedure;
             if (_procedures.TryGetValue(head.Name, out procedure))

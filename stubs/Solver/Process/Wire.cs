@@ -6,6 +6,8 @@
 // commands; the solver answers each message with exactly one line:
 //     ok <value written as a scheme datum>      the message was carried out
 //     error <text>                              the message failed; the text says why
+// Before the reply, the solver may write event lines for the client's application:
+//     event <name=value lines>                  for example EventName=QueryResult and result=20
 // On start the solver writes one line before reading anything: "ok ready", or "error <text>" when
 // it cannot run (for example a missing launcher settings file), and then it ends.
 // Line breaks inside a message or a reply are written as %0A (and %0D), and % itself as %25, so
@@ -19,6 +21,7 @@ namespace Melmedex.Fluent.Solver.Process
         public const string Ok = "ok";
         public const string Error = "error";
         public const string Ready = "ready";
+        public const string Event = "event";
 
         public static string Encode(string text)
         {

@@ -71,6 +71,7 @@ namespace Melmedex.Core.DataSpecs
         Trusted,
         Unused,
         User,
+        Extrinsic,
     }
 
     public enum SpecAccess

@@ -128,6 +128,20 @@ namespace Melmedex.Core.DataModel.ProjectSystem
             return reference;
         }
 
+        /// <summary>Adds a container read from a saved project under its saved name; the schematic already holds its component.</summary>
+        internal DataContainerReference AddLoadedContainer(IDataContainer container, string name, ContainerKey key, long lastUpdateTime)
+        {
+            var containerObject = container as DataObjectContainer;
+            var reference = new DataContainerReference(this, name, containerObject != null ? containerObject.TypeString : container.GetType().FullName);
+            _containers.Add(new Entry { Reference = reference, Object = container, Key = key, LastUpdateTime = lastUpdateTime });
+            if (containerObject != null)
+            {
+                containerObject.ContainerReference = reference;
+                containerObject.Project = this;
+            }
+            return reference;
+        }
+
         /// <summary>Raised when a container joins the project; the schematic places it in a system.</summary>
         internal event Action<DataContainerReference> ContainerAdded;
 

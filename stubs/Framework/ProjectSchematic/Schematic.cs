@@ -174,6 +174,18 @@ namespace Melmedex.ProjectSchematic
             }
         }
 
+        /// <summary>The connections, source to target, in the order they were made.</summary>
+        internal IEnumerable<KeyValuePair<DataContainerReference, DataContainerReference>> Connections
+        {
+            get { return _connections.ToList(); }
+        }
+
+        /// <summary>Puts back a connection of a saved project, leaving the component states as they were saved.</summary>
+        internal void RestoreConnection(DataContainerReference source, DataContainerReference target)
+        {
+            _connections.Add(new KeyValuePair<DataContainerReference, DataContainerReference>(source, target));
+        }
+
         public void Disconnect(DataContainerReference source, DataContainerReference target)
         {
             _connections.RemoveAll(c => c.Key == source && c.Value == target);

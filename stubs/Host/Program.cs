@@ -13,7 +13,10 @@ using Melmedex.Core.Addins;
 using Melmedex.Core.Commands;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
+using Melmedex.Core.Events;
+using Melmedex.Core.FileManagement;
 using Melmedex.Core.Messaging;
+using Melmedex.Core.Persistence;
 using Melmedex.Core.Preference.Queries;
 using Melmedex.ProjectSchematic;
 
@@ -55,6 +58,7 @@ namespace Melmedex.Host
                     Console.WriteLine("  error: " + Describe(e));
                 }
             }
+            EventManager.FrameworkInstance.PublishAndWait(new StandardEvent("Framework", "ClosingRecordedJournalFile").With("CommandContext", _manager.RootContext));
             _addin.Unload(new AddinUnloadContext(_manager));
             return failures == 0 ? 0 : 1;
         }
@@ -178,6 +182,27 @@ namespace Melmedex.Host
                     {
                         Console.WriteLine("  " + property.Key + " = " + Format(property.Value));
                     }
+                    return;
+                case "Set":
+                    var target = (DataReference)Melmedex.Core.ValueConverter.Convert(arguments["Entity"], typeof(DataReference), project);
+                    project.SetProperties(target, arguments.Where(a => !a.Key.Equals("Entity", StringComparison.OrdinalIgnoreCase)).ToDictionary(a => a.Key, a => a.Value));
+                    return;
+                case "Save":
+                    Console.WriteLine("  saved " + ProjectStorage.Save(_manager.RootContext, _addin) + " (add-in version " + _addin.Version + ")");
+                    return;
+                case "Open":
+                    object folder;
+                    var projectFile = ProjectStorage.FindProjectFile(arguments.TryGetValue("Folder", out folder) ? (string)folder : project.FileManager.ProjectDirectory);
+                    ProjectStorage.AboutToReplace(_manager.RootContext);
+                    _addin.Unload(new AddinUnloadContext(_manager));
+                    Start(new Project(Path.GetFileNameWithoutExtension(projectFile), Path.GetDirectoryName(projectFile)));
+                    ProjectStorage.Open(projectFile, _loadContext, _addin);
+                    Console.WriteLine("  opened " + projectFile + " saved by add-in version " + _addin.PersistedVersion + ", containers "
+                                      + string.Join(", ", _manager.Project.GetContainers().Select(c => c.Name + " (" + c.Type + ")")));
+                    return;
+                case "SkipFiles":
+                    Console.WriteLine("  design point duplication skips " + Format(_addin.GetFilesToSkipForDesignPointDuplication(_manager.RootContext, project.FileManager.ProjectFilesDirectoryPath)));
+                    Console.WriteLine("  project archive skips " + Format(_addin.GetFilesToSkipForProjectArchive(_manager.RootContext, FileCategory.All, project.FileManager.ProjectDirectory)));
                     return;
                 case "Preference":
                     Preferences.Set((string)arguments["Name"], Melmedex.Core.ValueConverter.Convert(arguments["Value"], typeof(bool)));

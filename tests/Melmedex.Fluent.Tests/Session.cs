@@ -13,9 +13,14 @@ namespace Melmedex.Fluent.Tests
     /// <summary>A project with the add-in loaded, the way the host loads it; commands run by name.</summary>
     public sealed class Session : IDisposable
     {
-        public Session()
+        public Session() : this(Path.Combine(Path.GetTempPath(), "melmedex-test-" + Guid.NewGuid().ToString("N").Substring(0, 8)))
         {
-            Folder = Path.Combine(Path.GetTempPath(), "melmedex-test-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+        }
+
+        /// <summary>A new project in a given folder (e.g. to open the project saved there).</summary>
+        public Session(string folder)
+        {
+            Folder = folder;
             Project = new Project("Project", Folder);
             Manager = new CommandManager(Project);
             Addin = new Addin();

@@ -72,6 +72,7 @@ namespace Melmedex.Core.DataSpecs
         Trusted,
         Unused,
         User,
+        Extrinsic,
     }
 
     public enum SpecAccess

@@ -207,9 +207,18 @@ namespace Melmedex.Core.DataModel.DataObjects
         {
         }
 
+        /// <summary>A new entity holds the defaults its [Spec] members declare.</summary>
         public DataObject(string name, DataObjectContainer container)
         {
             Name = name;
+            foreach (var member in TypeSpec.Members.Where(m => m.Value.Default != null))
+            {
+                var property = FindMember(GetType(), member.Key) as PropertyInfo;
+                if (property == null || property.CanWrite)
+                {
+                    SetPropertyValue(member.Key, member.Value.Default);
+                }
+            }
             container?.Add(this);
         }
 

@@ -158,15 +158,16 @@ namespace Melmedex.ProjectSchematic
             return instance;
         }
 
-        /// <summary>Deletes a component: runs its template's deleting command, then removes the container, its connections and its files.</summary>
+        /// <summary>Deletes a component: runs its template's deleting command, then removes the container, its connections and the files it alone used.</summary>
         public void Delete(IProtectedContext context, DataContainerReference container)
         {
+            var files = _project.FileManager.GetFilesForContainer(container).ToList();
             var deleting = TemplateSetting(container, "DeletingCommand") as Type;
             if (deleting != null)
             {
                 Invoke(context, deleting, new Dictionary<string, object> { { "Container", container } });
             }
-            foreach (var file in _project.FileManager.GetFilesForContainer(container).ToList())
+            foreach (var file in files.Where(f => f.IsAlive))
             {
                 if (!_project.FileManager.DisassociateFile(file, container))
                 {

@@ -15,7 +15,7 @@ namespace Melmedex.Fluent
     namespace Commands
     {
         [Melmedex.Core.Commands.CommandAttribute("UpdateSetup", Namespace = "Fluent")]
-        public partial class UpdateSetupCommand
+        public partial class UpdateSetupCommand : ICommand
         {
             /// <summary>
             /// Data Container that has the setup object to update.

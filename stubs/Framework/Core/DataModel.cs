@@ -202,6 +202,7 @@ namespace Melmedex.Core.DataModel.DataObjects
     {
         private DataObjectContainer _container;
         private TypeSpec _typeSpec;
+        private DataReference _reference;
 
         protected DataObject()
         {
@@ -248,13 +249,18 @@ namespace Melmedex.Core.DataModel.DataObjects
             return attribute != null && !string.IsNullOrEmpty(attribute.Name) ? attribute.Name : type.Name;
         }
 
+        /// <summary>The entity's reference: the same instance while the entity keeps its name and place.</summary>
         public DataReference GetDataReference()
         {
             if (_container == null)
             {
                 throw new InvalidOperationException("The entity " + Name + " is in no container.");
             }
-            return new DataReference(_container.ContainerReference, DataIdentifier, TypeString, Name);
+            if (_reference == null || _reference.Container != _container.ContainerReference || _reference.DataIdentifier != DataIdentifier || _reference.Name != Name)
+            {
+                _reference = new DataReference(_container.ContainerReference, DataIdentifier, TypeString, Name);
+            }
+            return _reference;
         }
 
         public virtual object GetProperty(string name)

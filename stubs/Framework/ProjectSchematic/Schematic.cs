@@ -488,6 +488,11 @@ namespace Melmedex.ProjectSchematic.Queries
         public State State { get; }
         public string Help { get; }
         public bool ShowAsInterrupted { get; set; }
+
+        public override string ToString()
+        {
+            return string.IsNullOrEmpty(Help) ? State.ToString() : State + " (" + Help + ")";
+        }
     }
 
     public static class GetComponentsForContainerQuery

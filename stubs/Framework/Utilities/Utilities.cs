@@ -38,10 +38,11 @@ namespace Melmedex.Utilities
     }
 
     /// <summary>What a copy or move does when the target file exists.</summary>
+    /// <summary>What a copy or move does with a file already at the target; the default overwrites it.</summary>
     public enum DuplicateFileResolvePolicy
     {
-        Fail,
         Overwrite,
+        Fail,
         AlwaysOverwrite,
         Replace,
     }

@@ -79,7 +79,32 @@ namespace Melmedex.Fluent.Solver.Process
         public object Evaluate(string text)
         {
             Say("> " + text.Trim());
-            return EvaluateText(text);
+            try
+            {
+                return EvaluateText(text);
+            }
+            finally
+            {
+                RaiseSetupStatusEvents();
+            }
+        }
+
+        private bool _initializationReported;
+        private bool _iterationsReported;
+
+        /// <summary>Tells the client once that the setup can be initialized (a mesh is loaded) and that iterations are set.</summary>
+        private void RaiseSetupStatusEvents()
+        {
+            if (_mesh != null && !_initializationReported)
+            {
+                _initializationReported = true;
+                Events.Add(new Dictionary<string, string> { { "EventName", "InitializationValid" } });
+            }
+            if (Iterations > 0 && !_iterationsReported)
+            {
+                _iterationsReported = true;
+                Events.Add(new Dictionary<string, string> { { "EventName", "IterationsSpecified" } });
+            }
         }
 
         /// <summary>Runs a journal: its expressions and menu commands one by one, until the end or an exit.</summary>
@@ -705,6 +730,11 @@ namespace Melmedex.Fluent.Solver.Process
             if (_initialized)
             {
                 written.Add(WriteData(string.Format(CultureInfo.InvariantCulture, "{0}-{1}-{2:00000}.dat.gz", BaseName, _runNumber, _iteration)));
+            }
+            else
+            {
+                // A case saved before any solution is the setup's: the client registers it.
+                Events.Add(new Dictionary<string, string> { { "EventName", "SetupGeneratedCaseFile" }, { "FileName", BaseName + ".cas.gz" } });
             }
             return written;
         }

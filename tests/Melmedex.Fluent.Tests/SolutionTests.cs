@@ -1,0 +1,67 @@
+using System.Linq;
+using Melmedex.Core.DataModel;
+using Melmedex.Fluent.Cortex;
+using Melmedex.Fluent.Data;
+using Melmedex.ProjectSchematic;
+using Xunit;
+
+namespace Melmedex.Fluent.Tests
+{
+    /// <summary>The solution cell: a refused solve, a solution imported as final data, and the run settings it takes from its setup.</summary>
+    public class SolutionTests
+    {
+        private static DataReference Entity(Session session, string container, string type)
+        {
+            return session.Project.GetDataReferencesByType(session.Container(container), type).First();
+        }
+
+        [Fact]
+        public void SolveIsRefusedWithoutALicence()
+        {
+            using (var session = new Session())
+            {
+                session.CreateFluentSystem();
+                session.Run("Import", "SetupContainer=Setup", "FilePath=" + Samples.Case(session, 3, 5), "FileType=Case");
+                session.Run("UpdateSetup", "Container=Setup");
+                Assert.Throws<CortexCommException>(() => session.Run("UpdateSolution", "Container=Solution"));
+                Assert.NotEqual(SolutionStatus.Finished, session.Project.GetProperty(Entity(session, "Solution", "FluentSolutionProperties"), "solutionStatus"));
+            }
+        }
+
+        [Fact]
+        public void ImportedFinalDataIsAFinishedSolutionThatCanBeMarkedAndCleaned()
+        {
+            using (var session = new Session())
+            {
+                session.CreateFluentSystem();
+                session.Run("ImportMesh", "SetupContainer=Setup", "FilePath=" + Samples.Mesh(session), "FileType=Mesh");
+                session.Run("ImportFinalData", "Container=Solution", "FilePath=" + Samples.Write(session, "final.dat", "(33 (8 36 27))\n"));
+                var solution = Entity(session, "Solution", "FluentSolutionProperties");
+                Assert.Equal(SolutionStatus.Finished, session.Project.GetProperty(solution, "solutionStatus"));
+                Assert.Equal(true, session.Run("IsRestartAvailable", "Container=Solution")["RestartAvailable"]);
+                var schematic = Schematic.Of(session.Project);
+                session.Run("MarkSolutionUpdateRequired", "Container=Solution");
+                Assert.Equal(State.Modified, schematic.ComponentOf(session.Container("Solution")).State);
+                session.Run("MarkSolutionUpToDate", "Container=Solution");
+                Assert.Equal(State.UpToDate, schematic.ComponentOf(session.Container("Solution")).State);
+                session.Run("CleanSolution", "Container=Solution");
+                Assert.Empty(session.Project.FileManager.GetFilesForContainer(session.Container("Solution")));
+            }
+        }
+
+        [Fact]
+        public void UpstreamLauncherSettingsKeepTheSolutionsOwnInitialization()
+        {
+            using (var session = new Session())
+            {
+                session.CreateFluentSystem();
+                var solution = Entity(session, "Solution", "FluentLauncherSettings");
+                session.Project.SetProperty(Entity(session, "Setup", "FluentLauncherSettings"), "NumberOfProcessors", 6);
+                session.Project.SetProperty(solution, "Initialization", RunSettings.InitializationMethods.SolverControlled);
+                session.Project.SetProperty(solution, "UseUpstreamLauncherSettings", true);
+                Assert.Equal(6, session.Project.GetProperty(solution, "NumberOfProcessors"));
+                Assert.Equal(RunSettings.InitializationMethods.SolverControlled, session.Project.GetProperty(solution, "Initialization"));
+            }
+        }
+    }
+}

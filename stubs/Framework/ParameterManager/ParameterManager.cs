@@ -110,14 +110,15 @@ namespace Melmedex.ParameterManager.Commands
         }
     }
 
-    /// <summary>Gives the target container a parameter for each parameter of the source container, on the entity of the same type.</summary>
+    /// <summary>Gives the target container a parameter for each parameter of the source container, on its copy of the entity (same identifier, else the entity of the same type).</summary>
     public static class DuplicateParametersForContainerCommand
     {
         public static void InvokeAndWait(IProtectedContext context, DataContainerReference source, DataContainerReference target)
         {
             foreach (var parameter in Parameters.All(context).Where(p => p.Entity != null && p.Entity.Container == source).ToList())
             {
-                var targetEntity = context.Project.GetDataReferencesByType(target, parameter.Entity.Type).FirstOrDefault();
+                var candidates = context.Project.GetDataReferencesByType(target, parameter.Entity.Type).ToList();
+                var targetEntity = candidates.FirstOrDefault(c => c.DataIdentifier == parameter.Entity.DataIdentifier) ?? candidates.FirstOrDefault();
                 if (targetEntity != null)
                 {
                     CreateParameterCommand.InvokeAndWait(context, targetEntity, parameter.PropertyName, null, parameter.IsOutput, parameter.Expression, parameter.DisplayText);
@@ -154,15 +155,16 @@ namespace Melmedex.ParameterManager.Queries
         }
     }
 
-    /// <summary>The parameters of one entity with their expressions.</summary>
+    /// <summary>The entity with the names of its properties that have parameters.</summary>
     public static class GetParameterizedEntityPropertiesQuery
     {
         public static ParameterizedEntityPropertiesCollection InvokeAndWait(IQueryContext context, DataReference entity, DataContainerReference container)
         {
             var result = new ParameterizedEntityPropertiesCollection();
-            foreach (var parameter in Parameters.All(context).Where(p => p.Entity == entity))
+            var properties = Parameters.All(context).Where(p => p.Entity == entity).Select(p => p.PropertyName).Distinct().ToList();
+            if (properties.Count > 0)
             {
-                result.Add(parameter.GetDataReference(), new List<string> { parameter.Expression ?? parameter.PropertyName });
+                result.Add(entity, properties);
             }
             return result;
         }
@@ -200,7 +202,7 @@ namespace Melmedex.ParameterManager.Queries
 
 namespace Melmedex.Utilities.Collections
 {
-    /// <summary>Parameters of an entity with the expressions of each.</summary>
+    /// <summary>Parameterized entities with the names of their parameterized properties.</summary>
     public class ParameterizedEntityPropertiesCollection : IEnumerable<KeyValuePair<DataReference, List<string>>>
     {
         private readonly List<KeyValuePair<DataReference, List<string>>> _items = new List<KeyValuePair<DataReference, List<string>>>();

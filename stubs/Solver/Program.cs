@@ -9,6 +9,7 @@
 //   --launcher_setting_file "<file>"   the launcher settings; the file must exist
 //   --dim_2d 1 / --dim_3d 1, --mesher_mode 1, --enable_pre_post, --check_parallel_options 1
 //   --app_args "<arguments>"           application arguments as one value: -schost=..., -i <journal>
+//                                      (-schost=, -scport=, -scname=: register with that coupling service)
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,6 +40,7 @@ namespace Melmedex.Fluent.Solver
             try
             {
                 settings = ReadLauncherSettings(Option(options, "--launcher_setting_file"));
+                RegisterWithCouplingService(appArguments);
             }
             catch (Exception e) when (e is IOException || e is SchemeException || e is UnauthorizedAccessException)
             {
@@ -196,6 +198,18 @@ namespace Melmedex.Fluent.Solver
                 arguments.Add(current.ToString());
             }
             return arguments;
+        }
+
+        /// <summary>With -schost=, -scport= and -scname= the solver takes part in a coupled analysis: it registers with the service.</summary>
+        private static void RegisterWithCouplingService(List<string> appArguments)
+        {
+            string host = appArguments.Find(a => a.StartsWith("-schost=", StringComparison.Ordinal));
+            if (host != null)
+            {
+                string port = appArguments.Find(a => a.StartsWith("-scport=", StringComparison.Ordinal)) ?? "-scport=0";
+                string name = appArguments.Find(a => a.StartsWith("-scname=", StringComparison.Ordinal)) ?? "-scname=";
+                Coupling.Register(host.Substring(8), int.Parse(port.Substring(8), System.Globalization.CultureInfo.InvariantCulture), name.Substring(8).Trim('"'));
+            }
         }
 
         /// <summary>

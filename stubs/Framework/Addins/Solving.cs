@@ -599,6 +599,7 @@ namespace Melmedex.Addins.Infrastructure.Solving.SolverTaskObjects
         public UpdateState StartUpdate(DataObject component, ComponentSolveSettingsEntity settings, UpdateOptions updateOptions)
         {
             var starter = (ICanStartSolverTask)component;
+            updateOptions = updateOptions ?? new UpdateOptions();
             var task = _creator.CreateTask(settings.UpdateOption, updateOptions);
             var startTag = _creator.StartTag(task, updateOptions);
             task.WorkingDirectory = startTag.WorkingDirectory;

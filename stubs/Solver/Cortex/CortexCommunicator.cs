@@ -130,9 +130,13 @@ namespace Melmedex.Fluent.Cortex
             return Path.GetDirectoryName(typeof(CortexCommunicator).Assembly.Location);
         }
 
+        /// <summary>A running session turns batch; a pending run's session stays in File mode, writing its journal.</summary>
         public void SetBatchMode()
         {
-            ConnectionMode = CommunicatorMode.Batch;
+            if (ConnectionMode != CommunicatorMode.File)
+            {
+                ConnectionMode = CommunicatorMode.Batch;
+            }
         }
 
         /// <summary>Kept with the session; the stand-in submits nothing to a job scheduler.</summary>

@@ -419,6 +419,12 @@ namespace Melmedex.Fluent.Solver.Process
                 _schemeInputVariables.Clear();
                 return true;
             };
+            _procedures["%cx-rpc-connect"] = a =>
+            {
+                Coupling.Register(Text(a, 0), (int)Whole(Argument(a, 1)), Text(a, 2));
+                Say("Connected to the coupling service at " + Text(a, 0) + ":" + Whole(Argument(a, 1)) + " as " + Text(a, 2) + ".");
+                return true;
+            };
             _procedures["wb-set-input-parameter-value"] = a =>
             {
                 _inputParameters[Text(a, 0)] = new KeyValuePair<object, object>(NameOf(Argument(a, 1)), Argument(a, 2));

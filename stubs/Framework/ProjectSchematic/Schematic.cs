@@ -211,11 +211,6 @@ namespace Melmedex.ProjectSchematic
                     DataContainerReference copiedSource;
                     Connect(context, map.TryGetValue(source, out copiedSource) ? copiedSource : source, created);
                 }
-                var userData = TemplateSetting(container, "DuplicateUserDataCommand") as Type;
-                if (userData != null)
-                {
-                    Invoke(context, userData, new Dictionary<string, object> { { "SourceContainer", container }, { "Container", created } });
-                }
             }
             _currentSystem = null;
             return copy;

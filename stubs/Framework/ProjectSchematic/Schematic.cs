@@ -132,14 +132,10 @@ namespace Melmedex.ProjectSchematic
         public void Connect(IProtectedContext context, DataContainerReference source, DataContainerReference target)
         {
             Connect(source, target);
-            var component = ComponentOf(target);
-            var template = component == null || component.Template == null ? null : _project.Bind<ComponentTemplateEntity>(component.Template);
-            object command;
-            if (template != null && template.Settings.TryGetValue("DataSourceListChangedCommand", out command))
+            var command = TemplateSetting(target, "DataSourceListChangedCommand") as Type;
+            if (command != null)
             {
-                var manager = CurrentContext.Root.CommandManager;
-                var arguments = new Dictionary<string, object> { { "Container", target }, { "SourceContainers", Sources(target) } };
-                context.InvokeAsync(manager.Create((Type)command, arguments)).Wait();
+                Invoke(context, command, new Dictionary<string, object> { { "Container", target }, { "SourceContainers", Sources(target) } });
             }
         }
 

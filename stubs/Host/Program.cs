@@ -145,11 +145,11 @@ namespace Melmedex.Host
                     Schematic.Of(project).Delete(_manager.RootContext, Container(arguments["Container"]));
                     return;
                 case "Duplicate":
-                    var copy = Schematic.Of(project).Duplicate(_manager.RootContext, Schematic.Of(project).Systems.Single(s => s.DisplayText == (string)arguments["System"]));
+                    var copy = Schematic.Of(project).Duplicate(_manager.RootContext, SystemNamed(arguments["System"]));
                     Console.WriteLine("  system " + copy.DisplayText + " in folder " + copy.UniqueSystemDirectoryName + " components " + string.Join(",", copy.ContainsContainers));
                     return;
                 case "Share":
-                    Schematic.Of(project).Share(Container(arguments["Container"]), Schematic.Of(project).Systems.Single(s => s.DisplayText == (string)arguments["System"]));
+                    Schematic.Of(project).Share(Container(arguments["Container"]), SystemNamed(arguments["System"]));
                     return;
                 case "Containers":
                     foreach (var container in project.GetContainers())
@@ -243,6 +243,11 @@ namespace Melmedex.Host
             {
                 Console.WriteLine("  " + output.Key + " = " + Format(output.Value));
             }
+        }
+
+        private static Melmedex.ProjectSchematic.Data.SystemEntity SystemNamed(object name)
+        {
+            return Schematic.Of(_manager.Project).Systems.Single(s => s.DisplayText == (string)name);
         }
 
         private static DataContainerReference Container(object name)

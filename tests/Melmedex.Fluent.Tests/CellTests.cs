@@ -26,11 +26,11 @@ namespace Melmedex.Fluent.Tests
             using (var session = new Session())
             {
                 session.CreateFluentSystem();
-                var settings = session.Project.GetDataReferencesByType(session.Container("Setup"), "FluentLauncherSettings").First();
+                var settings = session.Entity("Setup", "FluentLauncherSettings");
                 session.Project.SetProperty(settings, "NumberOfProcessors", 4);
                 var schematic = Schematic.Of(session.Project);
                 schematic.Duplicate(session.Context, schematic.Systems.Single());
-                var copied = session.Project.GetDataReferencesByType(session.Container("Setup 1"), "FluentLauncherSettings").First();
+                var copied = session.Entity("Setup 1", "FluentLauncherSettings");
                 Assert.Equal(4, session.Project.GetProperty(copied, "NumberOfProcessors"));
                 var outputs = session.Run("GetSetupContainer", "SolutionContainer=Solution 1");
                 Assert.Equal("Setup 1", ((DataContainerReference)outputs["SetupContainer"]).Name);

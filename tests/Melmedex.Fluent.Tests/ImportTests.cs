@@ -8,11 +8,6 @@ namespace Melmedex.Fluent.Tests
     /// <summary>Mesh, case and data files imported into a setup, and what the scanners read from them.</summary>
     public class ImportTests
     {
-        private static DataReference Entity(Session session, string container, string type)
-        {
-            return session.Project.GetDataReferencesByType(session.Container(container), type).First();
-        }
-
         [Fact]
         public void ImportedCaseGivesTheSetupItsDimensionAndIterations()
         {
@@ -21,9 +16,9 @@ namespace Melmedex.Fluent.Tests
                 session.CreateFluentSystem();
                 var path = Samples.Case(session, 2, 20);
                 session.Run("Import", "SetupContainer=Setup", "FilePath=" + path, "FileType=Case");
-                Assert.Equal(2, session.Project.GetProperty(Entity(session, "Setup", "FluentImportable"), "Dimension"));
-                Assert.Equal(CaseDimension.TwoD, session.Project.GetProperty(Entity(session, "Setup", "FluentLauncherSettings"), "Dimension"));
-                Assert.Equal(true, session.Project.GetProperty(Entity(session, "Setup", "SetupData"), "IterationsSpecified"));
+                Assert.Equal(2, session.Project.GetProperty(session.Entity("Setup", "FluentImportable"), "Dimension"));
+                Assert.Equal(CaseDimension.TwoD, session.Project.GetProperty(session.Entity("Setup", "FluentLauncherSettings"), "Dimension"));
+                Assert.Equal(true, session.Project.GetProperty(session.Entity("Setup", "SetupData"), "IterationsSpecified"));
             }
         }
 
@@ -34,7 +29,7 @@ namespace Melmedex.Fluent.Tests
             {
                 session.CreateFluentSystem();
                 session.Run("Import", "SetupContainer=Setup", "FilePath=" + Samples.Case(session, 3, 0), "FileType=Case");
-                Assert.Equal(false, session.Project.GetProperty(Entity(session, "Setup", "SetupData"), "IterationsSpecified"));
+                Assert.Equal(false, session.Project.GetProperty(session.Entity("Setup", "SetupData"), "IterationsSpecified"));
             }
         }
 
@@ -46,7 +41,7 @@ namespace Melmedex.Fluent.Tests
                 session.CreateFluentSystem();
                 session.Run("Import", "SetupContainer=Setup", "FilePath=" + Samples.Case(session, 2, 20), "FileType=Case");
                 session.Run("ImportMesh", "SetupContainer=Setup", "FilePath=" + Samples.Mesh(session), "FileType=Mesh");
-                Assert.Equal(2, session.Project.GetProperty(Entity(session, "Setup", "FluentImportable"), "Dimension"));
+                Assert.Equal(2, session.Project.GetProperty(session.Entity("Setup", "FluentImportable"), "Dimension"));
             }
         }
 
@@ -59,7 +54,7 @@ namespace Melmedex.Fluent.Tests
                 var mesh = Samples.Mesh(session);
                 var file = (DataReference)session.Run("CustomRegisterFile", "Container=Setup", "FilePath=" + mesh, "FileType=FileTypes/FLUENTMesh")["FileReference"];
                 session.Run("ImportRepositoryFile", "SetupContainer=Setup", "File=Files/block.msh", "FileType=Mesh");
-                Assert.Equal(file, session.Project.GetProperty(Entity(session, "Setup", "FluentImportable"), "MeshFile"));
+                Assert.Equal(file, session.Project.GetProperty(session.Entity("Setup", "FluentImportable"), "MeshFile"));
             }
         }
 
@@ -73,7 +68,7 @@ namespace Melmedex.Fluent.Tests
                 var data = Samples.Write(session, "plate.dat", "(33 (8 22 15))\n");
                 session.Run("SetFluentCase", "SetupContainer=Setup", "FilePath=" + path, "IsUpToDate=true");
                 session.Run("SetFluentData", "SetupContainer=Setup", "FilePath=" + data);
-                var setup = session.Project.Bind<SetupData>(Entity(session, "Setup", "SetupData"));
+                var setup = session.Project.Bind<SetupData>(session.Entity("Setup", "SetupData"));
                 Assert.Equal(path, session.Project.GetProperty(setup.UserData.CaseFile, "Location"));
                 Assert.Equal(data, session.Project.GetProperty(setup.UserData.DataFile, "Location"));
             }

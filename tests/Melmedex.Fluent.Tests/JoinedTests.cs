@@ -10,7 +10,7 @@ namespace Melmedex.Fluent.Tests
     {
         private static DataReference LauncherSettings(Session session, string container)
         {
-            return session.Project.GetDataReferencesByType(session.Container(container), "FluentLauncherSettings").First();
+            return session.Entity(container, "FluentLauncherSettings");
         }
 
         [Fact]

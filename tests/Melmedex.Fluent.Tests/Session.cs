@@ -5,6 +5,7 @@ using System.Linq;
 using Melmedex.Addins.Infrastructure.AddinModel.DataTransfer;
 using Melmedex.Core.Addins;
 using Melmedex.Core.Commands;
+using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.ProjectSystem;
 using Melmedex.ProjectSchematic;
 using Xunit;
@@ -52,6 +53,12 @@ namespace Melmedex.Fluent.Tests
         public DataContainerReference Container(string name)
         {
             return Project.GetContainers().Single(c => c.Name == name);
+        }
+
+        /// <summary>The first entity of a type in a container.</summary>
+        public DataReference Entity(string container, string type)
+        {
+            return Project.GetDataReferencesByType(Container(container), type).First();
         }
 
         /// <summary>A Fluent system with a connected setup and solution.</summary>

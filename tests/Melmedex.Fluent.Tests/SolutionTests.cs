@@ -10,11 +10,6 @@ namespace Melmedex.Fluent.Tests
     /// <summary>The solution cell: a refused solve, a solution imported as final data, and the run settings it takes from its setup.</summary>
     public class SolutionTests
     {
-        private static DataReference Entity(Session session, string container, string type)
-        {
-            return session.Project.GetDataReferencesByType(session.Container(container), type).First();
-        }
-
         [Fact]
         public void SolveIsRefusedWithoutALicence()
         {
@@ -24,7 +19,7 @@ namespace Melmedex.Fluent.Tests
                 session.Run("Import", "SetupContainer=Setup", "FilePath=" + Samples.Case(session, 3, 5), "FileType=Case");
                 session.Run("UpdateSetup", "Container=Setup");
                 Assert.Throws<CortexCommException>(() => session.Run("UpdateSolution", "Container=Solution"));
-                Assert.NotEqual(SolutionStatus.Finished, session.Project.GetProperty(Entity(session, "Solution", "FluentSolutionProperties"), "solutionStatus"));
+                Assert.NotEqual(SolutionStatus.Finished, session.Project.GetProperty(session.Entity("Solution", "FluentSolutionProperties"), "solutionStatus"));
             }
         }
 
@@ -36,7 +31,7 @@ namespace Melmedex.Fluent.Tests
                 session.CreateFluentSystem();
                 session.Run("ImportMesh", "SetupContainer=Setup", "FilePath=" + Samples.Mesh(session), "FileType=Mesh");
                 session.Run("ImportFinalData", "Container=Solution", "FilePath=" + Samples.Write(session, "final.dat", "(33 (8 36 27))\n"));
-                var solution = Entity(session, "Solution", "FluentSolutionProperties");
+                var solution = session.Entity("Solution", "FluentSolutionProperties");
                 Assert.Equal(SolutionStatus.Finished, session.Project.GetProperty(solution, "solutionStatus"));
                 Assert.Equal(true, session.Run("IsRestartAvailable", "Container=Solution")["RestartAvailable"]);
                 var schematic = Schematic.Of(session.Project);
@@ -55,8 +50,8 @@ namespace Melmedex.Fluent.Tests
             using (var session = new Session())
             {
                 session.CreateFluentSystem();
-                var solution = Entity(session, "Solution", "FluentLauncherSettings");
-                session.Project.SetProperty(Entity(session, "Setup", "FluentLauncherSettings"), "NumberOfProcessors", 6);
+                var solution = session.Entity("Solution", "FluentLauncherSettings");
+                session.Project.SetProperty(session.Entity("Setup", "FluentLauncherSettings"), "NumberOfProcessors", 6);
                 session.Project.SetProperty(solution, "Initialization", RunSettings.InitializationMethods.SolverControlled);
                 session.Project.SetProperty(solution, "UseUpstreamLauncherSettings", true);
                 Assert.Equal(6, session.Project.GetProperty(solution, "NumberOfProcessors"));

@@ -107,15 +107,20 @@ namespace Melmedex.Fluent.Tests
         }
 
         [Fact]
-        public void DuplicateParametersParameterizesTheDuplicatedAdapter()
+        public void DuplicateParametersPutsEachCopyOnItsOwnAdapterAndKeepsOutputs()
         {
             using (var session = WithParameters())
             {
+                session.Run("CreateParameter", "Container=Setup", "Name=temperature", "ParameterID=in2", "Access=input", "Type=eFluentParameterDouble", "Value=300 [K]");
                 Schematic.Of(session.Project).Duplicate(session.Context, Schematic.Of(session.Project).Systems.Single());
-                var copy = Parameters(session, "Setup 1")["in1"];
-                var before = GetParametersForEntityPropertyQuery.InvokeAndWait(session.Context, copy, "Value").Count();
+                var copies = Parameters(session, "Setup 1").Concat(Parameters(session, "Solution 1")).ToList();
+                Func<DataReference, List<DataReference>> parametersOf = adapter => GetParametersForEntityPropertyQuery.InvokeAndWait(session.Context, adapter, "Value").ToList();
+                var before = copies.ToDictionary(c => c.Key, c => parametersOf(c.Value).Count);
                 session.Run("DuplicateParameters", "SourceContainer=Setup", "DestinationContainer=Setup 1");
-                Assert.Equal(before + 1, GetParametersForEntityPropertyQuery.InvokeAndWait(session.Context, copy, "Value").Count());
+                session.Run("DuplicateParameters", "SourceContainer=Solution", "DestinationContainer=Solution 1");
+                Assert.All(copies, c => Assert.Equal(before[c.Key] + 1, parametersOf(c.Value).Count));
+                var outputCopy = parametersOf(Parameters(session, "Solution 1")["out1"]).Last();
+                Assert.True((bool)session.Project.GetProperty(outputCopy, "IsOutput"));
             }
         }
 

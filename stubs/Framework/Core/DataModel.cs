@@ -535,7 +535,7 @@ namespace Melmedex.Core.DataModel.DataObjects
 
         public ReadOnlyCollection<DataObject> GetDataObjectsByType(string type)
         {
-            return _objects.Where(o => o.TypeString == type).ToList().AsReadOnly();
+            return _objects.Where(o => o.TypeString == type || o.TypeSpec.BaseTypeName == type).ToList().AsReadOnly();
         }
 
         public ReadOnlyCollection<T> GetDataObjectsByType<T>()

@@ -159,6 +159,9 @@ namespace Melmedex.Core.DataSpecs
 
         public string TypeName { get; }
 
+        /// <summary>The type this type is a kind of, looked up by that name too; null when none.</summary>
+        public string BaseTypeName { get; protected set; }
+
         public IDictionary<string, Spec> Members { get { return _members; } }
 
         /// <summary>The default value of every member, by member name.</summary>
@@ -219,13 +222,26 @@ namespace Melmedex.Core.DataSpecs
         }
     }
 
-    /// <summary>The type spec of a parameter adapter: a typed Value plus adapter properties.</summary>
+    /// <summary>
+    /// The type spec of a parameter adapter: a typed Value plus adapter properties. Each spec is a
+    /// type of its own, "ParameterAdapter" and a number no other adapter of its container has, and
+    /// a kind of "ParameterAdapter".
+    /// </summary>
     public class ParameterAdapterTypeSpec : TypeSpec
     {
+        private const string AdapterTypeName = "ParameterAdapter";
+
         public ParameterAdapterTypeSpec(Type valueType, DataObjectContainer container)
-            : base("ParameterAdapter")
+            : base(AdapterTypeName + (container.GetDataObjectsByType(AdapterTypeName).Select(o => Number(o.TypeString)).DefaultIfEmpty(0).Max() + 1))
         {
+            BaseTypeName = AdapterTypeName;
             DefineMember("Value", new Spec { DataType = valueType });
+        }
+
+        private static int Number(string typeName)
+        {
+            int number;
+            return int.TryParse(typeName.Substring(AdapterTypeName.Length), out number) ? number : 0;
         }
 
         public void DefineAdapterProperty(string name, Spec spec)

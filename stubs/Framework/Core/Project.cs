@@ -276,8 +276,7 @@ namespace Melmedex.Core.DataModel.ProjectSystem
             {
                 return new ReadOnlyCollection<DataReference>(new DataReference[0]);
             }
-            return containerObject.GetAllDataObjects()
-                .Where(o => o.TypeString == type)
+            return containerObject.GetDataObjectsByType(type)
                 .Select(o => o.GetDataReference()).ToList().AsReadOnly();
         }
 

@@ -138,6 +138,7 @@ namespace Melmedex.Fluent.Commands
                 parameter.SetProperty("CachedValue", Value);
                 parameter.SetProperty("ParameterId", this.ParameterID);
                 parameter.SetProperty("Access", this.Access);
+                parameter.SetProperty("IsOutput", this.Access == "output");
                 parameter.SetProperty("ParameterName", this.Name);
                 parameter.SetProperty("FluentUnits", this.Value.Unit);
                 

@@ -210,6 +210,7 @@ namespace Melmedex.Host
                 case "Open":
                     object folder;
                     var projectFile = ProjectStorage.FindProjectFile(arguments.TryGetValue("Folder", out folder) ? (string)folder : project.FileManager.ProjectDirectory);
+                    ProjectStorage.Read(projectFile);
                     ProjectStorage.AboutToReplace(_manager.RootContext);
                     _addin.Unload(new AddinUnloadContext(_manager));
                     Start(new Project(Path.GetFileNameWithoutExtension(projectFile), Path.GetDirectoryName(projectFile)));
@@ -218,8 +219,10 @@ namespace Melmedex.Host
                                       + string.Join(", ", _manager.Project.GetContainers().Select(c => c.Name + " (" + c.Type + ")")));
                     return;
                 case "SkipFiles":
+                    object category;
+                    var archived = arguments.TryGetValue("Category", out category) ? (FileCategory)Melmedex.Core.ValueConverter.Convert(category, typeof(FileCategory)) : FileCategory.All;
                     Console.WriteLine("  design point duplication skips " + Format(_addin.GetFilesToSkipForDesignPointDuplication(_manager.RootContext, project.FileManager.ProjectFilesDirectoryPath)));
-                    Console.WriteLine("  project archive skips " + Format(_addin.GetFilesToSkipForProjectArchive(_manager.RootContext, FileCategory.All, project.FileManager.ProjectDirectory)));
+                    Console.WriteLine("  project archive skips " + Format(_addin.GetFilesToSkipForProjectArchive(_manager.RootContext, archived, project.FileManager.ProjectDirectory)));
                     return;
                 case "Preference":
                     Preferences.Set((string)arguments["Name"], Melmedex.Core.ValueConverter.Convert(arguments["Value"], typeof(bool)));

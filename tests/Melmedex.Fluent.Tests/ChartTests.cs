@@ -1,6 +1,7 @@
 using System.Linq;
 using Melmedex.Core.DataModel;
 using Melmedex.Core.DataModel.DataObjects;
+using Melmedex.Core.Persistence;
 using Melmedex.Fluent.Data;
 using Melviren.SceneGraph.Components;
 using Melviren.SceneGraph.Properties;
@@ -97,6 +98,21 @@ namespace Melmedex.Fluent.Tests
                 session.Run("UpdateMonitorChart", "Container=Solution", "ChartName=NoSuchChart");
                 var curve = ((ChartXY)Chart(session, "Residual").SceneGraphChart).Variables.Single();
                 Assert.Empty(curve.YData.Data);
+            }
+        }
+
+        [Fact]
+        public void ReopenedChartHasTheVariablesNameOnItsYData()
+        {
+            using (var first = WithChart("continuity"))
+            {
+                ProjectStorage.Save(first.Context, first.Addin);
+                using (var second = new Session(first.Folder))
+                {
+                    ProjectStorage.Open(ProjectStorage.FindProjectFile(second.Folder), second.LoadContext, second.Addin);
+                    var curve = ((ChartXY)Chart(second, "Residual").SceneGraphChart).Variables.Single();
+                    Assert.Equal(new[] { "Residual_XData", "continuity" }, new[] { curve.XData.Label, curve.YData.Label });
+                }
             }
         }
 

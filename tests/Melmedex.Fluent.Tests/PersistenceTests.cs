@@ -129,12 +129,13 @@ namespace Melmedex.Fluent.Tests
         }
 
         [Fact]
-        public void ArchiveSkipsTheFilesOfOlderSolutionPoints()
+        public void ArchiveSkipsTheFilesOfOlderSolutionPointsAndForCaseDataTheCurrentOnes()
         {
             using (var session = new Session())
             {
                 BuildSolvedSystem(session);
                 Assert.Empty(session.Addin.GetFilesToSkipForProjectArchive(session.Context, FileCategory.All, session.Folder));
+                Assert.Contains(session.Addin.GetFilesToSkipForProjectArchive(session.Context, FileCategory.CaseData, session.Folder), f => f.EndsWith("box.dat", StringComparison.Ordinal));
                 var solutionList = (SolutionListManager)Value(session, "Solution", "FluentSolutionProperties", "solutionList");
                 solutionList.ClearAllPoints(session.Context, false, session.Container("Solution"));
                 var skipped = session.Addin.GetFilesToSkipForProjectArchive(session.Context, FileCategory.All, session.Folder).ToList();

@@ -150,10 +150,9 @@ namespace Melmedex.Core.Persistence
         /// Opens a saved project into the (new) project of the load context, whose add-in has been loaded:
         /// the add-in's migration handlers, OnContainerLoad for each of its containers, then its Migrate.
         /// </summary>
-        public static void Open(string file, AddinLoadContext loadContext, PersistableAddinBase addin)
+        /// <summary>Reads a project file, and fails when it holds no saved project.</summary>
+        public static XElement Read(string file)
         {
-            var context = loadContext.CommandManager.RootContext;
-            var project = context.Project;
             XElement root;
             using (var xml = XmlReader.Create(file, new XmlReaderSettings { CheckCharacters = false }))
             {
@@ -163,6 +162,14 @@ namespace Melmedex.Core.Persistence
             {
                 throw new InvalidDataException("The file " + file + " holds no saved project.");
             }
+            return root;
+        }
+
+        public static void Open(string file, AddinLoadContext loadContext, PersistableAddinBase addin)
+        {
+            var context = loadContext.CommandManager.RootContext;
+            var project = context.Project;
+            var root = Read(file);
             var persistedVersion = new Version((string)root.Attribute("AddinVersion"));
             addin.PersistedVersion = persistedVersion;
             MigrateSavedEntities(root, loadContext.MigrationManager, persistedVersion);

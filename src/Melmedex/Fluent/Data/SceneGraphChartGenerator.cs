@@ -181,7 +181,7 @@ namespace Melmedex.Fluent.Data
 
             ChartVariableEntity variable = context.Project.TryBind<ChartVariableEntity>(convergenceChartVariable);
             ConvergenceChartEntity containingChart = context.Project.TryBind<ConvergenceChartEntity>(variable.ContainingChart);
-            Instance.AddVariableDataDouble(context, variable.SceneGraphVariable, variable.DisplayText, containingChart.Name + "_XData");
+            Instance.AddVariableDataDouble(context, variable.SceneGraphVariable, containingChart.Name + "_XData", variable.DisplayText);
         }
         #endregion
 

@@ -132,6 +132,12 @@ namespace Melmedex.ProjectSchematic
         public void Connect(IProtectedContext context, DataContainerReference source, DataContainerReference target)
         {
             Connect(source, target);
+            SourcesChanged(context, target);
+        }
+
+        /// <summary>Runs the target template's data-source-changed command with the target's sources as they are now.</summary>
+        private void SourcesChanged(IProtectedContext context, DataContainerReference target)
+        {
             var command = TemplateSetting(target, "DataSourceListChangedCommand") as Type;
             if (command != null)
             {
@@ -154,10 +160,11 @@ namespace Melmedex.ProjectSchematic
             return instance;
         }
 
-        /// <summary>Deletes a component: runs its template's deleting command, then removes the container, its connections and the files it alone used.</summary>
+        /// <summary>Deletes a component: runs its template's deleting command, then removes the container, its connections and the files it alone used, takes it out of every system that holds it, and runs the data-source-changed command of each container it fed.</summary>
         public void Delete(IProtectedContext context, DataContainerReference container)
         {
             var files = _project.FileManager.GetFilesForContainer(container).ToList();
+            var targets = TargetsOf(container);
             var deleting = TemplateSetting(container, "DeletingCommand") as Type;
             if (deleting != null)
             {
@@ -174,19 +181,27 @@ namespace Melmedex.ProjectSchematic
             var component = ComponentOf(container);
             if (component != null)
             {
-                var system = SystemOf(container);
-                if (system != null)
+                foreach (var system in Systems)
                 {
                     system.Components.Remove(component.GetDataReference());
                 }
                 Container.DeleteDataObject(component);
             }
             _project.RemoveContainer(container);
+            foreach (var target in targets)
+            {
+                SourcesChanged(context, target);
+            }
         }
 
-        /// <summary>Shares a container's component with another system.</summary>
+        /// <summary>Shares a container's component with another system, when its template is shareable.</summary>
         public void Share(DataContainerReference container, SystemEntity system)
         {
+            if (!Equals(TemplateSetting(container, "IsShareable"), true))
+            {
+                Melmedex.Core.Messaging.MessageLog.Publish(Melmedex.Core.Messaging.MessageType.Error, "The cell " + container.Name + " cannot be shared: its template is not shareable.", null);
+                return;
+            }
             system.Components.Add(ComponentOf(container).GetDataReference());
         }
 
@@ -270,13 +285,14 @@ namespace Melmedex.ProjectSchematic
             return _connections.Where(c => c.Key == source).Select(c => c.Value).ToList();
         }
 
-        /// <summary>The sources of a container by the output types of their templates (or their container type).</summary>
+        /// <summary>The sources of a container by the output types of their templates (or their container type) that the container's template takes as input.</summary>
         public SourceContainerDictionary Sources(DataContainerReference target)
         {
             var sources = new Dictionary<string, List<DataContainerReference>>();
+            var inputs = TemplateSetting(target, "RequiredInputTypes") as List<Melmedex.Addins.Infrastructure.AddinModel.DataTransfer.RequiredInput>[];
             foreach (var source in SourcesOf(target))
             {
-                foreach (var type in OutputTypes(source))
+                foreach (var type in OutputTypes(source).Where(t => inputs == null || inputs.Any(set => set.Any(i => i.Type == t))))
                 {
                     List<DataContainerReference> list;
                     if (!sources.TryGetValue(type, out list))

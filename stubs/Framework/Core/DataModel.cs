@@ -645,7 +645,10 @@ namespace Melmedex.Core.DataModel.DataObjects
             return copy;
         }
 
-        /// <summary>A reference to an object of the source container becomes the same reference in the destination.</summary>
+        /// <summary>
+        /// A value of the copy's own: a reference to an object of the source container becomes the same reference in the
+        /// destination; lists, dictionaries and other objects are copied, with their items and fields moved the same way.
+        /// </summary>
         private object Move(object value, DataContainerReference destination)
         {
             var reference = value as DataReference;
@@ -653,12 +656,39 @@ namespace Melmedex.Core.DataModel.DataObjects
             {
                 return new DataReference(destination, reference.DataIdentifier, reference.Type, reference.Name);
             }
-            var references = value as List<DataReference>;
-            if (references != null)
+            if (value == null || value is string || value is DataReference || value is DataContainerReference || value is DataObject || value is Type || value is Delegate || value.GetType().IsValueType)
             {
-                return references.Select(r => (DataReference)Move(r, destination)).ToList();
+                return value;
             }
-            return value;
+            var dictionary = value as IDictionary;
+            if (dictionary != null)
+            {
+                var copy = (IDictionary)Activator.CreateInstance(value.GetType());
+                foreach (DictionaryEntry entry in dictionary)
+                {
+                    copy.Add(Move(entry.Key, destination), Move(entry.Value, destination));
+                }
+                return copy;
+            }
+            var list = value as IList;
+            if (list != null && !list.IsFixedSize)
+            {
+                var copy = (IList)Activator.CreateInstance(value.GetType());
+                foreach (var item in list)
+                {
+                    copy.Add(Move(item, destination));
+                }
+                return copy;
+            }
+            var clone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(value, null);
+            for (var type = value.GetType(); type != null; type = type.BaseType)
+            {
+                foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                {
+                    field.SetValue(clone, Move(field.GetValue(value), destination));
+                }
+            }
+            return clone;
         }
 
         /// <summary>Replicates the source objects of the given types (all when none are given).</summary>

@@ -38,6 +38,20 @@ namespace Melmedex.Fluent.Tests
         }
 
         [Fact]
+        public void CaseSetOnASetupLeavesItsDuplicateWithoutOne()
+        {
+            using (var session = new Session())
+            {
+                session.CreateFluentSystem();
+                var schematic = Schematic.Of(session.Project);
+                schematic.Duplicate(session.Context, schematic.Systems.Single());
+                session.Run("SetFluentCase", "SetupContainer=Setup", "FilePath=" + Samples.Case(session, 3, 10), "IsUpToDate=true");
+                Assert.NotNull(session.Project.GetProperty(session.Entity("Setup", "SetupData"), "CaseFile"));
+                Assert.Null(session.Project.GetProperty(session.Entity("Setup 1", "SetupData"), "CaseFile"));
+            }
+        }
+
+        [Fact]
         public void DeletedSolutionLeavesTheProjectWithItsFiles()
         {
             using (var session = new Session())
@@ -65,7 +79,7 @@ namespace Melmedex.Fluent.Tests
                 session.CreateFluentSystem();
                 var schematic = Schematic.Of(session.Project);
                 var other = schematic.CreateSystem("Other", "OTH");
-                schematic.Share(session.Container("Setup"), other);
+                other.Components.Add(schematic.ComponentOf(session.Container("Setup")).GetDataReference());
                 session.Run("RemovePartiallySharedConnection", "Container=Setup");
                 Assert.Equal("FLU", schematic.SystemDirectoryName(session.Container("Setup")));
                 Assert.Empty(other.Components);

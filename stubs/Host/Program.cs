@@ -266,6 +266,10 @@ namespace Melmedex.Host
             {
                 return (string)value;
             }
+            if (value is CommandReference)
+            {
+                return _manager.Registrations.First(r => r.Type == ((CommandReference)value).CommandType).Name;
+            }
             var dictionary = value as IDictionary;
             if (dictionary != null)
             {

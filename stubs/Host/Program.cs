@@ -81,7 +81,12 @@ namespace Melmedex.Host
             {
                 e = e.InnerException;
             }
-            return e.GetType().Name + ": " + e.Message + (Environment.GetEnvironmentVariable("HOST_TRACE") == null ? "" : Environment.NewLine + e.StackTrace);
+            var text = e.GetType().Name + ": " + e.Message;
+            for (var inner = e.InnerException; inner != null; inner = inner.InnerException)
+            {
+                text += " <- " + inner.Message;
+            }
+            return text + (Environment.GetEnvironmentVariable("HOST_TRACE") == null ? "" : Environment.NewLine + e.StackTrace);
         }
 
         /// <summary>Splits a journal line into its name and its Name=value arguments (values may be quoted).</summary>

@@ -24,6 +24,21 @@ namespace Melmedex.Fluent.Tests
         }
 
         [Fact]
+        public void DataTheSolverSavesIsRegisteredWithTheSolution()
+        {
+            using (var session = new Session())
+            {
+                session.CreateFluentSystem();
+                session.Run("Import", "SetupContainer=Setup", "FilePath=" + Samples.Case(session, 3, 5), "FileType=Case");
+                session.Run("Edit", "Container=Setup", "Interactive=true");
+                session.Run("SendCommand", "Container=Setup", "Command=(wb-init-flow)");
+                session.Run("Exit", "Container=Setup");
+                var files = session.Project.FileManager.GetFilesForContainer(session.Container("Solution"));
+                Assert.Contains(files, f => ((string)session.Project.GetProperty(f, "Location")).EndsWith("plate-1-00000.dat.gz"));
+            }
+        }
+
+        [Fact]
         public void ImportedFinalDataIsAFinishedSolutionThatCanBeMarkedAndCleaned()
         {
             using (var session = new Session())

@@ -1,6 +1,6 @@
 // Stand-in for the host's solving infrastructure (Melmedex.Addins.Infrastructure.Solving.*): solve
-// settings entities, solver tasks and the plain job manager that runs a solver task on this
-// machine and reports back to the add-in. Not the real host.
+// settings entities, solver tasks and the plain job manager that hands a solver task to its
+// component and reports it pending (it runs no task). Not the real host.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -586,7 +586,8 @@ namespace Melmedex.Addins.Infrastructure.Solving.SolverTaskObjects
         public string WorkingDirectory { get; set; }
     }
 
-    /// <summary>The plain job manager: runs the component's solver task on this machine and reports back.</summary>
+    /// <summary>The plain job manager's start of a background update: it hands the component's solver task to the component and
+    /// reports it pending; it runs no task, so it never reports one as done.</summary>
     public class SolverTaskUpdateStarter
     {
         private readonly SolverTaskCreator _creator;
@@ -607,8 +608,7 @@ namespace Melmedex.Addins.Infrastructure.Solving.SolverTaskObjects
             starter.BeforeStartSolverTask(task, startTag);
             starter.CreateTaskDefinition(task, startTag, _creator.SandboxModeFor(updateOptions));
             starter.AfterStartSolverTask(task, startTag, workingDirectory);
-            starter.OnSuccessfulUpdate(task, CommandCancellationStatus.None);
-            return new UpdateState { State = State.UpToDate };
+            return new UpdateState { State = State.SolutionPending };
         }
     }
 }

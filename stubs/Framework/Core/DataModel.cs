@@ -288,7 +288,12 @@ namespace Melmedex.Core.DataModel.DataObjects
             var result = new Dictionary<string, object>();
             foreach (var name in PropertyNames())
             {
-                result[name] = GetProperty(name);
+                // A property that holds no value is left out, so every value given is one to compare or show.
+                var value = GetProperty(name);
+                if (value != null)
+                {
+                    result[name] = value;
+                }
             }
             return result;
         }

@@ -544,7 +544,14 @@ namespace Melmedex.Fluent.Cortex
             if (status == Wire.Event)
             {
                 var eventInfo = values.Split('\n').Select(v => v.Split(new[] { '=' }, 2)).ToDictionary(v => v[0], v => v.Length > 1 ? v[1] : string.Empty);
-                _app?.HandleEvent(eventInfo, CurrentContext.AsWriteContext);
+                if (eventInfo.ContainsKey("EventName") && eventInfo["EventName"] == "FileEvent")
+                {
+                    _app?.HandleFileOperation(eventInfo, CurrentContext.AsWriteContext);
+                }
+                else
+                {
+                    _app?.HandleEvent(eventInfo, CurrentContext.AsWriteContext);
+                }
                 return ReadLine();
             }
             return line;

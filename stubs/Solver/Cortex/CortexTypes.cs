@@ -38,6 +38,9 @@ namespace Melmedex.Fluent.Cortex
 
         /// <summary>Takes an event the solver raised (its name under "EventName").</summary>
         void HandleEvent(Dictionary<string, string> eventInfo, IFullContext context);
+
+        /// <summary>Takes a file event: a case or data file the solver wrote (name, type, operation, iteration, ...).</summary>
+        void HandleFileOperation(Dictionary<string, string> fileEventInfo, IFullContext context);
     }
 
     /// <summary>

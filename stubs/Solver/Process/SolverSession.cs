@@ -1,8 +1,8 @@
 // Stand-in for the flow solver's session: it carries out the scheme expressions and menu commands
 // the add-in sends. It does the file work they name (reads mesh, case and data files, writes case,
-// data, residual and transcript files), iterates with a residual history that falls each
-// iteration, and answers queries from what it was told. There is no flow physics. Not the real
-// solver.
+// data, residual and transcript files, and raises a file event for each case or data file it
+// writes), refuses to iterate as it has no licence, and answers queries from what it was told.
+// There is no flow physics. Not the real solver.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,6 +23,7 @@ namespace Melmedex.Fluent.Solver.Process
         private const string MonitorFileName = "SolutionMonitor.gz";
         private const string InputParametersVariable = "parameters/input-parameters";
         private const string IterationsVariable = "number-of-iterations";
+        private const string LicenceMessage = "CFD Solver license not available.";
 
         private delegate object Procedure(List<object> arguments);
 
@@ -52,6 +53,7 @@ namespace Melmedex.Fluent.Solver.Process
         private bool _initialized;
         private long _iteration;
         private readonly List<double[]> _residuals = new List<double[]>();
+        private List<string> _residualNames;
 
         private StreamWriter _transcript;
 
@@ -707,6 +709,7 @@ namespace Melmedex.Fluent.Solver.Process
             {
                 _iteration = data.Iteration;
                 _residuals.AddRange(data.Residuals);
+                _residualNames = data.ResidualNames;
                 DataFile = Path.GetFullPath(path);
             }
             Say("  iteration " + _iteration + ". Done.");
@@ -751,6 +754,11 @@ namespace Melmedex.Fluent.Solver.Process
             _caseFile = Path.GetFullPath(path);
             _caseModified = false;
             Say("Writing \"" + path + "\"... done.");
+            if (_initialized)
+            {
+                // A case written with no solution is the setup's (see Save), not a solution's.
+                RaiseWriteEvent(path, "Case");
+            }
             return _caseFile;
         }
 
@@ -763,6 +771,7 @@ namespace Melmedex.Fluent.Solver.Process
             SolverFiles.WriteData(path, CurrentData(), "Data written by the stand-in solver");
             DataFile = Path.GetFullPath(path);
             Say("Writing \"" + path + "\"... done.");
+            RaiseWriteEvent(path, "Data");
             return DataFile;
         }
 
@@ -816,6 +825,17 @@ namespace Melmedex.Fluent.Solver.Process
             }
         }
 
+        /// <summary>Tells the client that a case or data file was written, so the add-in registers it with the solution.</summary>
+        private void RaiseWriteEvent(string path, string type)
+        {
+            Events.Add(new Dictionary<string, string>
+            {
+                { "EventName", "FileEvent" }, { "name", Path.GetFullPath(path) }, { "type", type }, { "operation", "write" },
+                { "iteration", _iteration.ToString(CultureInfo.InvariantCulture) }, { "flow-time", "0" }, { "unsteady", "false" },
+                { "crank-angle", "0" }, { "time-step", "-1" },
+            });
+        }
+
         private static string ExistingFile(string path)
         {
             if (!File.Exists(path))
@@ -853,6 +873,10 @@ namespace Melmedex.Fluent.Solver.Process
         {
             get
             {
+                if (_residualNames != null)
+                {
+                    return _residualNames;
+                }
                 var names = new List<string> { "continuity", "x-velocity", "y-velocity" };
                 if (RequireMesh().Dimension == 3)
                 {
@@ -867,6 +891,7 @@ namespace Melmedex.Fluent.Solver.Process
             _initialized = false;
             _iteration = 0;
             _residuals.Clear();
+            _residualNames = null;
         }
 
         private object Initialize()
@@ -881,6 +906,7 @@ namespace Melmedex.Fluent.Solver.Process
         /// <summary>An update: iterates number-of-iterations times, from a fresh start unless resuming.</summary>
         private object Solve(bool resume)
         {
+            RefuseWithoutLicence();
             long iterations = Iterations;
             if (iterations <= 0)
             {
@@ -896,6 +922,7 @@ namespace Melmedex.Fluent.Solver.Process
 
         private object Iterate(long count)
         {
+            RefuseWithoutLicence();
             if (!_initialized)
             {
                 throw new SchemeException("the flow is not initialized");
@@ -926,6 +953,12 @@ namespace Melmedex.Fluent.Solver.Process
                 result.Add(new Pair(Symbol.Intern(names[k]), _residuals.Last()[k + 1] / Scale(k)));
             }
             return result;
+        }
+
+        /// <summary>The solver's licence check: the stand-in has no licence and nothing grants one, so it always refuses to iterate.</summary>
+        private static void RefuseWithoutLicence()
+        {
+            throw new SchemeException(LicenceMessage);
         }
 
         /// <summary>Residual k after the given number of iterations: it falls a decade every 20 + 7k iterations.</summary>

@@ -8,6 +8,7 @@
 //     error <text>                              the message failed; the text says why
 // Before the reply, the solver may write event lines for the client's application:
 //     event <name=value lines>                  for example EventName=QueryResult and result=20
+//                                               (EventName=FileEvent: a case or data file the solver wrote)
 // On start the solver writes one line before reading anything: "ok ready", or "error <text>" when
 // it cannot run (for example a missing launcher settings file), and then it ends.
 // Line breaks inside a message or a reply are written as %0A (and %0D), and % itself as %25, so

@@ -139,7 +139,11 @@ namespace Melmedex.Host
                     Console.WriteLine("  system " + system.DisplayText + " in folder " + system.UniqueSystemDirectoryName);
                     return;
                 case "Connect":
-                    Schematic.Of(project).Connect(_manager.RootContext, Container(arguments["Source"]), Container(arguments["Target"]));
+                    var asked = Schematic.Of(project).Connect(_manager.RootContext, Container(arguments["Source"]), Container(arguments["Target"]));
+                    if (asked != null)
+                    {
+                        Console.WriteLine("  " + asked.GetType().Name + " " + Format(CommandManager.Outputs(asked)));
+                    }
                     return;
                 case "Delete":
                     Schematic.Of(project).Delete(_manager.RootContext, Container(arguments["Container"]));
@@ -286,7 +290,14 @@ namespace Melmedex.Host
             {
                 return Convert.ToDouble(value).ToString("G6", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+            var text = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+            var fields = value.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance);
+            if (text == value.GetType().ToString() && fields.Length > 0)
+            {
+                // An object without a text of its own is printed by its fields.
+                return "{" + string.Join(", ", fields.Select(f => f.Name + ": " + Format(f.GetValue(value)))) + "}";
+            }
+            return text;
         }
     }
 }

@@ -332,10 +332,19 @@ namespace Melmedex.Core.Commands
             _manager.Run(this, command, null).Wait();
         }
 
-        /// <summary>Calls a method of an entity by name, with the arguments as its parameters.</summary>
+        /// <summary>Calls a method of an entity by name: the command its class declares for it ([DataEntityMethod]) with the entity and the arguments, else its own method with the arguments as its parameters.</summary>
         public object InvokeMethodAndWait(DataReference entity, string methodName, ArgumentDictionary arguments)
         {
             var target = Project.Bind<object>(entity);
+            var declared = target.GetType().GetCustomAttributes(typeof(Melmedex.Core.DataModel.DataObjects.DataEntityMethodAttribute), true)
+                .Cast<Melmedex.Core.DataModel.DataObjects.DataEntityMethodAttribute>().FirstOrDefault(m => m.Name == methodName);
+            if (declared != null)
+            {
+                var bound = new Dictionary<string, object>(arguments ?? new ArgumentDictionary());
+                bound["Entity"] = entity;
+                InvokeAsync(_manager.Create(declared.CommandType, bound)).Wait();
+                return null;
+            }
             var method = target.GetType().GetMethod(methodName);
             if (method == null)
             {

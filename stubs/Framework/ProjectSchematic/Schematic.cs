@@ -69,6 +69,7 @@ namespace Melmedex.ProjectSchematic
         private static readonly ConditionalWeakTable<Project, Schematic> Schematics = new ConditionalWeakTable<Project, Schematic>();
         private readonly Project _project;
         private readonly List<KeyValuePair<DataContainerReference, DataContainerReference>> _connections = new List<KeyValuePair<DataContainerReference, DataContainerReference>>();
+        private readonly Dictionary<KeyValuePair<DataContainerReference, DataContainerReference>, List<string>> _dataTypes = new Dictionary<KeyValuePair<DataContainerReference, DataContainerReference>, List<string>>();
         private SystemEntity _currentSystem;
 
         private Schematic(Project project)
@@ -128,15 +129,33 @@ namespace Melmedex.ProjectSchematic
             system.Components.Add(component.GetDataReference());
         }
 
-        /// <summary>Connects a source to a target and runs the target template's data-source-changed command.</summary>
-        public void Connect(IProtectedContext context, DataContainerReference source, DataContainerReference target)
+        /// <summary>Connects a source to a target with the data types the target template's can-use-transfer-data query answers
+        /// (all the source gives when it has none), runs the target template's data-source-changed command and returns the query asked.</summary>
+        public ICommandBase Connect(IProtectedContext context, DataContainerReference source, DataContainerReference target)
         {
+            var canUse = TemplateSetting(target, "CanUseTransferDataQuery") as Type;
+            var query = canUse == null ? null : Invoke(context, canUse, new Dictionary<string, object>
+            {
+                { "SourceComponentTemplate", ComponentOf(source)?.Template }, { "TargetComponentTemplate", ComponentOf(target)?.Template },
+                { "SourceSystemProperties", SystemProperties(source) }, { "TargetSystemProperties", SystemProperties(target) },
+                { "TransferDataTypes", OutputTypes(source) },
+            });
             Connect(source, target);
+            if (query != null)
+            {
+                _dataTypes[new KeyValuePair<DataContainerReference, DataContainerReference>(source, target)] = CommandManager.Outputs(query).Values.OfType<IEnumerable<string>>().Single().ToList();
+            }
             var command = TemplateSetting(target, "DataSourceListChangedCommand") as Type;
             if (command != null)
             {
                 Invoke(context, command, new Dictionary<string, object> { { "Container", target }, { "SourceContainers", Sources(target) } });
             }
+            return query;
+        }
+
+        private Dictionary<string, List<string>> SystemProperties(DataContainerReference container)
+        {
+            return new Dictionary<string, List<string>> { { "UniqueSystemDirectoryName", new List<string> { SystemDirectoryName(container) } } };
         }
 
         private object TemplateSetting(DataContainerReference container, string name)
@@ -270,13 +289,14 @@ namespace Melmedex.ProjectSchematic
             return _connections.Where(c => c.Key == source).Select(c => c.Value).ToList();
         }
 
-        /// <summary>The sources of a container by the output types of their templates (or their container type).</summary>
+        /// <summary>The sources of a container by the data types their connections carry (else the output types of their templates).</summary>
         public SourceContainerDictionary Sources(DataContainerReference target)
         {
             var sources = new Dictionary<string, List<DataContainerReference>>();
             foreach (var source in SourcesOf(target))
             {
-                foreach (var type in OutputTypes(source))
+                List<string> connected;
+                foreach (var type in _dataTypes.TryGetValue(new KeyValuePair<DataContainerReference, DataContainerReference>(source, target), out connected) ? connected : OutputTypes(source))
                 {
                     List<DataContainerReference> list;
                     if (!sources.TryGetValue(type, out list))

@@ -178,7 +178,8 @@ namespace Melmedex.Fluent.Common
 
         public static UpstreamObject GetUpstreamObject(DataReference upstreamReference, List<UpstreamObject> upstreamObjects)
         {
-            return upstreamObjects == null ? null : upstreamObjects.FirstOrDefault(u => u.UpstreamObjectReference == upstreamReference);
+            return upstreamObjects == null ? null : upstreamObjects.FirstOrDefault(u => u.UpstreamObjectReference == upstreamReference
+                || (upstreamReference != null && u.FileReference == upstreamReference));
         }
 
         public List<UpstreamObject> GetUpstreamObjectsOfType(IQueryContext context, string connectionType)
@@ -186,10 +187,28 @@ namespace Melmedex.Fluent.Common
             return (UpstreamConnectionObjects ?? new List<UpstreamObject>()).Where(u => u.ConnectionType == connectionType).ToList();
         }
 
-        /// <summary>The upstream entity a connection gives this cell, or null once it is gone.</summary>
+        /// <summary>The data a connection gives this cell: what the upstream entity's RetrieveData hands back for the key, else the entity; null once it is gone.</summary>
         public DataReference RetrieveDataFromUpstream(IProtectedContext context, DataReference upstreamReference, Guid connectionKey)
         {
-            return upstreamReference != null && upstreamReference.IsAlive ? upstreamReference : null;
+            if (upstreamReference == null || !upstreamReference.IsAlive)
+            {
+                return null;
+            }
+            var data = new Output<DataReference>();
+            return InvokeDeclared(context, upstreamReference, "RetrieveData", new ArgumentDictionary { { "ConnectionKey", connectionKey }, { "Data", data } })
+                ? data.Get() : upstreamReference;
+        }
+
+        /// <summary>Runs a data-transfer method the upstream entity declares ([DataEntityMethod]) through the host; false when it declares none.</summary>
+        private static bool InvokeDeclared(IProtectedContext context, DataReference entity, string method, ArgumentDictionary arguments)
+        {
+            if (!context.Project.Bind<object>(entity).GetType().GetCustomAttributes(typeof(DataEntityMethodAttribute), true)
+                .Cast<DataEntityMethodAttribute>().Any(m => m.Name == method))
+            {
+                return false;
+            }
+            ((IFullContext)context).InvokeMethodAndWait(entity, method, arguments);
+            return true;
         }
 
         /// <summary>The connections the given sources make, for the accepted data types; known connections keep their key and file.</summary>
@@ -207,11 +226,14 @@ namespace Melmedex.Fluent.Common
                 {
                     foreach (var entity in context.Project.GetDataReferencesByType(container, type.Key))
                     {
+                        // An entity that offers data connections hands out the connection's key.
+                        var key = new Output<Guid>();
                         connections.Add(GetUpstreamObject(entity, UpstreamConnectionObjects) ?? new UpstreamObject
                         {
                             UpstreamObjectReference = entity,
                             ConnectionType = type.Key,
-                            guid = type.Value ? Guid.NewGuid() : Guid.Empty,
+                            guid = InvokeDeclared(context, entity, "AcquireDataConnection", new ArgumentDictionary { { "ConnectionKey", key } })
+                                ? key.Get() : type.Value ? Guid.NewGuid() : Guid.Empty,
                         });
                     }
                 }

@@ -59,6 +59,8 @@ namespace Melmedex.Fluent.Solver.Process
         {
             _launcherSettings = launcherSettings;
             _console = console;
+            string mesherMode;
+            _mesherMode = launcherSettings.TryGetValue("mesher_mode", out mesherMode) && mesherMode == "1";
             DefineProcedures();
             DefineQueries();
             DefineMenu();
@@ -358,6 +360,7 @@ namespace Melmedex.Fluent.Solver.Process
             // Session.
             _procedures["wb-init-fluent-session"] = a => Told("wb-init-fluent-session", a);
             _procedures["wb-load-pre-setup-info"] = LoadPreSetupInfo;
+            _procedures["wb-load-post-setup-info"] = LoadPostSetupInfo;
             _procedures["wb-changedir"] = a => ChangeDirectory(Text(a, 0));
             _procedures["wb-set-base-name"] = a =>
             {
@@ -451,7 +454,17 @@ namespace Melmedex.Fluent.Solver.Process
                 {
                     throw new SchemeException("no update journal file has been set");
                 }
-                return EvaluateFile(_updateJournalFile);
+                // The stand-in takes the file names in the update journal from the journal's folder.
+                string directory = Directory.GetCurrentDirectory();
+                Directory.SetCurrentDirectory(Path.GetDirectoryName(_updateJournalFile));
+                try
+                {
+                    return EvaluateFile(_updateJournalFile);
+                }
+                finally
+                {
+                    Directory.SetCurrentDirectory(directory);
+                }
             };
             _procedures["wb-save"] = a => Save();
             _procedures["wb-checkpoint"] = a => Save();
@@ -472,7 +485,7 @@ namespace Melmedex.Fluent.Solver.Process
                 return true;
             };
             _procedures["wb-check-setup"] = a => _mesh != null && Iterations > 0;
-            _procedures["wb-send-mesh-data"] = a => CaseInfo();
+            _procedures["wb-send-mesh-data"] = a => SendMeshData();
             _procedures["wb-send-initial-setup-case-info-if-needed"] = a => _mesh == null ? (object)false : CaseInfo();
         }
 
@@ -523,6 +536,24 @@ namespace Melmedex.Fluent.Solver.Process
             if (!string.IsNullOrEmpty(workDirectory))
             {
                 ChangeDirectory(workDirectory);
+            }
+            return true;
+        }
+
+        /// <summary>The settings after a read; with check-grid the loaded mesh is checked and its counts go to the client.</summary>
+        private object LoadPostSetupInfo(List<object> arguments)
+        {
+            Told("wb-load-post-setup-info", arguments);
+            if (true.Equals(Lookup(Argument(arguments, 0), "check-grid")) && _mesh != null)
+            {
+                CheckGrid();
+                Events.Add(new Dictionary<string, string>
+                {
+                    { "EventName", "GridCheck" },
+                    { "Global-CellCount", _mesh.Cells.ToString(CultureInfo.InvariantCulture) },
+                    { "Global-FaceCount", _mesh.Faces.ToString(CultureInfo.InvariantCulture) },
+                    { "Global-NodeCount", _mesh.Nodes.ToString(CultureInfo.InvariantCulture) },
+                });
             }
             return true;
         }
@@ -952,6 +983,20 @@ namespace Melmedex.Fluent.Solver.Process
                 Residuals = _residuals,
                 Scales = names.Select((n, k) => Scale(k)).ToArray(),
             };
+        }
+
+        /// <summary>A mesher writes the mesh it holds and tells the client its file, then that its output is generated.</summary>
+        private object SendMeshData()
+        {
+            if (_mesherMode)
+            {
+                string path = Path.GetFullPath(BaseName + ".msh");
+                SolverFiles.WriteCase(path, RequireMesh(), null, "Mesh written by the stand-in mesher");
+                Say("Writing \"" + path + "\"... done.");
+                Events.Add(new Dictionary<string, string> { { "EventName", "TGridContainerInfo" }, { "Event", "MeshGenerated" }, { "file-name", path } });
+                Events.Add(new Dictionary<string, string> { { "EventName", "TGridContainerInfo" }, { "Event", "OutputGenerated" } });
+            }
+            return CaseInfo();
         }
 
         private object CheckGrid()

@@ -1,8 +1,8 @@
-// Stand-in for the flow solver's file formats: the mesh, case, data, residual-monitor and
-// surface-to-surface files the stand-in solver reads and writes. They are small text files in the
-// section layout the add-in's FluentFileScanner and FluentDataFileScanner read: each section is a
-// list (id ...), where id 0 is a comment, 2 the dimension, 10/12/13 the node/cell/face counts,
-// 33 the grid size, 37 the case variables and 301 a residual history. Not the real formats.
+// Stand-in for the flow solver's file formats: the mesh, case, data and surface-to-surface files
+// the stand-in solver reads and writes. They are small text files in the section layout the
+// add-in's FluentFileScanner and FluentDataFileScanner read: each section is a list (id ...),
+// where id 0 is a comment, 2 the dimension, 10/12/13 the node/cell/face counts, 33 the grid size,
+// 37 the case variables and 301 a residual history. Not the real formats.
 //
 // Mesh (name.msh, or .msh.gz):
 //     (0 "block mesh")
@@ -16,8 +16,6 @@
 //     (0 "...") (33 (cells faces nodes))
 //     (37 ((flow-iteration 20) (run-number 1) (residual-names ("continuity" ...))))
 //     (301 (0 n n 0) (1 r1 s1 ... rn sn  2 ...))   per iteration: iteration, then residual and scale
-// Residual monitor (SolutionMonitor.gz): the variable list ((continuity (type . residual)
-// (index . 0)) ...) followed by the same 301 section; the add-in plots residual/scale.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -195,20 +193,6 @@ namespace Melmedex.Fluent.Solver.Process
             text.AppendLine("(run-number " + data.RunNumber + ")");
             text.AppendLine("(residual-names " + SchemeText.Write(data.ResidualNames.Cast<object>().ToList()) + ")");
             text.AppendLine("))");
-            AppendResiduals(text, data);
-            WriteText(path, text.ToString());
-        }
-
-        /// <summary>Writes the residual history where the add-in reads it for its charts.</summary>
-        public static void WriteMonitor(string path, DataContent data)
-        {
-            var text = new StringBuilder("(");
-            for (int i = 0; i < data.ResidualNames.Count; i++)
-            {
-                text.Append("(" + data.ResidualNames[i] + " (type . residual) (index . " + i + "))");
-                text.Append(i + 1 < data.ResidualNames.Count ? " " : ")");
-            }
-            text.AppendLine();
             AppendResiduals(text, data);
             WriteText(path, text.ToString());
         }

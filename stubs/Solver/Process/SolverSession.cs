@@ -20,7 +20,6 @@ namespace Melmedex.Fluent.Solver.Process
         public readonly List<Dictionary<string, string>> Events = new List<Dictionary<string, string>>();
 
         private const string DefaultBaseName = "case";
-        private const string MonitorFileName = "SolutionMonitor.gz";
         private const string InputParametersVariable = "parameters/input-parameters";
         private const string IterationsVariable = "number-of-iterations";
         private const string LicenceMessage = "CFD Solver license not available.";
@@ -479,7 +478,7 @@ namespace Melmedex.Fluent.Solver.Process
 
             // Solution.
             _procedures["wb-init-flow"] = a => Initialize();
-            _procedures["wb-update-solution"] = a => Solve(Flag(a, 0));
+            _procedures["wb-update-solution"] = a => RefuseWithoutLicence();
             _procedures["wb-grid-check"] = a => CheckGrid();
             _procedures["wb-check-mesh-compatibility"] = a =>
             {
@@ -508,7 +507,7 @@ namespace Melmedex.Fluent.Solver.Process
             _menu["/file/start-transcript"] = a => StartTranscript(Text(a, 0), false);
             _menu["/file/stop-transcript"] = a => StopTranscript();
             _menu["/solve/initialize/initialize-flow"] = a => Initialize();
-            _menu["/solve/iterate"] = a => Iterate(Whole(Argument(a, 0)));
+            _menu["/solve/iterate"] = a => RefuseWithoutLicence();
             _menu["/exit"] = a =>
             {
                 ExitRequested = true;
@@ -934,71 +933,13 @@ namespace Melmedex.Fluent.Solver.Process
             return true;
         }
 
-        /// <summary>An update: iterates number-of-iterations times, from a fresh start unless resuming.</summary>
-        private object Solve(bool resume)
-        {
-            RefuseWithoutLicence();
-            long iterations = Iterations;
-            if (iterations <= 0)
-            {
-                throw new SchemeException("the number of iterations is not set (" + IterationsVariable + ")");
-            }
-            if (!_initialized || !(resume || _continueCalculation))
-            {
-                Initialize();
-            }
-            _continueCalculation = false;
-            return Iterate(iterations);
-        }
-
-        private object Iterate(long count)
-        {
-            RefuseWithoutLicence();
-            if (!_initialized)
-            {
-                throw new SchemeException("the flow is not initialized");
-            }
-            if (count <= 0)
-            {
-                throw new SchemeException("the number of iterations must be positive");
-            }
-            List<string> names = ResidualNames;
-            Say("  iter  " + string.Join("  ", names));
-            for (long i = 0; i < count; i++)
-            {
-                _iteration++;
-                var row = new double[names.Count + 1];
-                row[0] = _iteration;
-                for (int k = 0; k < names.Count; k++)
-                {
-                    row[k + 1] = Residual(k, _iteration);
-                }
-                _residuals.Add(row);
-                Say(string.Format(CultureInfo.InvariantCulture, "  {0,4}  {1}", _iteration,
-                    string.Join("  ", row.Skip(1).Select((r, k) => (r / Scale(k)).ToString("0.0000e+00", CultureInfo.InvariantCulture)))));
-            }
-            SolverFiles.WriteMonitor(MonitorFileName, CurrentData());
-            var result = new List<object> { new Pair(Symbol.Intern("iteration"), _iteration) };
-            for (int k = 0; k < names.Count; k++)
-            {
-                result.Add(new Pair(Symbol.Intern(names[k]), _residuals.Last()[k + 1] / Scale(k)));
-            }
-            return result;
-        }
-
         /// <summary>The solver's licence check: the stand-in has no licence and nothing grants one, so it always refuses to iterate.</summary>
-        private static void RefuseWithoutLicence()
+        private static object RefuseWithoutLicence()
         {
             throw new SchemeException(LicenceMessage);
         }
 
-        /// <summary>Residual k after the given number of iterations: it falls a decade every 20 + 7k iterations.</summary>
-        private static double Residual(int k, long iteration)
-        {
-            return Scale(k) * Math.Pow(10.0, -(iteration - 1) / (20.0 + 7.0 * k));
-        }
-
-        /// <summary>The residual of the first iteration, by which the charts scale.</summary>
+        /// <summary>The scale of residual k, written with the residual history of the data.</summary>
         private static double Scale(int k)
         {
             return 0.5 + 0.1 * k;

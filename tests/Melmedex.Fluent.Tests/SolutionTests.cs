@@ -39,6 +39,27 @@ namespace Melmedex.Fluent.Tests
         }
 
         [Fact]
+        public void SavingALoadedSavedSolutionKeepsTheEarlierPointsFilesAndEachReplyInStep()
+        {
+            using (var session = new Session())
+            {
+                session.CreateFluentSystem();
+                session.Run("Import", "SetupContainer=Setup", "FilePath=" + Samples.Case(session, 2, 5), "FileType=Case");
+                session.Run("UpdateSetup", "Container=Setup");
+                session.Run("ImportFinalData", "Container=Solution", "FilePath=" + Samples.Write(session, "final.dat", "(33 (8 22 15))\n(37 ((flow-iteration 1) (run-number 1) (residual-names (\"continuity\"))))\n"));
+                session.Run("Edit", "Container=Setup", "Interactive=false");
+                session.Run("LoadSavedSolution", "Solution=Solution", "IterationNumber=1");
+                session.Run("GetResults", "SolutionContainer=Solution");
+                var registered = session.Project.FileManager.RegisteredFiles.Select(f => f.Location).ToList();
+                Assert.Contains(registered, l => l.EndsWith("Fluent/final.dat"));
+                Assert.Contains(session.Project.FileManager.GetFilesForContainer(session.Container("Solution")), f => ((string)session.Project.GetProperty(f, "Location")).EndsWith("plate-1-00001.dat.gz"));
+                Assert.Throws<CortexCommandFailedException>(() => session.Run("StartSolutionUpdate", "Container=Solution", "Resume=false"));
+                Assert.Contains("(iteration . 1)", (string)session.Run("SendFluentQuery", "Container=Setup", "Query=wb-case-info", "ArgString=", "AsyncExecution=false")["Result"]);
+                session.Run("Exit", "Container=Setup");
+            }
+        }
+
+        [Fact]
         public void ImportedFinalDataIsAFinishedSolutionThatCanBeMarkedAndCleaned()
         {
             using (var session = new Session())

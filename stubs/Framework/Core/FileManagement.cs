@@ -51,6 +51,9 @@ namespace Melmedex.Core.FileManagement
         public List<DataReference> Dependencies { get; set; }
         public bool Deletable { get; set; }
         public bool SkipForDesignPointDuplication { get; set; }
+
+        /// <summary>How many registrations hold the file; it leaves the project when the last is undone.</summary>
+        public long ReferenceCount { get; set; }
     }
 
     /// <summary>The project's folders and its registered files.</summary>
@@ -180,15 +183,17 @@ namespace Melmedex.Core.FileManagement
             return file == null ? null : file.GetDataReference();
         }
 
-        /// <summary>Registers a file (once) with the project and returns its reference.</summary>
+        /// <summary>Registers a file with the project and returns its reference; a file registered again counts one more reference.</summary>
         public DataReference RegisterFile(string path, DataReference fileType)
         {
             var existing = FindRegisteredFile(path);
             if (existing != null)
             {
+                var entity = _project.Bind<FileReferenceEntity>(existing);
+                entity.ReferenceCount++;
                 if (fileType != null)
                 {
-                    _project.Bind<FileReferenceEntity>(existing).FileType = fileType;
+                    entity.FileType = fileType;
                 }
                 return existing;
             }
@@ -197,15 +202,20 @@ namespace Melmedex.Core.FileManagement
             {
                 Location = full,
                 FileType = fileType ?? FindFileType(full),
+                ReferenceCount = 1,
             };
             return file.GetDataReference();
         }
 
-        /// <summary>Removes a file from the project, and from disk when asked and the file lies in the project folder.</summary>
+        /// <summary>Takes one reference from a file; with the last, removes it from the project, and from disk when asked and the file lies in the project folder.</summary>
         public void UnregisterFile(DataReference file, bool deleteFromDisk)
         {
             var entity = _project.TryBind<FileReferenceEntity>(file);
             if (entity == null)
+            {
+                return;
+            }
+            if (--entity.ReferenceCount > 0)
             {
                 return;
             }

@@ -191,7 +191,8 @@ namespace Melmedex.ProjectSchematic
             }
             foreach (var file in files.Where(f => f.IsAlive))
             {
-                if (!_project.FileManager.DisassociateFile(file, container))
+                // A file no other container uses goes with all its registrations.
+                while (!_project.FileManager.DisassociateFile(file, container) && file.IsAlive)
                 {
                     _project.FileManager.UnregisterFile(file, true);
                 }

@@ -30,6 +30,7 @@ namespace Melmedex.Fluent.Cortex
         private readonly object _exchangeLock = new object();
         private readonly object _applicationLock = new object();
         private readonly Queue<string> _errorTail = new Queue<string>();
+        private readonly List<Dictionary<string, string>> _events = new List<Dictionary<string, string>>();
 
         private System.Diagnostics.Process _process;
         private StreamWriter _input;
@@ -382,6 +383,7 @@ namespace Melmedex.Fluent.Cortex
                 _input = input;
                 _output = process.StandardOutput;
                 _pendingReplies = 0;
+                _events.Clear();
             }
         }
 
@@ -437,6 +439,7 @@ namespace Melmedex.Fluent.Cortex
                 if (_process != null)
                 {
                     ReadPendingReplies();
+                    HandleEvents();
                 }
             }
         }
@@ -473,6 +476,7 @@ namespace Melmedex.Fluent.Cortex
                 string status;
                 string reply;
                 Wire.Split(ReadLine(), out status, out reply);
+                HandleEvents();
                 if (status != Wire.Ok)
                 {
                     throw new CortexCommandFailedException(errorMessage, reply, details);
@@ -543,7 +547,22 @@ namespace Melmedex.Fluent.Cortex
             Wire.Split(line, out status, out values);
             if (status == Wire.Event)
             {
-                var eventInfo = values.Split('\n').Select(v => v.Split(new[] { '=' }, 2)).ToDictionary(v => v[0], v => v.Length > 1 ? v[1] : string.Empty);
+                _events.Add(values.Split('\n').Select(v => v.Split(new[] { '=' }, 2)).ToDictionary(v => v[0], v => v.Length > 1 ? v[1] : string.Empty));
+                return ReadLine();
+            }
+            return line;
+        }
+
+        /// <summary>
+        /// Handles the events read while a reply was awaited, once that reply has been read: a
+        /// handler may send messages of its own, and a failing one leaves no reply unread.
+        /// </summary>
+        private void HandleEvents()
+        {
+            var events = _events.ToList();
+            _events.Clear();
+            foreach (var eventInfo in events)
+            {
                 if (eventInfo.ContainsKey("EventName") && eventInfo["EventName"] == "FileEvent")
                 {
                     _app?.HandleFileOperation(eventInfo, CurrentContext.AsWriteContext);
@@ -552,9 +571,7 @@ namespace Melmedex.Fluent.Cortex
                 {
                     _app?.HandleEvent(eventInfo, CurrentContext.AsWriteContext);
                 }
-                return ReadLine();
             }
-            return line;
         }
 
         private void ReadPendingReplies()

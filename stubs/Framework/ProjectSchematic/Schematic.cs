@@ -191,10 +191,13 @@ namespace Melmedex.ProjectSchematic
             }
             foreach (var file in files.Where(f => f.IsAlive))
             {
-                // A file no other container uses goes with all its registrations.
-                while (!_project.FileManager.DisassociateFile(file, container) && file.IsAlive)
+                if (!_project.FileManager.DisassociateFile(file, container))
                 {
-                    _project.FileManager.UnregisterFile(file, true);
+                    // A file no other container uses goes with all its registrations.
+                    while (file.IsAlive)
+                    {
+                        _project.FileManager.UnregisterFile(file, true);
+                    }
                 }
             }
             _connections.RemoveAll(c => c.Key == container || c.Value == container);

@@ -122,8 +122,10 @@ namespace Melmedex.Fluent.Commands
                             xmldoc.XmlResolver = null;
                             int i = 0;
                             string tempString = null;
-                            FileStream fs = new FileStream(reportFilename, FileMode.Open, FileAccess.Read);
-                            xmldoc.Load(fs);
+                            using (FileStream fs = new FileStream(reportFilename, FileMode.Open, FileAccess.Read))
+                            {
+                                xmldoc.Load(fs);
+                            }
 
                             // Three line breaks separate each entry of text from the next.
                             tempString += "\n" + "\n" + "\n";
@@ -134,9 +136,13 @@ namespace Melmedex.Fluent.Commands
                             // Collect the text of every element below the root
                             for (i = 1; i <= text.Count - 1; i++)
                             {            
-                                        // This reads only each element's first child node, so an
-                                        // element with no children throws here.
-                                        tempString += text[i].ChildNodes.Item(0).InnerText.Trim();
+                                        // This reads only each element's first child node; an
+                                        // element with no children adds no text.
+                                        XmlNode firstChild = text[i].ChildNodes.Item(0);
+                                        if (firstChild != null)
+                                        {
+                                            tempString += firstChild.InnerText.Trim();
+                                        }
                                         tempString += "\n" + "\n" + "\n";                   
                             }
 

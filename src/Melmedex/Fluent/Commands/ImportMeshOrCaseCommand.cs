@@ -88,8 +88,8 @@ namespace Melmedex.Fluent.Commands
 					// Both lookups take the first component, so the container and the upstream
 					// container must each own at least one; an empty list throws, and the catch
 					// leaves the setup without the upstream link.
-					upstreamSrcRef = GetComponentsForContainerQuery.InvokeAndWait(context, container, false)[0];
-					selfRef = GetComponentsForContainerQuery.InvokeAndWait(context, upstreamContainerRef, false)[0];
+					upstreamSrcRef = GetComponentsForContainerQuery.InvokeAndWait(context, upstreamContainerRef, false)[0];
+					selfRef = GetComponentsForContainerQuery.InvokeAndWait(context, container, false)[0];
 
 					// Input is marked as provided internally before the heat loss source is
 					// re-added, so the setup no longer waits on a schematic upstream cell for its

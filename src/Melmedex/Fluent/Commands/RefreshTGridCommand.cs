@@ -38,9 +38,9 @@ namespace Melmedex.Fluent.Commands
             // taken.
             var state = GetContainerState.InvokeAndWait(Container);
 
-            // Only an up-to-date mesh cell is pushed to the solver; any other state returns
-            // without locking or refreshing.
-            if(state != State.UpToDate)
+            // An up-to-date mesh cell needs no refresh, so it returns without locking or
+            // refreshing.
+            if(state == State.UpToDate)
                 return;
 
             //Lock fluent if its window is open
@@ -52,8 +52,16 @@ namespace Melmedex.Fluent.Commands
                 // Any cell type other than 0 means the solver is not in meshing mode, so it is
                 // switched to the mesher before the refresh. The message is sent while the lock is
                 // held.
-                if(setupObject.GetCommunicator(context).GetCellType() !=0)
-                    setupObject.GetCommunicator(context).SendSchemeMessage("(switch-to-mesher)");
+                try
+                {
+                    if(setupObject.GetCommunicator(context).GetCellType() !=0)
+                        setupObject.GetCommunicator(context).SendSchemeMessage("(switch-to-mesher)");
+                }
+                catch
+                {
+                    setupObject.GetCommunicator(context).UnlockApplication();
+                    throw;
+                }
             }
 
             try

@@ -19,6 +19,7 @@ namespace Melmedex.Fluent.Tests
                 session.Run("Import", "SetupContainer=Setup", "FilePath=" + Samples.Case(session, 3, 5), "FileType=Case");
                 session.Run("UpdateSetup", "Container=Setup");
                 Assert.Throws<CortexCommException>(() => session.Run("UpdateSolution", "Container=Solution"));
+                Assert.Throws<CortexCommException>(() => session.Run("ResumeSolution", "SolutionContainer=Solution"));
                 Assert.NotEqual(SolutionStatus.Finished, session.Project.GetProperty(session.Entity("Solution", "FluentSolutionProperties"), "solutionStatus"));
             }
         }

@@ -64,12 +64,13 @@ namespace Melmedex.Fluent.Commands
 							monitor.CanInterrupt = false;
 							monitor.CanAbort = true;
 							UpdateComponentCommand.InvokeAsync(context, monitor, fluentComponents[0], false, true).WaitForSuspendOrComplete(new ResumeWithinGuiOperation(), -1, false);
-							break;
+							return;
 						}
 					}
 					switch (solutionSettings.UpdateOption)
 					{
 						case JobRunMode.Background:
+						default:
 						{
 							Resume(context, this.SolutionContainer, false);
 							return;

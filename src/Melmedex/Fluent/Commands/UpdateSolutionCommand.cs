@@ -98,7 +98,7 @@ namespace Melmedex.Fluent.Commands
                         var starter = new Addins.Infrastructure.Solving.SolverTaskObjects.SolverTaskUpdateStarter(new FluentSolverTaskCreator(solution));
                         var updatestate = starter.StartUpdate(solution, entity, UpdateOptions);
 
-                        UpdateState.Set(updatestate);
+                        Output.SetIfNotNull(UpdateState, updatestate);
                     }
                 }
             }

@@ -33,11 +33,10 @@ namespace Melmedex.Fluent.Data
 
         if (ft != value.GetType())
         {
-          if (ft.IsPrimitive)
+          if (ft.IsPrimitive || ft == typeof(decimal))
           {
-            // A float field is also given a double here, so SetValue throws for float fields and
-            // the error path runs.
-            if (ft == typeof(double) || ft == typeof(float))
+            // A float field is converted to float by the general branch below.
+            if (ft == typeof(double))
             {
               value = Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -287,16 +287,16 @@ namespace Melmedex.Fluent.Data
         }
 
         /// <summary>
-        /// Skips at most one comment line, with whitespace on both sides. Two comment lines in a
-        /// row need another call.
+        /// Skips any run of comment lines, with whitespace on both sides.
         /// </summary>
         static void ReadComment(TextReader reader)
         {
             SkipWhiteSpace(reader);
 
-            if (reader.Peek() == '#')
+            while (reader.Peek() == '#')
             {
                 reader.ReadLine();
+                SkipWhiteSpace(reader);
             }
 
             SkipWhiteSpace(reader);

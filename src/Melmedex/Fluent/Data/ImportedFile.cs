@@ -147,9 +147,9 @@ namespace Melmedex.Fluent.Data
                     existingFile = (string)context.Project.GetProperty(meshFile, "Location");
                 }
                 FileInfo existingFileInfo = Utilities.GetFileInfo(existingFile);
-                // The two files are compared as FileInfo objects, and fileInfo cannot be null here
+                // The two files are compared by their full paths, and fileInfo cannot be null here
                 // or this call throws.
-                if (fileInfo.Equals(existingFileInfo) == true)
+                if (existingFileInfo != null && string.Equals(fileInfo.FullName, existingFileInfo.FullName, System.StringComparison.OrdinalIgnoreCase))
                 {
                     // same file, donot re-register, fix for Defect 518580
                     return newFileInfo;

@@ -435,11 +435,12 @@ namespace Melmedex.Fluent.Data
             catch (Exception e)
             {
                 // Other failures stop the solver only when it was started internally, and
-                // _communicator is not cleared on this path.
+                // _communicator is then cleared so a later launch is not blocked.
                 if (startedInternally)
                 {
                     StopFluent(context);
                 }
+                _communicator = null;
                 throw new CortexCommException(Message.Format("The FLUENT application failed to initialize."), e);
             }
         }
@@ -469,13 +470,14 @@ namespace Melmedex.Fluent.Data
             }
             catch (CortexUserReadableException)
             {
-                // Only user-readable failures clear the communicator; other failures leave it set
-                // and are wrapped.
+                // User-readable failures clear the communicator and are rethrown; other failures
+                // also clear it and are wrapped.
                 _communicator = null;
                 throw;
             }
             catch (Exception e)
             {
+                _communicator = null;
                 throw new CortexCommException(Message.Format("The FLUENT Addin failed to update solution from pending run."), e);
             }
         }
@@ -708,8 +710,8 @@ namespace Melmedex.Fluent.Data
                                 if (uObj.FileReference != null)
                                 {
                                     DataReference upstreamDataRef = RetrieveDataFromUpstream(context, uObj.UpstreamObjectReference, uObj.guid);
-                                    // This throws when RetrieveDataFromUpstream returns null.
-                                    if (upstreamDataRef.Name == "FluentMesh")
+                                    // A connection that retrieves no data is skipped.
+                                    if (upstreamDataRef != null && upstreamDataRef.Name == "FluentMesh")
                                     {
                                         caseFileReferences.Add(uObj.FileReference);
                                     }

@@ -145,7 +145,7 @@ namespace Melmedex.Fluent.Data
 				// solution state alone.
 				if(oldModelBCFileRef == null && solnStatus == SolutionStatus.Finished)
 				{
-					using (context.ContainerReadLock(solution.Container.ContainerReference))
+					using (context.ContainerWriteLock(solution.Container.ContainerReference))
 					{
 						solution.Container.SignalRefreshed();
 						solution.Container.SignalOutputsGenerated();

@@ -550,9 +550,9 @@ namespace Melmedex.Fluent.Data
                         else
                         {
                            DataReference tempFileRef = RetrieveDataFromUpstream(context, curObj.UpstreamObjectReference, curObj.guid);
-                           // RetrieveDataFromUpstream's result is used without a null check. A
-                           // null result here throws.
-                           if(tempFileRef.Name == "FluentMesh")
+                           // RetrieveDataFromUpstream may return null; such a connection is
+                           // skipped.
+                           if(tempFileRef != null && tempFileRef.Name == "FluentMesh")
                               RegisterMeshReferenceWithContainerOnFileDuplication(context, curObj.FileReference, fileType, oldSystemId, newWorkDir);
                         }
                      }

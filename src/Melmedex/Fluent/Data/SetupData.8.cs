@@ -730,6 +730,11 @@ namespace Melmedex.Fluent.Data
             {
                 CommonUtilities.PublishStandardError(typeof(Addin).ToString(), eventInfo["Message"], eventInfo["Message"]);
                 this.SetErrorMessage(eventInfo["Message"]);
+                using (context.ContainerWriteLock(Container.ContainerReference))
+                {
+                    IsEventFromApplication = false;
+                }
+
                 // The message is stored and published before throwing, so it stays available
                 // through GetErrorMessage after the throw.
                 throw new UserReadableFailureException(eventInfo["Message"]);
@@ -866,8 +871,8 @@ namespace Melmedex.Fluent.Data
             }
             else if (eventName == "ReloadSetting")
             {
-                // When no model info file is registered, fileRef is set to the source path, so the
-                // copy targets the same path it reads from.
+                // When no model info file is registered, fileRef is set to the source path, so no
+                // copy is made.
                 string fileRef = getModelInfoFileName(context);
                 string filePath = eventInfo["file-name"];
                 if (fileRef == null)
@@ -876,7 +881,10 @@ namespace Melmedex.Fluent.Data
                 }
 
                 // The copy overwrites the existing model info file.
-                File.Copy(filePath, fileRef, true);
+                if (fileRef != filePath)
+                {
+                    File.Copy(filePath, fileRef, true);
+                }
             }
             else if (eventName == "UnregisterFile")
             {

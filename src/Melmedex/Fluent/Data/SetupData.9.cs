@@ -360,15 +360,14 @@ namespace Melmedex.Fluent.Data
                 if (isModelInfoCompatible != UserData.ModelInfoCompatible)
                 {
                     // The computed flag is stored only when working in the base design point
-                    // directory. Other design points store the inverse of the raw compatibility
-                    // flag.
+                    // directory. Other design points store the raw compatibility flag.
                     if (context.Project.FileManager.DesignPointWorkDirectoryName == context.Project.FileManager.BaseDesignPointDirectoryName)
                     {
                         SetProperty("ModelInfoCompatible", isModelInfoCompatible);
                     }
                     else
                     {
-                        SetProperty("ModelInfoCompatible", !isCompatible);
+                        SetProperty("ModelInfoCompatible", isCompatible);
                     }
                 }
             }

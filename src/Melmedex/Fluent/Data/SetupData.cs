@@ -645,10 +645,10 @@ namespace Melmedex.Fluent.Data
                                 else
                                 {
                                     // For connections that are not of type "FluentMesh", the data
-                                    // retrieved from upstream decides whether the file is a mesh.
-                                    // The code uses the result without a null check.
+                                    // retrieved from upstream decides whether the file is a mesh;
+                                    // a connection that retrieves none is skipped.
                                     DataReference dr = this.RetrieveDataFromUpstream(context, upstrObj.UpstreamObjectReference, upstrObj.guid);
-                                    if (dr.Name == "FluentMesh")
+                                    if (dr != null && dr.Name == "FluentMesh")
                                         c.Add(upstrObj.FileReference);
                                 }
                             }
@@ -778,8 +778,10 @@ namespace Melmedex.Fluent.Data
                     // Deletes the directory two levels above the last UDF library file's folder,
                     // recursively. Example: a library at <work>/udf/lib/x/libudf.so gives folder
                     // <work>/udf/lib/x, and the parent steps delete <work>/udf with everything
-                    // under it. Only the last Udflib entry seen sets the folder.
-                    Directory.Delete(folder, true);
+                    // under it. Only the last Udflib entry seen sets the folder, and only a folder
+                    // inside the working directory is deleted.
+                    if (folder.StartsWith(dir, StringComparison.Ordinal) && folder != dir)
+                        Directory.Delete(folder, true);
                 }
 
                 using (context.ContainerWriteLock(this.Container.ContainerReference))

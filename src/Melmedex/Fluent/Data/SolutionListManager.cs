@@ -324,8 +324,9 @@ namespace Melmedex.Fluent.Data
 
                 //if this is frozen design point, then we will have atleast one current datafile and case file,
                 //of which datafile has to be skipped.
-                if (!String.IsNullOrEmpty(GetCurrentDataFile(context)))
-                    filesToSkipForDesignPointDuplication.Remove(GetCurrentDataFile(context));
+                string currentDataFileName = GetCurrentDataFile(context);
+                if (!String.IsNullOrEmpty(currentDataFileName))
+                    filesToSkipForDesignPointDuplication.RemoveAll(f => f == currentDataFileName);
 
                 //Incase of CoSimulation component we need to preserve the input case file
                 if (dataConnections != null && dataConnections.ContainsKey("FluentCase") && !String.IsNullOrEmpty(GetCurrentCaseFile(context)))

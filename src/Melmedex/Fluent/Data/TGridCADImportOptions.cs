@@ -57,14 +57,13 @@ namespace Melmedex.Fluent.Data
         /// </summary>
         public static TGridCADImportOptions GetTGridImpOptDataObjByRef(IFullContext context, DataObjectContainer Container, DataReference dref)
         {
-            // Returns the first options object whose SourceReference is the same instance as dref;
-            // a reference equal in value but a different instance does not match. Returns null
-            // when nothing matches.
+            // Returns the first options object whose SourceReference equals dref in value; the
+            // two need not be the same instance. Returns null when nothing matches.
             foreach (TGridCADImportOptions eachTGImportOpts in Container.GetDataObjectsByType(EntityName))
             {
-                // ReferenceEquals treats two null references as equal, so a null dref can match an
+                // object.Equals treats two null references as equal, so a null dref can match an
                 // options object that has no source set yet.
-                if (ReferenceEquals(eachTGImportOpts.SourceReference, dref))
+                if (object.Equals(eachTGImportOpts.SourceReference, dref))
                 {
                     return eachTGImportOpts;
                 }

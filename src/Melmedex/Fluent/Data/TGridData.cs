@@ -340,7 +340,7 @@ namespace Melmedex.Fluent.Data
                 // without units.
                 double val = q.Value;
                 string param = (string) GetEntityPropertyQuery.InvokeAndWait(context, paramReference, "ParameterName");
-                inputStr += "(" + param + " (value . " + val + ") )";
+                inputStr += "(" + param + " (value . " + val.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") )";
             }
 
             // With no parameters, no message is sent at all.

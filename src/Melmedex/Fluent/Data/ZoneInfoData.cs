@@ -687,6 +687,8 @@ namespace Melmedex.Fluent.Data
       _surfaceMonitors = null;
       ClearFile(context, _volumeMonitors, true, deleteFile);
       _volumeMonitors = null;
+      ClearFile(context, _reportDefFiles, true, deleteFile);
+      _reportDefFiles = null;
       ClearFile(context, _particleInjections, true, deleteFile);
       _particleInjections = null;
       

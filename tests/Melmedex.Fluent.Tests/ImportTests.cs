@@ -23,6 +23,17 @@ namespace Melmedex.Fluent.Tests
         }
 
         [Fact]
+        public void CaseSetAsTheImportedFileGivesTheSetupItsDimension()
+        {
+            using (var session = new Session())
+            {
+                session.CreateFluentSystem();
+                session.Run("SetImportedFile", "SetupContainer=Setup", "FilePath=" + Samples.Case(session, 2, 20), "UseModelInfo=true", "CopyLocal=false");
+                Assert.Equal(CaseDimension.TwoD, session.Project.GetProperty(session.Entity("Setup", "FluentLauncherSettings"), "Dimension"));
+            }
+        }
+
+        [Fact]
         public void CaseWithoutIterationsLeavesTheSetupNotSpecified()
         {
             using (var session = new Session())

@@ -261,7 +261,7 @@ namespace Melmedex.Fluent
                 // query per registered type.
                 foreach (string s in kv.Value.GetExtensions(context))
                 {
-                    if (s.Contains(ext))
+                    if (s.Contains(ext) || ("." + s.TrimStart('.') + ".").Contains(ext + "."))
                     {
                         return kv.Key;
                     }

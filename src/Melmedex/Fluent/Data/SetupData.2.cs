@@ -299,9 +299,9 @@ namespace Melmedex.Fluent.Data
                                         upstreamMesh, "Location");
                                     FileType meshfileType = FileType.Mesh;
                                     meshfileType = FileTypeManager.Instance.GetFileType(context, meshFileName);
-                                    // Case files and files of unknown type are scanned for their
-                                    // dimension; for example, a 2D case gives dimension 2.
-                                    if (meshfileType == FileType.Unknown || meshfileType == FileType.Case)
+                                    // Mesh and case files and files of unknown type are scanned for
+                                    // their dimension; for example, a 2D case gives dimension 2.
+                                    if (meshfileType == FileType.Unknown || meshfileType == FileType.Mesh || meshfileType == FileType.Case)
                                     {
                                         CaseDimension dim = new FluentFileScanner(meshFileName).Dimension;
                                         dimension = dim == CaseDimension.TwoD ? 2 : 3;

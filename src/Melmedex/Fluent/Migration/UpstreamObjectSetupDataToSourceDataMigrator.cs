@@ -129,12 +129,15 @@ namespace Melmedex.Fluent.Migration
                 && upstreamObject.guid != Guid.Empty)
             {
               var dataFileReference = setupData.RetrieveDataFromUpstream(context, upstreamObject.UpstreamObjectReference, upstreamObject.guid);
-              // Assumes the upstream lookup returns a reference, because Name is read from it
-              // next.
-              upstreamObject.FileReference = GetEntityPropertyQuery.InvokeAndWait(context, dataFileReference, "TransferFile");
-              if (upstreamObject.ConnectionType == null)
+              // The transfer file and connection type are read only when the upstream lookup
+              // returns a reference.
+              if (dataFileReference != null)
               {
-                upstreamObject.ConnectionType = dataFileReference.Name;
+                upstreamObject.FileReference = GetEntityPropertyQuery.InvokeAndWait(context, dataFileReference, "TransferFile");
+                if (upstreamObject.ConnectionType == null)
+                {
+                  upstreamObject.ConnectionType = dataFileReference.Name;
+                }
               }
             }
 

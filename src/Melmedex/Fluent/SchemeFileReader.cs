@@ -400,12 +400,14 @@ namespace Melmedex.Fluent
                 if (!Char.IsDigit(c))
                 {
                     // A character is accepted into the number in these cases: a '-' at the very
-                    // start, the first '.', or the first e/E/d/D. Whitespace or a paren ends the
-                    // token. Any other character marks the token as text, and the raw text is
-                    // returned.
+                    // start, the first '.', the first e/E/d/D, or a '+' or '-' right after it.
+                    // Whitespace or a paren ends the token. Any other character marks the token
+                    // as text, and the raw text is returned.
                     if ((strBuilder.Length != 0 || c != '-') &&
                     !((!decimalPoint) && c == '.') &&
-                        !(!flag && (c == 'e' || c == 'E' || c == 'd' || c == 'D')))
+                        !(!flag && (c == 'e' || c == 'E' || c == 'd' || c == 'D')) &&
+                        !(flag && (c == '+' || c == '-') &&
+                          "eEdD".IndexOf(strBuilder[strBuilder.Length - 1]) >= 0))
                     {
                         if (char.IsWhiteSpace(c) ||
                             c == '(' || c == ')')
@@ -435,9 +437,9 @@ namespace Melmedex.Fluent
             }
             else if (flag || decimalPoint)
             {
-                // A 'd' exponent is not valid for float.Parse, so input like "1.5d+2" throws here.
-                // Only the 'e' form parses.
-                return float.Parse(strBuilder.ToString(), CultureInfo.InvariantCulture);
+                // A 'd' exponent is not valid for float.Parse, so it is turned into 'e' first.
+                return float.Parse(strBuilder.ToString().Replace('d', 'e').Replace('D', 'E'),
+                                   CultureInfo.InvariantCulture);
             }
             else
                 return long.Parse(strBuilder.ToString(), CultureInfo.InvariantCulture);
@@ -482,7 +484,8 @@ namespace Melmedex.Fluent
                     continue;
             }
             // The result is always a double. Empty or malformed text throws.
-            return double.Parse(strBuilder.ToString(), CultureInfo.InvariantCulture);
+            return double.Parse(strBuilder.ToString().Replace('d', 'e').Replace('D', 'E'),
+                                CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Melmedex.Fluent.Testing
 
             var output_CreatedContainer = new global::Melmedex.Core.Commands.Output<global::Melmedex.Core.DataModel.ProjectSystem.DataContainerReference>();
             invoker.SetCreatedContainer(output_CreatedContainer);
-            ((global::Melmedex.Core.Commands.IQueryContext)context).InvokeAsync(Name, invoker._args);
+            ((global::Melmedex.Core.Commands.IQueryContext)context).InvokeAsync(TestCreateFluentPostContainerInvoker.Name, invoker._args);
 
             return output_CreatedContainer;
         }
@@ -22,7 +22,7 @@ namespace Melmedex.Fluent.Testing
 
             var output_CreatedContainer = new global::Melmedex.Core.Commands.Output<global::Melmedex.Core.DataModel.ProjectSystem.DataContainerReference>();
             invoker.SetCreatedContainer(output_CreatedContainer);
-            ((global::Melmedex.Core.Commands.IQueryContext)context).InvokeAsync(Name, invoker._args).Wait();
+            ((global::Melmedex.Core.Commands.IQueryContext)context).InvokeAsync(TestCreateFluentPostContainerInvoker.Name, invoker._args).Wait();
 
             return output_CreatedContainer.Get();
         }

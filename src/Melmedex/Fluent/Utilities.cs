@@ -1596,7 +1596,7 @@ namespace Melmedex.Fluent
                 }
             }
 
-            return Melmedex.Addins.Infrastructure.Solving.Utilities.UpdateUtilities.IsUpdateOptionRsm(containerRef, Melmedex.Fluent.Addin.containerKey);
+            return Melmedex.Addins.Infrastructure.Solving.Utilities.UpdateUtilities.IsUpdateOptionRsm(containerRefNeeded, Melmedex.Fluent.Addin.containerKey);
         }
 
         /// <summary> Determines whether smart simulation update option is Smart Simulation or not? </summary>
@@ -1624,7 +1624,7 @@ namespace Melmedex.Fluent
                 }
             }
 
-            return Melmedex.Addins.Infrastructure.Solving.Utilities.UpdateUtilities.IsUpdateOptionPortal(containerRef, Melmedex.Fluent.Addin.containerKey);
+            return Melmedex.Addins.Infrastructure.Solving.Utilities.UpdateUtilities.IsUpdateOptionPortal(containerRefNeeded, Melmedex.Fluent.Addin.containerKey);
         }
 
         /// <summary> Gets the path to the fluent solver working directory. </summary>
@@ -1808,7 +1808,7 @@ namespace Melmedex.Fluent
             foreach (ConvergenceChartEntity convChart in convChartEntList)
             {
                 // The name is compared ordinally and case-sensitively. The first match wins.
-                if (string.Equals(convChart.SceneGraphChart.Name, chartName))
+                if (convChart.SceneGraphChart != null && string.Equals(convChart.SceneGraphChart.Name, chartName))
                 {
                     converChartEntReq = convChart;
                     break;

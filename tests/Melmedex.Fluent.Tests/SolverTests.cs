@@ -20,6 +20,7 @@ namespace Melmedex.Fluent.Tests
                 var process = Process.GetProcessById(Convert.ToInt32(session.Run("GetCortexProcessID", "Container=Setup")["ProcessID"]));
                 var result = (string)session.Run("SendFluentQuery", "Container=Setup", "Query=wb-case-info", "ArgString=", "AsyncExecution=false")["Result"];
                 Assert.Contains("(cells . 8)", result);
+                session.Run("SendContainerInfo", "Container=Solution");
                 session.Run("Exit", "Container=Setup");
                 Assert.True(process.HasExited);
                 Assert.Equal(0, ((IDictionary)session.Run("GetOpenFluentSessions")["SessionDetails"]).Count);

@@ -22,6 +22,9 @@ namespace Melmedex.Fluent.Commands
 		public void Execute(IFullContext context)
 		{
 			SetupData setupData = Utilities.GetFluentSetupObject(Container, context);
+			// A Solution container yields no setup object here; its solution's setup is used.
+			if (setupData == null)
+				setupData = Utilities.GetFluentSolutionObject(Container, context).GetSetupObject(context);
 			Output<int> numColumns = new Output<int>(), numRows = new Output<int>(), numDataSets = new Output<int>();
 			Output<bool> isWetSteam = new Output<bool>();
 			GetContainerInfo.InvokeAndWait(context, Container, numRows, numColumns, numDataSets, isWetSteam);

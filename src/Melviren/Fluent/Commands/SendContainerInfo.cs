@@ -18,9 +18,10 @@ namespace Melviren.Fluent.Commands
         /// <param name="Container"> Reference to Setup or Solution container </param>
         public void Execute(CommandContext context)
         {
-            // This is not null-checked, so a Solution container or missing setup fails below when
-            // the communicator is requested.
+            // A Solution container yields no setup object here; its solution's setup is used.
             SetupData fluentInfo = Utilities.GetFluentSetupObject(Container, context);
+            if (fluentInfo == null)
+                fluentInfo = Utilities.GetFluentSolutionObject(Container, context).GetSetupObject(context);
 
             // Get the container info.
             Output<int> solutionNumber = new Output<int>();

@@ -26,13 +26,15 @@ namespace Melviren.Fluent.Data
             {
                 FieldInfo info = thisType.GetField(memberName);
                 Type type = info.FieldType;
-                // Conversion runs only when the field is primitive and the value's type differs.
+                // Conversion runs only when the field is primitive or decimal and the value's type differs.
                 // For example, the string "2.5" for a double field becomes 2.5, read with the
                 // invariant culture.
-                if (type != value.GetType() && type.IsPrimitive)
+                if (type != value.GetType() && (type.IsPrimitive || type == typeof(decimal)))
                 {
-                    if (type == typeof(Double) || type == typeof(float))
+                    if (type == typeof(Double))
                         value = Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
+                    else if (type == typeof(float))
+                        value = Convert.ToSingle(value, System.Globalization.CultureInfo.InvariantCulture);
                     else if (type == typeof(decimal))
                         value = Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
                     else

@@ -118,7 +118,7 @@ namespace Melviren.Fluent.Data
 
                 FileInfo oldMeshFileInfo = Utilities.GetFileInfo(location);
                 // The paths are compared through FileInfo instead of as raw strings.
-                if (fileInfo.Equals(oldMeshFileInfo))
+                if (string.Equals(fileInfo.FullName, oldMeshFileInfo.FullName, StringComparison.OrdinalIgnoreCase))
                     return;
                 DisassociateFileWithContainerCommand.InvokeAndWait(context, oldMeshFile, Container.ContainerReference);
                 // The old file is unregistered with both flags false.

@@ -36,11 +36,11 @@ namespace Melviren.Fluent.Data
                     // Containers are compared by name, not by reference.
                     if (reference.Container.Name == _setup.Container.Name && reference.Type.StartsWith("ParameterAdapter"))
                     {
-                        // Only the first matching adapter decides; this assumes
-                        // PropertyChangeUsages holds a "Value" key, which the indexer otherwise
-                        // throws on.
+                        // Only the first matching adapter decides; a PropertyChangeUsages
+                        // without a "Value" key counts as no match.
                         Dictionary<string, SpecUsage> properties = (Dictionary<string, SpecUsage>)dataEvent.GetData("PropertyChangeUsages");
-                        if (properties["Value"] == SpecUsage.Output)
+                        SpecUsage valueUsage;
+                        if (properties.TryGetValue("Value", out valueUsage) && valueUsage == SpecUsage.Output)
                             return true;
                         else
                             return false;

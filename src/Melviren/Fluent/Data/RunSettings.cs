@@ -252,8 +252,11 @@ namespace Melviren.Fluent.Data
           string equivalentRoot = Environment.GetEnvironmentVariable("AWP_ROOT121");
           // GetFullPath normalises separators and relative parts so the text comparison below
           // matches the stored path.
-          equivalentRoot = Path.GetFullPath(equivalentRoot);// make it platform-specific
-          rootDir = rootDir.Replace(equivalentRoot + "/fluent", "$(FLUENT_ROOT)").Replace(equivalentRoot+"\\fluent", "$(FLUENT_ROOT)");
+          if (equivalentRoot != null)
+          {
+            equivalentRoot = Path.GetFullPath(equivalentRoot);// make it platform-specific
+            rootDir = rootDir.Replace(equivalentRoot + "/fluent", "$(FLUENT_ROOT)").Replace(equivalentRoot+"\\fluent", "$(FLUENT_ROOT)");
+          }
           string fluentRoot = Environment.GetEnvironmentVariable("FLUENT_WB_ROOT");
 
           // A FLUENT_WB_ROOT prefix is also tokenised. It runs after the AWP_ROOT121 replacement,

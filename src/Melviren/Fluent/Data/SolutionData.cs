@@ -487,10 +487,10 @@ namespace Melmedex.Fluent.Data
 	             bool isInterpolationFile = dataReference.IndexOf(".ip") != -1;
                  if (!isInterpolationFile && (!setupData.IsUpstreamMeshModified || setupData.UpstreamConnectionObjects.Count <= 0) && !eulerianSolution)
                  {
-					// This path dereferences setupMeshInfo, which is null when the setup has no
-					// SetupInfo.
+					// setupMeshInfo is null when the setup has no SetupInfo; missing mesh info
+					// counts as compatible.
 					FluentFileScanner dataFileScanner = new FluentFileScanner(dataReference);
-					validateUpstreamInitializationFlag = setupMeshInfo.IsMeshCompatibleCFN(dataFileScanner.DataFileMeshInfo);
+					validateUpstreamInitializationFlag = setupMeshInfo == null || setupMeshInfo.IsMeshCompatibleCFN(dataFileScanner.DataFileMeshInfo);
                  }
                  else if (eulerianSolution || isInterpolationFile || (upstreamInterpolationDataFileReference == null && this.UpstreamConnectionObjects.Count > 0))
                  {

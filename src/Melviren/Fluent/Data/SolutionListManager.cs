@@ -7,6 +7,7 @@ using Melviren.Core.FileManagement.Commands;
 using Melviren.Core.FileManagement.Queries;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace Melviren.Fluent.Data
@@ -481,7 +482,7 @@ namespace Melviren.Fluent.Data
                     tmp = "#t";
                 else
                     tmp = "#f";
-                output.AppendFormat(" (list {0} (cons 'unsteady? {1}) (cons 'flow-time {2}) (cons 'time-step {3}) (cons 'case-file \"{4}\") (cons 'data-file \"{5}\"))",
+                output.AppendFormat(CultureInfo.InvariantCulture, " (list {0} (cons 'unsteady? {1}) (cons 'flow-time {2}) (cons 'time-step {3}) (cons 'case-file \"{4}\") (cons 'data-file \"{5}\"))",
                     key, tmp, point.FlowTime, point.TimeStep, caseFile, dataFile);
             }
             output.Append(")"); //terminate the list

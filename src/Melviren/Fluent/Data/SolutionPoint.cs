@@ -337,6 +337,10 @@ namespace Melviren.Fluent.Data
             this.SetWaveFile(context, source.WaveFile); 
             this.SetDtrmFile(context, source.DtrmFile); 
             this.SetUdfFile(context, source.UdfFile);
+            this.SetUdfLib(context, source.UdfLib);
+            this.SetSurfaceMonitors(context, source.SurfaceMonitors);
+            this.SetVolumeMonitors(context, source.VolumeMonitors);
+            this.SetParticleInjections(context, source.ParticleInjections);
         }
         /// <summary>
         /// Every file reference starts null. The public setters treat null as nothing to

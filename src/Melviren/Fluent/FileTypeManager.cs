@@ -231,7 +231,7 @@ namespace Melviren.Fluent
             {
                 foreach (string ext in fileType.Value.GetExtensions(context))
                 {
-                    if (ext.Contains(extension))
+                    if (extension.TrimStart('.').Length > 0 && ext.TrimStart('.') == extension.TrimStart('.'))
                     {
                         return fileType.Key;
                     }

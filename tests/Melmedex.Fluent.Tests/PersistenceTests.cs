@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Melmedex.Fluent.Tests
 {
-    /// <summary>Save, reopen and migrate a project (issue 13), through the host's persistence and the add-in's calls.</summary>
+    /// <summary>Save, reopen and migrate a project, through the host's persistence and the add-in's calls.</summary>
     public class PersistenceTests
     {
         /// <summary>A project an older version saved: {0} add-in version, {1} run settings type, {2} MPI type, {3} solution type.</summary>

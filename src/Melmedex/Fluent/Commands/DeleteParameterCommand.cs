@@ -252,7 +252,7 @@ namespace Melmedex.Fluent.Commands
 
                 setup.ResetSetup(context);
 
-                //bug 101588 cleanup data refs for broken connections
+                // cleanup data refs for broken connections
                 setup.RemoveBrokenUpstreamObjectRefs(context);
 
                 if (Melmedex.Utilities.Features.Current.GetFeatureState("DesignXplorer.RomBuilder").IsEnabled)

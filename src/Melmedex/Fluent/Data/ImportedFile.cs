@@ -151,7 +151,7 @@ namespace Melmedex.Fluent.Data
                 // or this call throws.
                 if (existingFileInfo != null && string.Equals(fileInfo.FullName, existingFileInfo.FullName, System.StringComparison.OrdinalIgnoreCase))
                 {
-                    // same file, donot re-register, fix for Defect 518580
+                    // same file, donot re-register
                     return newFileInfo;
                 }
                 // disassociate the previously registered file from the container.

@@ -68,7 +68,7 @@ namespace Melmedex.Fluent.Data
                     runSettings.RunParallel = true;
                 }
 
-                this.EnableSolutionMonitoring = (bool)GetPreferenceValueQuery.InvokeAndWait(context, "EnableConvergenceChart");//for SR30184
+                this.EnableSolutionMonitoring = (bool)GetPreferenceValueQuery.InvokeAndWait(context, "EnableConvergenceChart");
                 this.EnableDataInterpolation = true;
                 this.GeneratePlotImages = false;
                 // Only these four properties go back to their type defaults; every other solution

@@ -230,7 +230,7 @@ namespace Melmedex.Fluent.Data
                         {
                             if (eventInfo.Name.Equals("UpdateStarting"))
                             {
-                                GlobalCommunicatorCache.SetUpdateInProgress(true);
+                                GlobalCommunicatorCache.SetReuseEditorSessionForDP(true);
                             }
                             else if (resetNeeded)
                             {

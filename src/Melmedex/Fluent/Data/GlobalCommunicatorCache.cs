@@ -24,9 +24,8 @@ namespace Melmedex.Fluent.Data
             communicators[setup] = flcom;
         }
 
-        public static void SetUpdateInProgress(bool val)
+        public static void SetReuseEditorSessionForDP(bool val)
         {
-            // Sets the session-reuse flag, not isUpdateInProgress, despite the method name.
             reuseEditorSessionForDP = val;
         }
 

@@ -530,15 +530,15 @@ namespace Melmedex.Fluent.Data
             }
 
             string eventName = eventInfo["EventName"];
-            // wasComplete only marks that this event can change completeness. nowComplete holds
-            // the state before the event is applied, despite its name.
-            bool wasComplete = false;
-            bool nowComplete = false;
+            // canChangeCompleteness marks an event that can change completeness; completeBefore
+            // holds the state before the event is applied.
+            bool canChangeCompleteness = false;
+            bool completeBefore = false;
 
             if (eventName == "InitializationValid" || eventName == "IterationsSpecified" || eventName == "UsingSolutionStrategy" || eventName == "SetupStatus")
             {
-                wasComplete = true;
-                nowComplete = IsSetupComplete(context);
+                canChangeCompleteness = true;
+                completeBefore = IsSetupComplete(context);
             }
 
             if (eventName == "ParameterEvent")
@@ -895,12 +895,12 @@ namespace Melmedex.Fluent.Data
                 this.GetSolutionObject(context).HandleEvent(context, eventInfo);
             }
 
-            if (wasComplete)
+            if (canChangeCompleteness)
             {
                 bool isNowComplete = IsSetupComplete(context);
                 // Outputs are signalled only when setup changes from incomplete to complete during
                 // this event, not when it was complete already.
-                if (isNowComplete && !nowComplete)
+                if (isNowComplete && !completeBefore)
                 {
                     using (context.ContainerWriteLock(Container.ContainerReference))
                     {

@@ -49,12 +49,12 @@ namespace Melmedex.Fluent.Commands
                 setupObject.CheckIfFluentBusy((IQueryContext)context);
                 setupObject.GetCommunicator(context).LockApplication();
 
-                // Any cell type other than 0 means the solver is not in meshing mode, so it is
+                // Any cell type other than TGrid means the solver is not in meshing mode, so it is
                 // switched to the mesher before the refresh. The message is sent while the lock is
                 // held.
                 try
                 {
-                    if(setupObject.GetCommunicator(context).GetCellType() !=0)
+                    if(setupObject.GetCommunicator(context).GetCellType() != CellType.TGrid)
                         setupObject.GetCommunicator(context).SendSchemeMessage("(switch-to-mesher)");
                 }
                 catch

@@ -35,13 +35,15 @@ namespace Melviren.Fluent.Data
         /// </summary>
         private static void ReadComment(TextReader reader) 
         {
-            // Only one '#' line is dropped per call, so a run of consecutive comment lines needs
-            // one call per line.
+            // Every '#' line of a run of comment lines is dropped.
             SkipWhiteSpace(reader);
            
             // if a comment is encountered, discard the whole line
-            if (reader.Peek() == '#')
+            while (reader.Peek() == '#')
+            {
                 reader.ReadLine();
+                SkipWhiteSpace(reader);
+            }
            
             // skip the white space before the name
             SkipWhiteSpace(reader);

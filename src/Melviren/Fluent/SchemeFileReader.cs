@@ -244,8 +244,8 @@ namespace Melviren.Fluent
 	
 	    /// <summary>
 	    /// Collects characters up to a blank or paren. Example: "12" gives int 12, "1.5e3" gives a
-	    /// float, "1.2.3" gives the string "1.2.3". The 'd' exponent is not accepted by
-	    /// Single.Parse and throws.
+	    /// float, "1.2.3" gives the string "1.2.3". A sign may follow the exponent, and a 'd'
+	    /// exponent is read as 'e'.
 	    /// </summary>
 	    protected object  _readNumber() 
 	    {
@@ -266,6 +266,9 @@ namespace Melviren.Fluent
 				    decimalPt = true;
 			    else if (!exponent && ((c1 == 'e') || (c1 == 'E') || (c1 == 'd') || (c1 == 'D')))
 				    exponent = true;
+			    else if (exponent && (c1 == '+' || c1 == '-') && "eEdD".IndexOf(sb[sb.Length - 1]) >= 0)
+			    {
+			    }
 			    else if (Char.IsWhiteSpace( c1) || c1 == '(' || c1 == ')')
 				    break;
 			    else
@@ -276,7 +279,7 @@ namespace Melviren.Fluent
             if (isString)
                 return sb.ToString();
             else if (exponent || decimalPt)
-                return Single.Parse(sb.ToString(), CultureInfo.InvariantCulture);
+                return Single.Parse(sb.ToString().Replace('d', 'e').Replace('D', 'E'), CultureInfo.InvariantCulture);
             else
                 return Int32.Parse(sb.ToString(),  CultureInfo.InvariantCulture);
 	    }

@@ -31,7 +31,7 @@ namespace Melmedex.Fluent.Commands
         public void Execute(IFullContext context)
         {
             // Both objects are resolved before the state check, so a bad container reference fails
-            // here even when the cell is not up to date.
+            // here even when the cell is up to date.
             var mesherObject = Utilities.GetFluentTGridObject(Container, context);
             var setupObject = mesherObject.GetSetupDataObject(context);
             // The state is read through a separate command run and waited for, before any lock is

@@ -239,9 +239,9 @@ namespace Melmedex.Fluent
         }
 
         /// <summary>
-        /// The first registered extension string containing the file's extension wins. Several
-        /// types share extensions (neu, unv, cas, grd, out), so the result depends on dictionary
-        /// enumeration order.
+        /// The first registered extension string containing the file's extension, with or without
+        /// its leading dot, wins. Several types share extensions (neu, unv, cas, grd, out), so the
+        /// result depends on dictionary enumeration order.
         /// </summary>
         public FileType GetFileType(Melmedex.Core.Commands.IQueryContext context, String fileName)
         {

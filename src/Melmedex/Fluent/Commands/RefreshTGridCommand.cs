@@ -48,24 +48,16 @@ namespace Melmedex.Fluent.Commands
             {
                 setupObject.CheckIfFluentBusy((IQueryContext)context);
                 setupObject.GetCommunicator(context).LockApplication();
-
-                // Any cell type other than TGrid means the solver is not in meshing mode, so it is
-                // switched to the mesher before the refresh. The message is sent while the lock is
-                // held.
-                try
-                {
-                    if(setupObject.GetCommunicator(context).GetCellType() != CellType.TGrid)
-                        setupObject.GetCommunicator(context).SendSchemeMessage("(switch-to-mesher)");
-                }
-                catch
-                {
-                    setupObject.GetCommunicator(context).UnlockApplication();
-                    throw;
-                }
             }
 
             try
             {
+                // Any cell type other than TGrid means the solver is not in meshing mode, so it is
+                // switched to the mesher before the refresh. The message is sent while the lock is
+                // held, and the finally below releases the lock when it fails.
+                if (setupObject.IsEditorOpen(context) && setupObject.GetCommunicator(context).GetCellType() != CellType.TGrid)
+                    setupObject.GetCommunicator(context).SendSchemeMessage("(switch-to-mesher)");
+
                 //Intitate the data
                 mesherObject.Refresh(context);
             }

@@ -67,9 +67,8 @@ namespace Melmedex.Fluent.Data
             ReadOnlyCollection<DataContainerReference> modifiedContainers = Melmedex.ProjectSchematic.Queries.GetModifiedUpstreamContainersQuery.InvokeAndWait(context, Container.ContainerReference, sourceContainers);
             if (modifiedContainers.Count > 0)
             {
-                // When upstream containers were modified, the earlier forceUpdate or deletion
-                // result is discarded and only this loop decides whether a change happened.
-                changed = false;
+                // Modified upstream containers can only add a change; a forced update or a deleted
+                // mesh still counts.
                 foreach (DataContainerReference container in modifiedContainers)
                 {
                     // A modified generic container counts as a change only when an imported mesh

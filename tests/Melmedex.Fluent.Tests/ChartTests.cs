@@ -59,13 +59,16 @@ namespace Melmedex.Fluent.Tests
         }
 
         [Fact]
-        public void CreateChartVariableAddsACurveAndALegendEntry()
+        public void CreateChartVariableAddsACurveAndALegendEntryWithTheDimensionOfItsData()
         {
-            using (var session = WithChart("continuity", "energy"))
+            using (var session = WithChart("continuity"))
             {
+                var container = (DataObjectContainer)session.Project.GetContainerObject(session.Container("Solution"), Addin.containerKey);
+                new ChartVariableDataEntity("energy", container, MonitorChartType.Residual, 0, " [J]");
+                session.Run("CreateChartVariable", "ConvergenceChart=Solution/Residual", "Name=energy", "QuantityName=energy");
                 var chart = Chart(session, "Residual");
                 Assert.Equal(new[] { "continuity", "energy" }, ((ChartXY)chart.SceneGraphChart).Variables.Select(v => v.Label));
-                Assert.Equal(2, ((Legend)chart.SceneGraphChartLegend).Entries.Count());
+                Assert.Equal(new[] { "continuity", "energy [J]" }, ((Legend)chart.SceneGraphChartLegend).Entries.Select(e => e.Label));
             }
         }
 

@@ -246,7 +246,7 @@ namespace Melmedex.Fluent.Data
 
             LinkedList<Node> existingChartVars = new LinkedList<Node>();
 
-            ChartVariableDataEntity chartVariableDataEntity = Utilities.GetChartVariableDataEntityByName(context, containingChart.Container.ContainerReference, containingChart.Name);
+            ChartVariableDataEntity chartVariableDataEntity = Utilities.GetChartVariableDataEntityByName(context, containingChart.Container.ContainerReference, variableName);
             string dimension = chartVariableDataEntity == null ? string.Empty : chartVariableDataEntity.VariableDimension;
 
             // Collects the scene nodes of every variable on the chart to choose a line index that

@@ -101,6 +101,8 @@ namespace Melmedex.Fluent.Tests
                 session.Run("UpdateMonitorChart", "Container=Solution", "ChartName=NoSuchChart");
                 var curve = ((ChartXY)Chart(session, "Residual").SceneGraphChart).Variables.Single();
                 Assert.Empty(curve.YData.Data);
+                var range = SceneGraphChartGenerator.Instance.GetCalculatedAxisRange(session.Context, Chart(session, "Residual").GetDataReference(), "AxisLeft", "RangeMinimum");
+                Assert.IsType<double>(range);
             }
         }
 

@@ -738,8 +738,12 @@ namespace Melmedex.Fluent.Data
 
             foreach (VariableXY chartXYVariableNode in chartXY.Variables)
             {
-                // Every curve must hold at least one X value and one Y value here, because
-                // Enumerable.Min and Max throw on an empty sequence.
+                // A curve with no points yet (right after regeneration or a reset) adds nothing to
+                // the range; Enumerable.Min and Max would throw on its empty data.
+                if (!chartXYVariableNode.XData.Data.Any() || !chartXYVariableNode.YData.Data.Any())
+                {
+                    continue;
+                }
                 List<double> tempDataX = new List<double>(chartXYVariableNode.XData.Data);
                 // Both X and Y data are filtered with the log base of the axis named by axisName.
                 // Only the bounds for that axis are returned.

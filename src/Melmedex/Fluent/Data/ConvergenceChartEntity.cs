@@ -145,10 +145,10 @@ namespace Melmedex.Fluent.Data
          // such as "Mass 2" exist, the bare prefix is returned.
          if (names.IndexOf(prefix) != -1)
          {
-            // The prefix goes into the pattern unescaped, so regex characters in it act as pattern
-            // syntax. With no anchors, any name containing the prefix followed by digits counts,
-            // such as "Mass2" or "xMass 3".
-            var pattern = prefix + @"\s*(?<index>\d+)\s*";
+            // The prefix is escaped, so regex characters in it match themselves. With no anchors,
+            // any name containing the prefix followed by digits counts, such as "Mass2" or
+            // "xMass 3".
+            var pattern = Regex.Escape(prefix) + @"\s*(?<index>\d+)\s*";
             var regex = new Regex(pattern);
             var indexArr = new List<int>();
 

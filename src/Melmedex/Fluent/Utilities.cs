@@ -268,10 +268,10 @@ namespace Melmedex.Fluent
                     double[] values = SpecValues[key].ToArray();
                     int count = 0;
                     output[key] = new List<double>();
-                    // Only even indices up to 1000 are kept, so each series shrinks to at most 501
-                    // values. A series of 6 values keeps indices 0, 2 and 4, which gives 3 values.
+                    // Only even indices are kept, so each series is thinned evenly to about half.
+                    // A series of 6 values keeps indices 0, 2 and 4, which gives 3 values.
                     // An empty series gives an empty list.
-                    for (int index = 0; index <= 1000 && index < values.Length; index += 2)
+                    for (int index = 0; index < values.Length; index += 2)
                     {
                         {
                             // count never passes index, so each write lands on a slot that has

@@ -15,7 +15,7 @@ namespace Melmedex.Fluent.Data
 		/// Entity type name that every constructor of this class and its writer requires. The
 		/// comparison is an exact, case-sensitive string match.
 		/// </summary>
-		public const string TypeString = "FluentResultsProvider";
+		public const string TypeString = "FluentSolution";
 		
 		protected readonly global::Melmedex.Core.DataModel.DataReference _entity;
 		
@@ -26,7 +26,7 @@ namespace Melmedex.Fluent.Data
 			// Rejects a reference of any other entity type before the fields are set.
 			if ((entityReference.Type != TypeString))
 			{
-				throw new global::System.ArgumentException("entityReference", ("Expected entity of type FluentResultsProvider, got " + entityReference.DataIdentifier));
+				throw new global::System.ArgumentException("entityReference", ("Expected entity of type FluentSolution, got " + entityReference.DataIdentifier));
 			}
 			_entity = entityReference;
 			_project = project;

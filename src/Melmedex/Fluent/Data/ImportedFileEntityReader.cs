@@ -15,7 +15,7 @@ namespace Melmedex.Fluent.Data
 		/// Entity type name that every constructor of this class and its writer requires. The
 		/// comparison is an exact, case-sensitive string match.
 		/// </summary>
-		public const string TypeString = "ImportedFile";
+		public const string TypeString = "FluentImportable";
 		
 		protected readonly global::Melmedex.Core.DataModel.DataReference _entity;
 		
@@ -26,7 +26,7 @@ namespace Melmedex.Fluent.Data
 			// Rejects a reference of any other entity type before the fields are set.
 			if ((entityReference.Type != TypeString))
 			{
-				throw new global::System.ArgumentException("entityReference", ("Expected entity of type ImportedFile, got " + entityReference.DataIdentifier));
+				throw new global::System.ArgumentException("entityReference", ("Expected entity of type FluentImportable, got " + entityReference.DataIdentifier));
 			}
 			_entity = entityReference;
 			_project = project;

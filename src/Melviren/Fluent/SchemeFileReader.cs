@@ -353,7 +353,7 @@ namespace Melviren.Fluent
 	    }
 
         /// <summary>
-        /// Builds the gunzip path under FLUENT_WB_ROOT; both Windows branches give the same folder.
+        /// Builds the gunzip path under FLUENT_WB_ROOT; 64-bit Windows takes win64, 32-bit ntx86.
         /// An unset variable or another OS leaves a null path for Path.Combine.
         /// </summary>
         internal string getGunzipExecutableName()
@@ -365,7 +365,7 @@ namespace Melviren.Fluent
             {
                 platformBin = System.IO.Path.Combine(fluentRoot, "ntbin");
                 if (Environment.Is64BitOperatingSystem)
-                    platformBin = System.IO.Path.Combine(platformBin, "ntx86");
+                    platformBin = System.IO.Path.Combine(platformBin, "win64");
                 else
                     platformBin = System.IO.Path.Combine(platformBin, "ntx86");
             }

@@ -33,7 +33,7 @@ namespace Melviren.Fluent.Commands
             foreach (var key in dataRefs.Keys)
             {
                 // Each delete runs to completion before the next starts.
-                DeleteParameterCommand.InvokeAndWait(context, key, Container);
+                DeleteParameterInvoker.InvokeAndWait(context, key, Container);
             }
         }
     }

@@ -99,9 +99,10 @@ namespace Melmedex.Fluent.Tests
             {
                 session.Run("UpdateMonitorChart", "Container=Solution", "ChartName=Residual");
                 session.Run("UpdateMonitorChart", "Container=Solution", "ChartName=NoSuchChart");
-                var curve = ((ChartXY)Chart(session, "Residual").SceneGraphChart).Variables.Single();
+                var chart = Chart(session, "Residual");
+                var curve = ((ChartXY)chart.SceneGraphChart).Variables.Single();
                 Assert.Empty(curve.YData.Data);
-                var range = SceneGraphChartGenerator.Instance.GetCalculatedAxisRange(session.Context, Chart(session, "Residual").GetDataReference(), "AxisLeft", "RangeMinimum");
+                var range = SceneGraphChartGenerator.Instance.GetCalculatedAxisRange(session.Context, chart.GetDataReference(), "AxisLeft", "RangeMinimum");
                 Assert.IsType<double>(range);
             }
         }
